@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using LitJson;
+using UnityEngine;
+using UnityEngine.UI;
+using ProtoBuf;
+using pbproto;
+
+/// <summary>
+/// Config table of rank scores, filled one JSON line at a time through ParseData; entries keep file
+/// order.
+/// </summary>
+[Serializable]
+[ProtoContract]
+public class ConfRankScoreTable : ITemplateTable
+{
+    [ProtoMember(1)]
+    public const string NAME = "ConfRankScoreTable";
+
+    [ProtoMember(2)]
+    public List<pbproto.ConfRankScore> mTable;
+
+    public ConfRankScoreTable()
+    {
+        mTable = new List<pbproto.ConfRankScore>();
+    }
+
+    public List<pbproto.ConfRankScore> Table { get { return mTable; } }
+
+    public string GetName()
+    {
+        return NAME;
+    }
+
+    public void Clear()
+    {
+        mTable.Clear();
+    }
+
+    public int Count()
+    {
+        return mTable.Count;
+    }
+
+    /// <summary>
+    /// Linear scan; with duplicate ids the earliest parsed row wins, and an unknown id returns
+    /// null.
+    /// </summary>
+    public pbproto.ConfRankScore Find(int id)
+    {
+        for (int i = 0; i < mTable.Count; ++i)
+        {
+            if (mTable[i].id == id)
+            {
+                return mTable[i];
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Appends, so call Clear before reloading. A line that fails to parse is logged and skipped.
+    /// </summary>
+    public void ParseData(string line)
+    {
+        //转成类
+        try
+        {
+            pbproto.ConfRankScore table = JsonMapper.ToObject<pbproto.ConfRankScore>(line);
+            mTable.Add(table);
+        }
+        catch (System.Exception e)
+        {
+            Debug.LogError(e.ToString());
+        }
+    }
+}

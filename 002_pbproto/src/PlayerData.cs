@@ -1,0 +1,7 @@
+/// <summary>
+/// Empty class; it holds no player data.
+/// </summary>
+public class PlayerData
+{
+
+}
