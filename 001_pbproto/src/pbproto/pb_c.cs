@@ -289,6 +289,7 @@ namespace pbproto {
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
+#if SECOND_COPIES // SGC_LoadBattleInfo and SGC_LoadCompeteBase are built from 002_pbproto/src/pbproto/battle.cs
     /// <summary>
     /// From here on, each message starts with pktType at tag 1, initialised to its own packet type.
     /// The receiver can then tell messages apart by that value.
@@ -387,6 +388,7 @@ namespace pbproto {
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
+#endif
 
     /// <summary>
     /// BS_HeartBeat has only pktType. Since that equals its default, a serialized heartbeat is

@@ -12,7 +12,7 @@ namespace MoBaCommon.Config
         {
             // Runs once, on first use. If the file is missing or unreadable, the type initializer
             // fails and every later call throws.
-            string jsonStr = File.ReadAllText(@"C:\Photon\Photon-OnPremise-Server-SDK_v4-0-29-11263\deploy\MOBA\bin\Table\HookRoleTable.json");//读取文件
+            string jsonStr = File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "Table", "HookRoleTable.json"));//读取文件
             HookRoleTable table = JsonMapper.ToObject<HookRoleTable>(jsonStr);//对象
             for (int i = 0; i < table.roleValue.Length; i++)
             {

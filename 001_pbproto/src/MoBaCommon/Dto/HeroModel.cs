@@ -467,7 +467,7 @@ namespace MoBaCommon.Dto
             mSightSize = data.view/10000.0;
             CD1 = 3;
             CD2 = data.pushCd/10000.0;
-            CD3 = data.skillCd / 10000;
+            CD3 = data.skillCd / 10000.0;
 
             // The role skill starts on its full cooldown.
             currentRoleSkillCD = CD3;
