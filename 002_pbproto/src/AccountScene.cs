@@ -20,6 +20,6 @@ public class AccountScene : MonoBehaviour
         layer2.SetActive(true);
         layer3.SetActive(false);
         
-        this.GameAdaptation(scaler);
+        scaler.GameAdaptation();
     }
 }

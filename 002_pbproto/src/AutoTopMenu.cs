@@ -46,7 +46,7 @@ public class AutoTopMenu : MonoBehaviour
     {
         switch (type)
         {
-            case CustomLayer.SHOW_TOP_MENU_TYPE.SHOW_NONE:
+            case CustomLayer.SHOW_TOP_MENU_TYPE.None:
                 this.gameObject.SetActive(false);
                 break;
             case CustomLayer.SHOW_TOP_MENU_TYPE.SHOW_ALL:

@@ -39,6 +39,10 @@ public static class ExtensionClass
     }
     #endregion
 
+    public static void ChangeImageSprite(this Image image, string file) { GameUntils.ChangeImageSprite(image, file); }
+    public static void SetImageToGray(this Image image) { GameUntils.SetImageToGray(image); }
+    public static void RemoveImageMaterial(this Image image) { GameUntils.RemoveImageMaterial(image); }
+
     public static void iphoneXAdaptation(this Transform transform)
     {
         

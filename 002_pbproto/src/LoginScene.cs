@@ -216,13 +216,13 @@ public class LoginScene : MonoBehaviour
 
     void ConnectWithGate(string ip, int port)
     {
-        MessageManager.RegiestListenter(MESSAGE_TYPE.CONNECTED, ConnectGateCall);
+        MessageManager.RegiestListenter<bool>(MESSAGE_TYPE.CONNECTED, ConnectGateCall);
         NetManager.Instance.Connect(CONN_TYPE.CONN_GATE, ip, port);
     }
 
     void ConnectGateCall(bool b)
     {
-        MessageManager.RemoveListener(MESSAGE_TYPE.CONNECTED, ConnectGateCall);
+        MessageManager.RemoveListener<bool>(MESSAGE_TYPE.CONNECTED, ConnectGateCall);
         if (!b)
         {
             DialogData data;

@@ -28,7 +28,7 @@ public class MainRoleLayer : CustomLayer
     /// </summary>
     private void Awake()
     {
-        this.iphoneXAdaptation(this.transform);
+        this.transform.iphoneXAdaptation();
         rolePanel.SetActive(true);
         trailPanel.gameObject.SetActive(false);
         sprintPanel.gameObject.SetActive(false);
@@ -99,7 +99,7 @@ public class MainRoleLayer : CustomLayer
         List<HeroValue> values = HeroTable.Instance.Data;
         foreach (var item in values)
         {
-            var card = Instantiate(roleCard);
+            var card = Instantiate(this.roleCard);
             card.transform.SetParent(scrollContent, false);
 
             RoleCard roleCard = card.transform.GetComponent<RoleCard>();

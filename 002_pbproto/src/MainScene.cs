@@ -81,7 +81,7 @@ public class MainScene : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        this.GameAdaptation(transform);
+        transform.GameAdaptation();
         Instance = this;
         Input.multiTouchEnabled = false;
 
@@ -256,7 +256,7 @@ public class MainScene : MonoBehaviour
     /// </summary>
     private void SetBackground(CustomLayer.BACKGROUND_TYPE type)
     {
-        if (type == CustomLayer.BACKGROUND_TYPE.NONE)
+        if (type == CustomLayer.BACKGROUND_TYPE.None)
         {
             BG.SetActive(false);
         }

@@ -24,7 +24,7 @@ public class ManiMainLayer : CustomLayer
 
     private void Awake()
     {
-        this.iphoneXAdaptation(this.transform);
+        this.transform.iphoneXAdaptation();
         // Adds an extra bottom offset only at that exact screen resolution, on top of the general
         // adaptation.
         if (Screen.width == 2436 && Screen.height == 1125)//iphoneX

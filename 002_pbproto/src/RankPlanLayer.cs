@@ -65,14 +65,14 @@ public class RankPlanLayer : CustomLayer
     private void InitRewardInfo()
     {
         List<EQuestDailyStatus> rankReward = UserData.Instance.GetRankReward();
-        // Entries are checked in order and the loop stops at the first Closed or Completed one, so
+        // Entries are checked in order and the loop stops at the first Doing or Completed one, so
         // the card always shows the lowest unclaimed rank. Rewarded entries are passed over unless
         // they are the last one. An empty list leaves the rank card as it is.
         for (int i = 0; i < rankReward.Count; i++)
         {
             EQuestDailyStatus rankStatus = rankReward[i];
             Debug.Log("i:" + rankStatus);
-            if (rankStatus == EQuestDailyStatus.Closed)          //未完成
+            if (rankStatus == EQuestDailyStatus.Doing)          //未完成
             {
                 // The status index is also the index into the reward list of param 4106, while the
                 // rank name uses index plus one; for example, index 2 shows the reward at
@@ -164,7 +164,7 @@ public class RankPlanLayer : CustomLayer
         {
             EQuestDailyStatus rankStatus = rankReward[i];
             Debug.Log("i:" + rankStatus);
-            if (rankStatus == EQuestDailyStatus.Closed)          //未完成
+            if (rankStatus == EQuestDailyStatus.Doing)          //未完成
             {
                 RewardValue rv = GetRankReward(i);
                 int itemsn = int.Parse(rv.sItemSn);

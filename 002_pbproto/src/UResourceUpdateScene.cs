@@ -202,7 +202,7 @@ public class UResourceUpdateScene : MonoBehaviour {
     {
         MessageManager.RegiestListenter<bool>((object)MESSAGE_TYPE.CONNECTED, new Callback<bool>(ConnectLoginServrCall));
         string ip = GameConfig.GameLoginUrl;
-        ushort port = GameConfig.GameLoginPort;
+        ushort port = (ushort)GameConfig.GameLoginPort;
         NetManager.Instance.Connect(CONN_TYPE.CONN_LOGIN, ip, port);
     }
 

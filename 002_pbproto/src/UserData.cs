@@ -5,8 +5,9 @@ using pbproto;
 
 public struct LevelInfo
 {
-    public int Level;   //等级
-    public int Exp;     //当前经验
+    public int curLv;   //等级
+    public int curExp;  //当前经验
+    public int addExp;  //本次增加的经验
     public int DayExp;  //当日经验
     public int MaxExp;  //当极限
 }
