@@ -1,0 +1,304 @@
+// Stand-in for the game's login and gate servers (a game's server: a plain stand-in). Two loopback TCP
+// listeners, one thread per connection; every accepted connection first gets the preamble (crypt mode none,
+// empty key), then frames as SocketConnectorNew writes them. The login port answers CHECK_VERSION and
+// AUTH_LOGIN; the gate port answers the lobby requests (GateHandlers.cs) from the in-memory Account.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using pbproto;
+
+namespace LobbyStub
+{
+    /// <summary>What the client chose on CGS_BATTLE_ENTER; the fight stand-in can be told from BattleEntered.</summary>
+    public sealed class BattleEntry
+    {
+        public ulong BattleId, CharUid;
+        public string CharName;
+        public int HeroId, FashionId, TalentPage, HeadId, TrailId, SprintId, Level;
+        public int[] TalentIds;
+        public EMatchType MatchType;
+    }
+
+    public sealed partial class LobbyServer : IDisposable
+    {
+        public const int MaxConnections = 16;
+
+        readonly Account account;
+        readonly List<Connection> connections = new List<Connection>();
+        readonly List<Thread> threads = new List<Thread>();
+        readonly List<PktType> received = new List<PktType>();
+        TcpListener loginListener, gateListener;
+        volatile bool running;
+        int connectionCount;
+        uint nextSessionKey = 0x5A000001;
+        ulong nextBattleId = 1, nextOrderUid = 1;
+        volatile Connection currentGate;
+        // matchmaking (one player, so one pending match at most)
+        Timer matchTimer;
+        bool matching;
+        EMatchType matchType;
+        BattleEntry lastBattle;
+
+        /// <summary>Host and port handed out by SGC_BATTLE_ENTER (the fight stand-in's loopback address).</summary>
+        public string FightHost;
+        public int FightPort;
+        /// <summary>Delay between SGC_NTF_MATCH_BATTLE and SGC_NTF_MATCH_RESULT; negative = only on CompleteMatch().</summary>
+        public int MatchDelayMs = 1000;
+        /// <summary>Receives one line per connection, request and push; null = silent.</summary>
+        public Action<string> Log;
+        /// <summary>Raised (on a server thread, after the reply was sent) when the client enters a battle.</summary>
+        public event Action<BattleEntry> BattleEntered;
+
+        public LobbyServer(string fightHost, int fightPort, int loginPort = 0, int gatePort = 0)
+        {
+            FightHost = fightHost;
+            FightPort = fightPort;
+            LoginPort = loginPort;
+            GatePort = gatePort;
+            account = Account.NewAccount(Now);
+        }
+
+        public Account Account { get { return account; } }
+        public int LoginPort { get; private set; }
+        public int GatePort { get; private set; }
+        public bool GateConnected { get { var g = currentGate; return g != null && !g.IsClosed; } }
+        public BattleEntry LastBattle { get { lock (account) return lastBattle; } }
+
+        public static uint Now { get { return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); } }
+
+        /// <summary>Request types received so far on either port, in arrival order (the last 5000-10000).</summary>
+        public PktType[] Received() { lock (received) return received.ToArray(); }
+
+        public void Start()
+        {
+            if (running) return;
+            running = true;
+            loginListener = new TcpListener(IPAddress.Loopback, LoginPort);
+            gateListener = new TcpListener(IPAddress.Loopback, GatePort);
+            loginListener.Start();
+            gateListener.Start();
+            LoginPort = ((IPEndPoint)loginListener.LocalEndpoint).Port;
+            GatePort = ((IPEndPoint)gateListener.LocalEndpoint).Port;
+            StartThread(() => AcceptLoop(loginListener, false), "lobby-login-accept");
+            StartThread(() => AcceptLoop(gateListener, true), "lobby-gate-accept");
+            Say("listening: login 127.0.0.1:" + LoginPort + ", gate 127.0.0.1:" + GatePort);
+        }
+
+        public void Stop()
+        {
+            if (!running) return;
+            running = false;
+            try { loginListener.Stop(); } catch (Exception) { }
+            try { gateListener.Stop(); } catch (Exception) { }
+            lock (account) { CancelMatch(); }
+            lock (connections) { foreach (var c in connections) c.Close(); }
+            Thread[] all;
+            lock (threads) all = threads.ToArray();
+            foreach (var t in all) if (t != Thread.CurrentThread) t.Join(2000);
+            lock (threads) threads.Clear();
+            Say("stopped");
+        }
+
+        public void Dispose() { Stop(); }
+
+        // ------------------------------------------------------------------ pushes a test can send
+
+        /// <summary>Sends a message to the gate client that logged in last. False when there is none.</summary>
+        public bool Push(PktType type, object message)
+        {
+            var g = currentGate;
+            if (g == null || g.IsClosed) return false;
+            byte[] frame;
+            lock (account) frame = Connection.Frame(type, message);
+            Say("push " + type);
+            return g.Write(frame);
+        }
+
+        /// <summary>Push with the type the message carries in its pktType property.</summary>
+        public bool Push(object message) { return Push(Connection.TypeOf(message), message); }
+
+        /// <summary>LC_GC_AUTH_LOGIN_REPLACE (3033): "your account logged in on another client".</summary>
+        public bool Kick() { return Push(PktType.LC_GC_AUTH_LOGIN_REPLACE, new LC_GC_AuthLoginReplace()); }
+
+        /// <summary>MONEY_DATA_NOTIFY with the account's currencies (after a test changed Account.Money).</summary>
+        public bool PushMoney() { SGC_NTF_MoneyData m; lock (account) m = MoneyData(); return Push(PktType.MONEY_DATA_NOTIFY, m); }
+
+        /// <summary>SGC_NTF_MARQUEE of type SYS_MSG_NOTICE (the only type the client shows) with a literal text.</summary>
+        public bool PushMarquee(string text, uint seconds = 60)
+        {
+            var info = new MarqueeInfo { isParse = false, Content = text, GapTime = 0, StartTime = Now, EndTime = Now + seconds };
+            return Push(PktType.SGC_NTF_MARQUEE, new SGC_NTF_Marquee { marqueType = MarqueType.SYS_MSG_NOTICE, Info = info });
+        }
+
+        /// <summary>Sends SGC_NTF_MATCH_RESULT now for a pending match. False when nothing is pending.</summary>
+        public bool CompleteMatch()
+        {
+            var outq = new List<KeyValuePair<Connection, byte[]>>();
+            Connection g;
+            lock (account)
+            {
+                if (!matching) return false;
+                g = currentGate;
+                if (g == null) return false;
+                MatchResult(g, outq);
+            }
+            Flush(outq);
+            return true;
+        }
+
+        /// <summary>
+        /// SGC_NTF_BATTLE_END (5824) for the last battle entered, with plain numbers; grants the battle reward,
+        /// adds rank score after a ranked match and sets the character back to BattleStateNormal.
+        /// </summary>
+        public bool SendBattleEnd(int score = 100, int kill = 3, int dead = 1, int scoreRank = 1)
+        {
+            SGC_NTF_BattleEnd end;
+            lock (account)
+            {
+                var b = lastBattle ?? new BattleEntry { CharUid = account.Char.CharUid, CharName = account.Char.CharName, HeroId = 1001, FashionId = 100101, MatchType = EMatchType.MatchSingleRelax };
+                end = new SGC_NTF_BattleEnd { battleId = b.BattleId, matchType = b.MatchType, coinLimit = 20 };
+                end.selfInfo = new DPlayerBattleInfo { charUid = b.CharUid, score = score, kill = kill, dead = dead, hitCount = kill * 2, hookCount = kill * 4, scoreRank = scoreRank, killRank = scoreRank };
+                end.endBaseList.Add(new DPlayerEndBase { playerBase = FightBase(b.HeroId, b.FashionId), score = score, kill = kill, dead = dead });
+                foreach (var it in Catalog.BattleReward) end.produces.Add(new DProduce { itemId = it.Id, itemNum = it.Num });
+                bool ranked = b.MatchType == EMatchType.MatchSingleRank || b.MatchType == EMatchType.MatchGroupRank;
+                end.dRank = new DRankInfo { oldRank = account.RankScore, addRank = ranked ? Catalog.RankWinScore : 0 };
+                end.dRank.curRank = end.dRank.oldRank + end.dRank.addRank;
+                end.dRank.addTotal = end.dRank.addRank;
+            }
+            return SendBattleEnd(end);
+        }
+
+        /// <summary>Sends the given settlement; its produces are granted and dRank.curRank (if set) becomes the rank score.</summary>
+        public bool SendBattleEnd(SGC_NTF_BattleEnd end)
+        {
+            var outq = new List<KeyValuePair<Connection, byte[]>>();
+            var g = currentGate;
+            if (g == null || g.IsClosed) return false;
+            lock (account)
+            {
+                account.Char.BattleState = EBattleState.BattleStateNormal;
+                if (end.dRank != null && end.dRank.curRank > 0) account.RankScore = end.dRank.curRank;
+                account.Overview.TotalCount++;
+                var ctx = new Ctx(this, g, outq);
+                ctx.Send(PktType.SGC_NTF_BATTLE_END, end);
+                foreach (var p in end.produces) ctx.Grant(p.itemId, p.itemNum, true);
+                ctx.Finish();
+            }
+            Say("push SGC_NTF_BATTLE_END");
+            Flush(outq);
+            return true;
+        }
+
+        // ------------------------------------------------------------------ connections
+
+        void StartThread(ThreadStart body, string name)
+        {
+            var t = new Thread(body) { IsBackground = true, Name = name };
+            lock (threads) threads.Add(t);
+            t.Start();
+        }
+
+        void AcceptLoop(TcpListener listener, bool isGate)
+        {
+            while (running)
+            {
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); }
+                catch (Exception) { break; }
+                Connection c;
+                lock (connections)
+                {
+                    connections.RemoveAll(x => x.IsClosed);
+                    if (!running || connections.Count >= MaxConnections) { client.Close(); continue; }
+                    c = new Connection(client, isGate, ++connectionCount);
+                    connections.Add(c);
+                }
+                lock (threads) threads.RemoveAll(t => !t.IsAlive);
+                StartThread(() => Serve(c), "lobby-" + (isGate ? "gate-" : "login-") + c.Number);
+            }
+        }
+
+        void Serve(Connection c)
+        {
+            string name = (c.IsGate ? "gate#" : "login#") + c.Number;
+            Say(name + " connected");
+            try
+            {
+                c.SendPreamble();
+                ushort type;
+                byte[] body;
+                while (running && c.TryRead(out type, out body))
+                {
+                    var pt = (PktType)type;
+                    lock (received)
+                    {
+                        if (received.Count >= 10000) received.RemoveRange(0, 5000); // bounded: heartbeats keep coming
+                        received.Add(pt);
+                    }
+                    Say(name + " <- " + pt);
+                    var outq = new List<KeyValuePair<Connection, byte[]>>();
+                    BattleEntry entered = null;
+                    lock (account)
+                    {
+                        try
+                        {
+                            if (c.IsGate) entered = HandleGate(c, pt, body, outq);
+                            else HandleLogin(c, pt, body, outq);
+                        }
+                        catch (Exception e) { Say(name + " error on " + pt + ": " + e.Message); }
+                    }
+                    Flush(outq);
+                    if (entered != null && BattleEntered != null) BattleEntered(entered);
+                }
+            }
+            catch (Exception e) { Say(name + " " + e.Message); }
+            finally
+            {
+                c.Close();
+                if (currentGate == c) currentGate = null;
+                Say(name + " closed");
+            }
+        }
+
+        void Flush(List<KeyValuePair<Connection, byte[]>> outq)
+        {
+            foreach (var kv in outq) kv.Key.Write(kv.Value);
+        }
+
+        void Say(string s) { var log = Log; if (log != null) log("[lobby] " + s); }
+
+        // ------------------------------------------------------------------ login port
+
+        void HandleLogin(Connection c, PktType type, byte[] body, List<KeyValuePair<Connection, byte[]>> outq)
+        {
+            var ctx = new Ctx(this, c, outq);
+            switch (type)
+            {
+                case PktType.CHECK_VERSION:
+                    var cv = Connection.Read<CheckVersion>(body);
+                    ctx.Send(PktType.VERSION_OK, new VersionOk { gameVersion = cv.gameVersion });
+                    break;
+                case PktType.AUTH_LOGIN:
+                    var al = Connection.Read<AuthLogin>(body);
+                    var ld = al.loginData;
+                    if (ld == null || string.IsNullOrEmpty(ld.account) || string.IsNullOrEmpty(ld.token))
+                    {
+                        ctx.Send(PktType.AUTH_LOGIN_FAIL, new AuthLoginFail { reason = 1 });
+                        break;
+                    }
+                    account.AccountName = ld.account;
+                    account.SessionKey = nextSessionKey++;
+                    ctx.Send(PktType.AUTH_LOGIN_OK, new AuthLoginOk { sessionKey = account.SessionKey, expireTime = Now + 86400, regionUid = 1, accountName = ld.account });
+                    var list = new AuthServerList();
+                    list.serverList.Add(new AuthServerInfo { regionId = 1, regionName = "本地服", gateHost = "127.0.0.1", gatePort = GatePort });
+                    ctx.Send(PktType.AUTH_SERVER_LIST, list);
+                    break;
+                default:
+                    Say("login: no answer to " + type);
+                    break;
+            }
+        }
+    }
+}
