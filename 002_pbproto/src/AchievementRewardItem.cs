@@ -44,7 +44,7 @@ public class AchievementRewardItem : MonoBehaviour {
         ItemValue item = ItemTable.Instance.Find(rewardStype);
         // Talent rewards use the talent icon plus a quality outline; every other item type is
         // shown as a coin token.
-        if(item.iType == (int)EItemType.Talent) {
+        if(item.iType == (int)ITEM_TYPE.ITEM_TALENT) {
             rewardTalent.gameObject.SetActive(true);
             rewardCoin.gameObject.SetActive(false);
             GameUntils.ChangeImageSprite(rewardTalent, $"texture/talent/TL_telent_icon_{rewardStype}");

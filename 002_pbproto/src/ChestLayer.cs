@@ -39,8 +39,8 @@ public class ChestLayer : CustomLayer {
 
         RewardBoxValue rewardBox1 = RewardBoxTable.Instance.Find(1);
         RewardBoxValue rewardBox2 = RewardBoxTable.Instance.Find(2);
-        leftCoinNode.SetCoinNumber((int)ECoinType.Gold, rewardBox1.iCostCoin);
-        rightCoinNode.SetCoinNumber((int)ECoinType.Gold, rewardBox2.iCostCoin);
+        leftCoinNode.SetCoinNumber((int)GAME_COIN_TYPE.GOLD, rewardBox1.iCostCoin);
+        rightCoinNode.SetCoinNumber((int)GAME_COIN_TYPE.GOLD, rewardBox2.iCostCoin);
         // Prices are cached for the coin check in OpenChest.
         box1Price = rewardBox1.iCostCoin;
         box2Price = rewardBox2.iCostCoin;
@@ -155,7 +155,7 @@ public class ChestLayer : CustomLayer {
         }
         // If gold is short, the callback passed in sends the request later; if there is enough,
         // the request is sent now.
-        bool isEnough = GameUntils.CheckCoinNumber((int)ECoinType.Gold,boxId == 1 ? box1Price: box2Price,()=>{
+        bool isEnough = GameUntils.CheckCoinNumber((int)GAME_COIN_TYPE.GOLD,boxId == 1 ? box1Price: box2Price,()=>{
                 SendOpenChest(boxId, isFree);
             });
         if(isEnough)

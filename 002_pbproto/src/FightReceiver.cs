@@ -496,13 +496,13 @@ public class FightReceiver : MonoBehaviour, IReceiver
             slainController.StartChangeSafeField();
         }
         currentSafeArea = CSA;
-        InitMap.Instance.currentPosionArea.position = new Vector2(CSA.safeAreaPos.x, CSA.safeAreaPos.y);
+        InitMap.Instance.currentPosionArea.position = new Vector2((float)CSA.safeAreaPos.x, (float)CSA.safeAreaPos.y);
         // DOScale with duration 0 sets the scale at once. The sprite is assumed to be one unit
         // wide, so scale equals side length.
         InitMap.Instance.currentPosionArea.DOScale(CSA.safeAreaWidth,0);
         InitMap.Instance.currentPosionArea.gameObject.SetActive(true);
 
-        InitMap.Instance.currentPosionAreaLight.transform.position = new Vector2(CSA.safeAreaPos.x, CSA.safeAreaPos.y);
+        InitMap.Instance.currentPosionAreaLight.transform.position = new Vector2((float)CSA.safeAreaPos.x, (float)CSA.safeAreaPos.y);
         // Widths above 1 get a glow 4 units larger than the zone. Widths from 0 to 1 get a glow 5
         // times the width, so the glow fades to nothing as the zone reaches zero. Negative widths
         // leave the old size.
@@ -524,7 +524,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
         // itself. Otherwise it stays where onNewStartChangeSafeField placed it.
         if (noSafeArea)
         {
-            InitMap.Instance.willBePosionArea.position = new Vector2(CSA.safeAreaPos.x, CSA.safeAreaPos.y);
+            InitMap.Instance.willBePosionArea.position = new Vector2((float)CSA.safeAreaPos.x, (float)CSA.safeAreaPos.y);
             InitMap.Instance.willBePosionArea.GetComponent<SpriteRenderer>().size = new Vector2(CSA.safeAreaWidth, CSA.safeAreaWidth);
             // If Areadifference is 0 (equal widths) the division gives NaN or infinity under float
             // rules.
@@ -548,21 +548,21 @@ public class FightReceiver : MonoBehaviour, IReceiver
             slainController.StartChangeSafeField();
         }
         currentSafeArea = CSA;
-        InitMap.Instance.posionField[0].transform.position = new Vector2(CSA.safeAreaPos.x, InitMap.Instance.posionField[0].transform.position.y);
-        InitMap.Instance.posionField[1].transform.position = new Vector2(CSA.safeAreaPos.x, InitMap.Instance.posionField[1].transform.position.y);
+        InitMap.Instance.posionField[0].transform.position = new Vector2((float)CSA.safeAreaPos.x, InitMap.Instance.posionField[0].transform.position.y);
+        InitMap.Instance.posionField[1].transform.position = new Vector2((float)CSA.safeAreaPos.x, InitMap.Instance.posionField[1].transform.position.y);
         // The strip heights follow the map edges. With a map height H, a center y and a width w,
         // the top strip is (H/2 - y - w/2) * 2 tall. For example, H=100, y=10, w=20 gives 60.
-        InitMap.Instance.posionField[0].size = new Vector2(CSA.safeAreaWidth, ((InitMap.Instance.mapHeight / 2 - CSA.safeAreaPos.y - CSA.safeAreaWidth / 2) * 2));
-        InitMap.Instance.posionField[1].size = new Vector2(CSA.safeAreaWidth, ((CSA.safeAreaPos.y + InitMap.Instance.mapHeight / 2 - CSA.safeAreaWidth / 2) * 2));
-        InitMap.Instance.posionField[2].size = new Vector2((InitMap.Instance.mapWidth / 2 + CSA.safeAreaPos.x - CSA.safeAreaWidth / 2) * 2, InitMap.Instance.mapHeight);
-        InitMap.Instance.posionField[3].size = new Vector2((InitMap.Instance.mapWidth / 2 - CSA.safeAreaPos.x - CSA.safeAreaWidth / 2) * 2, InitMap.Instance.mapHeight);
+        InitMap.Instance.posionField[0].size = new Vector2(CSA.safeAreaWidth, (float)((InitMap.Instance.mapHeight / 2 - CSA.safeAreaPos.y - CSA.safeAreaWidth / 2) * 2));
+        InitMap.Instance.posionField[1].size = new Vector2(CSA.safeAreaWidth, (float)((CSA.safeAreaPos.y + InitMap.Instance.mapHeight / 2 - CSA.safeAreaWidth / 2) * 2));
+        InitMap.Instance.posionField[2].size = new Vector2((float)((InitMap.Instance.mapWidth / 2 + CSA.safeAreaPos.x - CSA.safeAreaWidth / 2) * 2), InitMap.Instance.mapHeight);
+        InitMap.Instance.posionField[3].size = new Vector2((float)((InitMap.Instance.mapWidth / 2 - CSA.safeAreaPos.x - CSA.safeAreaWidth / 2) * 2), InitMap.Instance.mapHeight);
         for (int i = 0; i < InitMap.Instance.posionField.Length; i++)
         {
             InitMap.Instance.posionField[i].gameObject.SetActive(true);
         }
         if (noSafeArea)
         {
-            InitMap.Instance.willBePosionField[0].transform.position = new Vector2(CSA.safeAreaPos.x, CSA.safeAreaPos.y);
+            InitMap.Instance.willBePosionField[0].transform.position = new Vector2((float)CSA.safeAreaPos.x, (float)CSA.safeAreaPos.y);
             InitMap.Instance.willBePosionField[0].size = new Vector2(CSA.safeAreaWidth, CSA.safeAreaWidth);
             view.EatChickenPosionTips(true, (lastAread - CSA.safeAreaWidth * CSA.safeAreaWidth) / Areadifference);
         }
@@ -603,7 +603,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
             InitMap.Instance.safeAreaLight.gameObject.SetActive(false);
             InitMap.Instance.safeArea.gameObject.SetActive(false);
 
-            InitMap.Instance.willBePosionArea.position = new Vector2(lastSafeArea.safeAreaPos.x, lastSafeArea.safeAreaPos.y);
+            InitMap.Instance.willBePosionArea.position = new Vector2((float)lastSafeArea.safeAreaPos.x, (float)lastSafeArea.safeAreaPos.y);
             InitMap.Instance.willBePosionArea.GetComponent<SpriteRenderer>().size = new Vector2(lastSafeArea.safeAreaWidth, lastSafeArea.safeAreaWidth);
         }
         else
@@ -611,12 +611,12 @@ public class FightReceiver : MonoBehaviour, IReceiver
             // A new target restarts the state in which tips show distance rather than shrink
             // progress, until the first change message sets startChange again.
             startChange = false;
-            InitMap.Instance.safeArea.position = new Vector2(SCSA.safeAreaPos.x, SCSA.safeAreaPos.y);
+            InitMap.Instance.safeArea.position = new Vector2((float)SCSA.safeAreaPos.x, (float)SCSA.safeAreaPos.y);
 
             InitMap.Instance.safeArea.DOScale(SCSA.safeAreaWidth,0);
-            InitMap.Instance.safeAreaLight.transform.position = new Vector2(SCSA.safeAreaPos.x, SCSA.safeAreaPos.y);
+            InitMap.Instance.safeAreaLight.transform.position = new Vector2((float)SCSA.safeAreaPos.x, (float)SCSA.safeAreaPos.y);
             InitMap.Instance.safeAreaLight.size = new Vector2(SCSA.safeAreaWidth, SCSA.safeAreaWidth);
-            InitMap.Instance.willBePosionArea.position = new Vector2(lastSafeArea.safeAreaPos.x, lastSafeArea.safeAreaPos.y);
+            InitMap.Instance.willBePosionArea.position = new Vector2((float)lastSafeArea.safeAreaPos.x, (float)lastSafeArea.safeAreaPos.y);
             InitMap.Instance.willBePosionArea.GetComponent<SpriteRenderer>().size = new Vector2(lastSafeArea.safeAreaWidth, lastSafeArea.safeAreaWidth);
 
             // Areas must be taken from lastSafeArea before it is overwritten below, or the
@@ -663,7 +663,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
             noSafeArea = true;
             view.SafeArea.SetActive(false);
             view.DestroyRuneTips(view.SafeArea);
-            InitMap.Instance.willBePosionField[0].transform.position = new Vector2(lastSafeArea.safeAreaPos.x,lastSafeArea.safeAreaPos.y);
+            InitMap.Instance.willBePosionField[0].transform.position = new Vector2((float)lastSafeArea.safeAreaPos.x,(float)lastSafeArea.safeAreaPos.y);
             InitMap.Instance.willBePosionField[0].size = new Vector2(lastSafeArea.safeAreaWidth, lastSafeArea.safeAreaWidth);
             for (int i = 1; i < InitMap.Instance.willBePosionField.Length; i++)
             {
@@ -672,21 +672,21 @@ public class FightReceiver : MonoBehaviour, IReceiver
         }
         else
         {
-            view.SafeArea.transform.position = new Vector2(CSA.safeAreaPos.x,CSA.safeAreaPos.y);
+            view.SafeArea.transform.position = new Vector2((float)CSA.safeAreaPos.x,(float)CSA.safeAreaPos.y);
             startChange = false;
             // Each strip spans the gap between one side of the old square and the same side of the
             // new one, and sits at its midpoint. For example, an old center y of 0 and width 40
             // with a new center y of 5 and width 20: the top gap is 20 - 5 - 10 = 5, centered at
             // 20 - 2.5 = 17.5.
-            InitMap.Instance.willBePosionField[0].transform.position = new Vector2(CSA.safeAreaPos.x, lastSafeArea.safeAreaPos.y+lastSafeArea.safeAreaWidth/2-((lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth / 2)/2));
-            InitMap.Instance.willBePosionField[1].transform.position = new Vector2(CSA.safeAreaPos.x, lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2 + ((lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth / 2) / 2));
-            InitMap.Instance.willBePosionField[2].transform.position = new Vector2(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2 + ((lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2) / 2),lastSafeArea.safeAreaPos.y);
-            InitMap.Instance.willBePosionField[3].transform.position = new Vector2(lastSafeArea.safeAreaPos.x+ lastSafeArea.safeAreaWidth / 2-((lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2) / 2), lastSafeArea.safeAreaPos.y);
+            InitMap.Instance.willBePosionField[0].transform.position = new Vector2((float)CSA.safeAreaPos.x, (float)(lastSafeArea.safeAreaPos.y+lastSafeArea.safeAreaWidth/2-((lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth / 2)/2)));
+            InitMap.Instance.willBePosionField[1].transform.position = new Vector2((float)CSA.safeAreaPos.x, (float)(lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2 + ((lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth / 2) / 2)));
+            InitMap.Instance.willBePosionField[2].transform.position = new Vector2((float)(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2 + ((lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2) / 2)),(float)lastSafeArea.safeAreaPos.y);
+            InitMap.Instance.willBePosionField[3].transform.position = new Vector2((float)(lastSafeArea.safeAreaPos.x+ lastSafeArea.safeAreaWidth / 2-((lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2) / 2)), (float)lastSafeArea.safeAreaPos.y);
 
-            InitMap.Instance.willBePosionField[0].size = new Vector2(CSA.safeAreaWidth,(lastSafeArea.safeAreaWidth/2 - (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth/2));
-            InitMap.Instance.willBePosionField[1].size = new Vector2(CSA.safeAreaWidth,(CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2 -CSA.safeAreaWidth/2));
-            InitMap.Instance.willBePosionField[2].size = new Vector2(lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2, lastSafeArea.safeAreaWidth);
-            InitMap.Instance.willBePosionField[3].size = new Vector2(lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2, lastSafeArea.safeAreaWidth);
+            InitMap.Instance.willBePosionField[0].size = new Vector2(CSA.safeAreaWidth,(float)(lastSafeArea.safeAreaWidth/2 - (CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y) - CSA.safeAreaWidth/2));
+            InitMap.Instance.willBePosionField[1].size = new Vector2(CSA.safeAreaWidth,(float)(CSA.safeAreaPos.y - lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2 -CSA.safeAreaWidth/2));
+            InitMap.Instance.willBePosionField[2].size = new Vector2((float)(lastSafeArea.safeAreaWidth / 2 + (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2), lastSafeArea.safeAreaWidth);
+            InitMap.Instance.willBePosionField[3].size = new Vector2((float)(lastSafeArea.safeAreaWidth / 2 - (CSA.safeAreaPos.x - lastSafeArea.safeAreaPos.x) - CSA.safeAreaWidth / 2), lastSafeArea.safeAreaWidth);
 
             // Computed from the old lastSafeArea before it is replaced on the next lines.
             Areadifference = lastSafeArea.safeAreaWidth * lastSafeArea.safeAreaWidth - CSA.safeAreaWidth * CSA.safeAreaWidth;
@@ -720,26 +720,26 @@ public class FightReceiver : MonoBehaviour, IReceiver
         Vector2 OT = Vector2.zero;
         // Corners use screen order: A top-left, B top-right, D bottom-left, C bottom-right of the
         // old square. ES, EE, ET and EI are the same corners of the current square.
-        Vector2 O = new Vector2(lastSafeArea.safeAreaPos.x, lastSafeArea.safeAreaPos.y);
-        Vector2 A = new Vector2(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2, lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2);
-        Vector2 B = new Vector2(lastSafeArea.safeAreaPos.x + lastSafeArea.safeAreaWidth / 2, lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2);
-        Vector2 D = new Vector2(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2, lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2);
-        Vector2 C = new Vector2(lastSafeArea.safeAreaPos.x + lastSafeArea.safeAreaWidth / 2, lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2);
-        Vector2 ES = new Vector2(currentSafeArea.safeAreaPos.x - currentSafeArea.safeAreaWidth / 2, currentSafeArea.safeAreaPos.y + currentSafeArea.safeAreaWidth / 2);
-        Vector2 EE = new Vector2(currentSafeArea.safeAreaPos.x + currentSafeArea.safeAreaWidth / 2, currentSafeArea.safeAreaPos.y + currentSafeArea.safeAreaWidth / 2);
-        Vector2 ET = new Vector2(currentSafeArea.safeAreaPos.x - currentSafeArea.safeAreaWidth / 2, currentSafeArea.safeAreaPos.y - currentSafeArea.safeAreaWidth / 2);
-        Vector2 EI = new Vector2(currentSafeArea.safeAreaPos.x + currentSafeArea.safeAreaWidth / 2, currentSafeArea.safeAreaPos.y - currentSafeArea.safeAreaWidth / 2);
+        Vector2 O = new Vector2((float)lastSafeArea.safeAreaPos.x, (float)lastSafeArea.safeAreaPos.y);
+        Vector2 A = new Vector2((float)(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2), (float)(lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2));
+        Vector2 B = new Vector2((float)(lastSafeArea.safeAreaPos.x + lastSafeArea.safeAreaWidth / 2), (float)(lastSafeArea.safeAreaPos.y + lastSafeArea.safeAreaWidth / 2));
+        Vector2 D = new Vector2((float)(lastSafeArea.safeAreaPos.x - lastSafeArea.safeAreaWidth / 2), (float)(lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2));
+        Vector2 C = new Vector2((float)(lastSafeArea.safeAreaPos.x + lastSafeArea.safeAreaWidth / 2), (float)(lastSafeArea.safeAreaPos.y - lastSafeArea.safeAreaWidth / 2));
+        Vector2 ES = new Vector2((float)(currentSafeArea.safeAreaPos.x - currentSafeArea.safeAreaWidth / 2), (float)(currentSafeArea.safeAreaPos.y + currentSafeArea.safeAreaWidth / 2));
+        Vector2 EE = new Vector2((float)(currentSafeArea.safeAreaPos.x + currentSafeArea.safeAreaWidth / 2), (float)(currentSafeArea.safeAreaPos.y + currentSafeArea.safeAreaWidth / 2));
+        Vector2 ET = new Vector2((float)(currentSafeArea.safeAreaPos.x - currentSafeArea.safeAreaWidth / 2), (float)(currentSafeArea.safeAreaPos.y - currentSafeArea.safeAreaWidth / 2));
+        Vector2 EI = new Vector2((float)(currentSafeArea.safeAreaPos.x + currentSafeArea.safeAreaWidth / 2), (float)(currentSafeArea.safeAreaPos.y - currentSafeArea.safeAreaWidth / 2));
 
 
         // The ray is stored as y = kx + b. A player standing almost on the center's x is nudged to
         // 0.001 so the slope stays finite, and a near-zero slope is nudged likewise so (y - b) / k
         // stays finite.
-        float x = mPos.position.x - lastSafeArea.safeAreaPos.x;
+        float x = (float)(mPos.position.x - lastSafeArea.safeAreaPos.x);
         if (Mathf.Abs(x) <= 0.00001)
         {
             x = 0.001f;
         }
-        k = (mPos.position.y - lastSafeArea.safeAreaPos.y) / x;
+        k = (float)((mPos.position.y - lastSafeArea.safeAreaPos.y) / x);
         b = mPos.position.y - k * mPos.position.x;
         if (Mathf.Abs(k) <= 0.00001)
         {
@@ -842,7 +842,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
             {
                 // Deep inside. The bar is 1 at the old center and 0 at half the old width or more.
                 // For example, 5 units from the center of a 40-wide square gives 1 - 5/20 = 0.75.
-                float togoTo = Vector2.Distance(mPos.transform.position, new Vector2(lastSafeArea.safeAreaPos.x, lastSafeArea.safeAreaPos.y));
+                float togoTo = Vector2.Distance(mPos.transform.position, new Vector2((float)lastSafeArea.safeAreaPos.x, (float)lastSafeArea.safeAreaPos.y));
                 float trackWidth = lastSafeArea.safeAreaWidth/2;
                 float widthPer = togoTo / trackWidth;
                 if(widthPer > 1)
@@ -924,7 +924,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
             hero.MoveSpeed = ((float)attrs.moveSpeed / 10000);
             hero.CD2 = attrs.CD2 / 10000d;
             hero.CD3 = attrs.CD3 / 10000d;
-            sCon.grassHide.transform.DOScale(attrs.mBodySize / 10000f, 1);
+            sCon.grassHide.transform.DOScale((float)(attrs.mBodySize / 10000f), 1);
         }
     }
 
@@ -1465,8 +1465,8 @@ public class FightReceiver : MonoBehaviour, IReceiver
                 }
                 else if (!oldModel.isDead)
                 {
-                    con.transform.position = new Vector2(hModel[heroIndex].posModel.Position.x, hModel[heroIndex].posModel.Position.y);
-                    con.targetPos = new Vector2(hModel[heroIndex].posModel.Position.x, hModel[heroIndex].posModel.Position.y);
+                    con.transform.position = new Vector2((float)hModel[heroIndex].posModel.Position.x, (float)hModel[heroIndex].posModel.Position.y);
+                    con.targetPos = new Vector2((float)hModel[heroIndex].posModel.Position.x, (float)hModel[heroIndex].posModel.Position.y);
                     sCon.InitBlood(true);
                     con.gameObject.SetActive(true);
                     con.animControl.Free();
@@ -1479,7 +1479,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
                     }
 
                 }
-                con.targetPos = new Vector2(hModel[heroIndex].posModel.Position.x, hModel[heroIndex].posModel.Position.y);
+                con.targetPos = new Vector2((float)hModel[heroIndex].posModel.Position.x, (float)hModel[heroIndex].posModel.Position.y);
             }
             else
             {
@@ -1605,7 +1605,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
                                     // Each marker destroys itself after 6 seconds even if the hook
                                     // is still out.
                                     Destroy(p, 6f);
-                                    p.transform.position = new Vector2(hooks[hookIndex].reflectPoint[hookCon.reflectCount + i].x, hooks[hookIndex].reflectPoint[hookCon.reflectCount + i].y);
+                                    p.transform.position = new Vector2((float)hooks[hookIndex].reflectPoint[hookCon.reflectCount + i].x, (float)hooks[hookIndex].reflectPoint[hookCon.reflectCount + i].y);
                                     hookCon.reflectPoint.Add(p);
                                     p.SetActive(true);
 
@@ -1631,11 +1631,11 @@ public class FightReceiver : MonoBehaviour, IReceiver
                     }
                     else
                     {
-                        hookCon.transform.position = new Vector2(hooks[hookIndex].Position.x, hooks[hookIndex].Position.y);
+                        hookCon.transform.position = new Vector2((float)hooks[hookIndex].Position.x, (float)hooks[hookIndex].Position.y);
                         hookCon.gameObject.SetActive(true);
                         hookCon.startS = true;
                     }
-                    hookCon.targetPos = new Vector2(hooks[hookIndex].Position.x, hooks[hookIndex].Position.y);
+                    hookCon.targetPos = new Vector2((float)hooks[hookIndex].Position.x, (float)hooks[hookIndex].Position.y);
                 }
                 else
                 {

@@ -51,7 +51,7 @@ public class MainScene : MonoBehaviour
 
     private GameObject showLayer;
 
-    private MatchMode matchMode;
+    private EMatchType matchMode;
     private bool isMathing;
 
     // 红点
@@ -66,7 +66,7 @@ public class MainScene : MonoBehaviour
     public GameObject red_achievement;
     public GameObject red_friend;
     public GameObject red_shop;
-    public MatchMode MatchMode
+    public EMatchType MatchMode
     {
         get { return matchMode; }
         set { matchMode = value; }
@@ -342,9 +342,8 @@ public class MainScene : MonoBehaviour
         {
             SGC_NTF_MatchBattle proto = NetManager.DeSerialize<pbproto.SGC_NTF_MatchBattle>(pd.buffer);
             DebugI.Log("匹配模式:" + proto.matchType.ToString());
-            // The server's match type value is cast straight to MatchMode, so both enums must keep
-            // the same numbering.
-            StartMatch((MatchMode)proto.matchType);
+            // The server's match type is kept as it is: the match mode is pbproto.EMatchType.
+            StartMatch(proto.matchType);
         }
         else
         {
@@ -363,11 +362,11 @@ public class MainScene : MonoBehaviour
         pbproto.SGC_NTF_MatchResult proto = NetManager.DeSerialize<pbproto.SGC_NTF_MatchResult>(pd.buffer);
         DebugI.Log("匹配成功:" + proto.matchType.ToString());
         ChangeLayer(selectHeroLayer.gameObject);
-        selectHeroLayer.Init((MatchMode)proto.matchType);
+        selectHeroLayer.Init(proto.matchType);
         matchingPlane.End();
     }
 
-    private void StartMatch(MatchMode mode)
+    private void StartMatch(EMatchType mode)
     {
         Sound.PlayStartMatchSound();
         isMathing = true;

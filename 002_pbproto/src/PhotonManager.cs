@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ExitGames.Client.Photon;
 using UnityEngine;
 using MoBaCommon;
+using MoBaCommon.Code;
 
 /// <summary>
 /// Owns the game server connection and routes fight messages to FightReceiver. Non-own instances
@@ -109,7 +110,7 @@ public class PhotonManager : Singleton<PhotonManager>, IPhotonPeerListener
         byte SubCode = (byte)eventData[(byte)SubCodeOpParameter.SubCode];
         switch (code)
         {
-            case (byte)OpCode.Fight:
+            case (byte)OpCode.FightCode:
                 if (Fight != null)
                     Fight.OnReceive(SubCode, eventData);
                 break;
@@ -124,7 +125,7 @@ public class PhotonManager : Singleton<PhotonManager>, IPhotonPeerListener
         byte SubCode = (byte)operationResponse[(byte)SubCodeOpParameter.SubCode];
         switch (code)
         {
-            case (byte)OpCode.Fight:
+            case (byte)OpCode.FightCode:
                 if (Fight != null)
                     Fight.OnReceive(SubCode, operationResponse);
                 break;
@@ -152,7 +153,7 @@ public class PhotonManager : Singleton<PhotonManager>, IPhotonPeerListener
                 GameData.Player.id = UserData.Instance.CharUid;
 				GameData.mPlayerID = UserData.Instance.CharUid;
 				MoBaCommon.Dto.TPlayerIDModel model = new MoBaCommon.Dto.TPlayerIDModel(UserData.Instance.CharUid);
-                Request((byte)OpCode.Fight, (byte)FightCode.ReconnectCorrect, MoBaCommon.Dto.Tool.SerializeAndDeSerialize.Serilize(model));
+                Request((byte)OpCode.FightCode, (byte)OpFight.OnLine, MoBaCommon.Dto.Tool.SerializeAndDeSerialize.Serilize(model));
                 break;
             case StatusCode.Disconnect:
                 isConnect = false;

@@ -67,7 +67,7 @@ public class SelectHeroLayer : CustomLayer {
     int fashionNowPage = 0;
     
 
-    public MatchMode matchMode
+    public pbproto.EMatchType matchMode
     { get; set; }
 
     private void Awake()
@@ -114,7 +114,7 @@ public class SelectHeroLayer : CustomLayer {
     /// InitHeroList must run first: InitNowTalentGroup reads selectHeroValue, and
     /// InitAllTalentGroup compares against the page InitNowTalentGroup set.
     /// </summary>
-    public void Init(MatchMode mode)
+    public void Init(pbproto.EMatchType mode)
     {
         InitHeroList();
         matchMode = mode;

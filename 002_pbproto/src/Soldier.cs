@@ -256,14 +256,14 @@ public class Soldier : BaseControl
         // The sprite's width is the hook distance and its height is half the hook scale; shifting
         // it by half the distance puts its near end at the hero, e.g. hookDis 8 gives size (8,
         // scale/2) centered at y = 4.
-        hookRange.size = new Vector2(model.hookDis, model.hookScale * 0.5f);
+        hookRange.size = new Vector2((float)model.hookDis, (float)(model.hookScale * 0.5f));
         hookRange.transform.localPosition = new Vector2(0, (float)model.hookDis / 2);
 
         if (mHeroID == 1002 && model.isUsingRoleSpecialHookSkill)
         {
             for (int i = 0; i < tripleHookRange.Length;i++)
             {
-                tripleHookRange[i].size = new Vector2(model.hookDis, model.hookScale * 0.5f);
+                tripleHookRange[i].size = new Vector2((float)model.hookDis, (float)(model.hookScale * 0.5f));
                 tripleHookRange[i].transform.localPosition = new Vector2(0, (float)model.hookDis / 2);
                 tripleHookRange[i].gameObject.SetActive(true);
             }

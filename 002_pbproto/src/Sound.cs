@@ -46,7 +46,7 @@ public class Sound : MonoBehaviour {
 		}
 	}
 
-	public static void PlayMusic(string str)  
+	public static void PlayMusic(string str = null)  
 	{           
 		Instance.__PlayMusic (str);
 	}
