@@ -32,6 +32,8 @@ public class GameHost : IDisposable
         host.Fight.Start();
         host.Lobby = new LobbyStub.LobbyServer("127.0.0.1", host.Fight.Port);
         host.Lobby.Start();
+        host.Lobby.BattleEntered += e => host.Fight.SetPlayer(e.CharUid, e.CharName, e.HeroId, e.FashionId, e.SprintId, e.TrailId);
+        host.Fight.GameEnded += () => host.Lobby.SendBattleEnd();
         host.Sdk = new LormevioSdk.LormevioActivity("LORMEVIOBridgeCallback");
         host.Sdk.Account = account;
         int noticePort = FreePort();

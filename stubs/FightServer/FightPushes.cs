@@ -283,6 +283,9 @@ namespace FightStub
             }
         }
 
+        /// <summary>Raised when a match ends without a result: the lobby then sends the battle end (SGC_NTF_BATTLE_END).</summary>
+        public event Action GameEnded;
+
         /// <summary>
         /// Game over (evt 10). With a result (key 0 present) the client goes back to MainScene; without, it waits for
         /// the gate's SGC_NTF_BATTLE_END.
@@ -294,6 +297,8 @@ namespace FightStub
                 matchOver = true;
                 Broadcast(OpFight.GameOver, withResult ? new object[] { 1 } : null);
             }
+            if (!withResult && GameEnded != null)
+                GameEnded();
         }
 
         /// <summary>Kick (evt 53): the client disconnects itself.</summary>

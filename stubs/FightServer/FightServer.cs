@@ -23,7 +23,8 @@ namespace FightStub
 
         // ---- settings (set before Start, or any time for the flags) ----
 
-        /// <summary>Map file the client loads from Resources Config/&lt;MapName&gt; (ClientMap JSON); see README of the report.</summary>
+        /// <summary>Map the client loads from Resources Config/&lt;MapName&gt; (ClientMap JSON:
+        /// {"mapWidth":60.0,"mapHeight":60.0,"clientMapItems":[],"clientGrassItems":[]}).</summary>
         public string MapName = "HookMap";
         /// <summary>Width and height of that map; heroes are kept inside, the safe area starts at this width.</summary>
         public double MapWidth = 60, MapHeight = 60;
@@ -114,7 +115,11 @@ namespace FightStub
         /// <summary>True once the player's client has sent req 3/1 (heroes spawned) on an open connection.</summary>
         public bool IsReady(ulong playerId)
         {
-            lock (gate) return FindSession(playerId) != null && FindSession(playerId).Ready;
+            lock (gate)
+            {
+                Session s = FindSession(playerId);
+                return s != null && s.Ready;
+            }
         }
 
         /// <summary>Waits until IsReady(playerId) or the timeout passes.</summary>

@@ -78,15 +78,24 @@ namespace FightStub
 
         /// <summary>
         /// Sets the hero a player fights with (from the lobby's BattleEnter: CharUid, name, hero, fashion, sprint
-        /// (dash effect) and trail). A player who connects without it gets DefaultHeroId. Replaces an earlier hero
-        /// of that id, so call it before the client connects.
+        /// (dash effect) and trail); call it before the client connects. A player who connects without it gets
+        /// DefaultHeroId. Called again for the same hero (a reconnect) it keeps the fight state; another hero id
+        /// replaces the hero.
         /// </summary>
         public void SetPlayer(ulong playerId, string name, int heroId, int fashionId = 0, int dashEffId = 0, int trailEffId = 0)
         {
             lock (gate)
             {
                 Hero old;
-                int team = heroes.TryGetValue(playerId, out old) ? old.M.Team : NextTeam();
+                if (heroes.TryGetValue(playerId, out old) && old.M.heroID == heroId)
+                {
+                    old.M.playerName = old.M.Name = name;
+                    old.M.fashionID = fashionId != 0 ? fashionId : heroId * 100 + 1;
+                    old.M.dashEff = dashEffId;
+                    old.M.trailEff = trailEffId;
+                    return;
+                }
+                int team = old != null ? old.M.Team : NextTeam();
                 heroes[playerId] = NewHero(playerId, name, heroId, team, fashionId, dashEffId, trailEffId);
             }
         }
@@ -560,10 +569,7 @@ namespace FightStub
                     Broadcast(OpFight.GameTime, new object[] { left });
                     nextClock += 1;
                     if (left <= 0)
-                    {
-                        matchOver = true;
-                        Broadcast(OpFight.GameOver, new object[] { 1 });
-                    }
+                        GameOver(false);
                 }
                 return;
             }
