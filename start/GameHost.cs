@@ -57,6 +57,9 @@ public class GameHost : IDisposable
         SceneManager.RegisterBuilder("Game", () =>
         {
             MainCamera();
+            Root<PoolManager>();
+            Root<ResourcesManager>();
+            Root<UIManager>();
             Root<PhotonManager>();
             Root<FightReceiver>();
             Root<InitMap>();

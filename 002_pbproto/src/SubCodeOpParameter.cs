@@ -7,5 +7,5 @@ public enum SubCodeOpParameter : byte
     /// <summary>
     /// The sub code of every request, response and event.
     /// </summary>
-    SubCode = 80
+    SubCode = 10
 }

@@ -112,7 +112,7 @@ namespace LobbyStub
             a.OverviewByType.Add(new DBattleOverview { matchType = EMatchType.MatchSingleRank, RankSeason = 1, TopRank = 1 });
 
             foreach (var kv in Catalog.ShopGoods)
-                a.ShopGoods.Add(new DShopGoods { infoId = kv.Value.InfoId, goodsId = kv.Key, num = 0 });
+                a.ShopGoods.Add(new DShopGoods { infoId = kv.Value.InfoId, goodsId = kv.Key, num = 5 });
 
             var m1 = new DMail { id = 1, sender = 0, senderName = "系统", title = "欢迎", content = "欢迎来到游戏", acceptTimestamp = now - 3600, deleteTimestamp = now + 30 * 86400 };
             m1.items.Add(new DMailItem { itemId = Catalog.Gold, itemNum = 500 });

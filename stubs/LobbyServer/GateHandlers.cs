@@ -654,9 +654,9 @@ namespace LobbyStub
                     var m = Connection.Read<CGS_ShopBuy>(body);
                     ShopGoodsDef g;
                     var goods = A.ShopGoods.Find(z => z.goodsId == m.goodsId);
-                    if (goods == null || !Catalog.ShopGoods.TryGetValue(m.goodsId, out g)) { x.Tip(TipId.BadRequest); break; }
+                    if (goods == null || goods.num <= 0 || !Catalog.ShopGoods.TryGetValue(m.goodsId, out g)) { x.Tip(TipId.BadRequest); break; }
                     if (!x.Spend(g.Cost)) break;
-                    goods.num++;
+                    goods.num--;
                     x.Send(PktType.SGC_SHOP_BUY, new SGC_ShopBuy { shopGoods = goods });
                     x.Grant(g.ItemId, g.Num, true);
                     break;
