@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The program as the start joins it: one game booted from SplashScene with its stand-ins, shared by the tests of the
+/// "Game" collection, which run one after another on this thread, as the player loop does. Booting takes the new
+/// account through the login notice, the SDK login, the gate and role creation (an empty name first) to its first
+/// world enter; what it saw on the way is kept for the start-up test.
+/// </summary>
+public class GameFixture : IDisposable
+{
+    public readonly GameHost Host;
+    public static readonly List<string> Scenes = new List<string>();
+    public readonly string NoticeText;
+    public readonly string EmptyNameTip;
+
+    public GameFixture()
+    {
+        string data = Path.Combine(Path.GetTempPath(), "hookgame-tests-" + Guid.NewGuid().ToString("N"));
+        Host = GameHost.Boot(data, "tester");
+
+        RunUntil(() => UnityEngine.Object.FindObjectOfType<AnnouncementDialog>() != null, "the login notice");
+        AnnouncementDialog notice = UnityEngine.Object.FindObjectOfType<AnnouncementDialog>();
+        NoticeText = notice.textContent.text;
+        LoginScene login = UnityEngine.Object.FindObjectOfType<LoginScene>();
+        login.createRolePanel.SetActive(false); // as the unwritten scene holds it
+        notice.onClickCloseEvent();
+        RunUntil(() => login.createRolePanel.activeSelf, "the create-role panel of a new account");
+
+        login.createNameField.text = "";
+        login.OnBtnEventForCreateRole();
+        RunUntil(() => login.assertText.gameObject.activeSelf, "the refusal of an empty name");
+        EmptyNameTip = login.assertText.text;
+
+        login.createNameField.text = "tester";
+        login.OnBtnEventForCreateRole();
+        RunUntil(() => Scene != "LoginScene", "world enter");
+    }
+
+    /// <summary>Runs frames until done() holds; fails after the given seconds.</summary>
+    public static void RunUntil(Func<bool> done, string what, double seconds = 20)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done())
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out waiting for " + what);
+            Frame();
+        }
+    }
+
+    /// <summary>Runs frames for the given seconds.</summary>
+    public static void RunFor(double seconds)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (clock.Elapsed.TotalSeconds < seconds)
+            Frame();
+    }
+
+    static void Frame()
+    {
+        PlayerLoop.RunFrame();
+        if (Scenes.Count == 0 || Scenes[Scenes.Count - 1] != Scene)
+            Scenes.Add(Scene);
+    }
+
+    public static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
+
+    /// <summary>The lobby, as the guide's end or a battle's end leads back to it.</summary>
+    public void EnsureMainScene()
+    {
+        if (Scene != "MainScene" || MainScene.Instance == null)
+        {
+            AssetManager.LoadScene("MainScene");
+            RunUntil(() => Scene == "MainScene" && MainScene.Instance != null, "MainScene");
+        }
+        RunFor(0.5);
+    }
+
+    public void Dispose()
+    {
+        Host.Dispose();
+    }
+}
+
+[CollectionDefinition("Game")]
+public class GameCollection : ICollectionFixture<GameFixture>
+{
+}
