@@ -658,8 +658,8 @@ public class NetManager : MonoBehaviour
         }
         else
         {
-            // A heartbeat tick on a lost or failed gate stops the timer. StartHeartBeat must be
-            // called again after reconnecting.
+            // A heartbeat tick on a lost or failed gate stops the timer; a successful relogin
+            // (ReconnectCallback) starts it again.
             StopHeartBeat();
         }
     }
@@ -743,6 +743,7 @@ public class NetManager : MonoBehaviour
             // The server returns a new sessionKey, which replaces the stored one for the next
             // reconnect.
             NetData.Instance.sessionKey = pkt.sessionKey;
+            StartHeartBeat();
             Messenger.Broadcast("RELOGIN_SUCCESS");
         }
         else

@@ -422,7 +422,7 @@ public class SocketConnectorNew
                     AssetManager.LoadScene("UpdateScene");
                 });
             });
-            Close();
+            ThreadLoom.RunAsync(Close); // not on this receive thread: Close waits for it to end
         } else {
             PrintPacket((pbproto.PktType)pktData.pktType, pktData.buffer.Length + PKT_HEAD_LEN + 2, 0, false);
             ThreadLoom.QueueOnMainThread(() =>

@@ -122,6 +122,16 @@ namespace LobbyStub
         /// <summary>LC_GC_AUTH_LOGIN_REPLACE (3033): "your account logged in on another client".</summary>
         public bool Kick() { return Push(PktType.LC_GC_AUTH_LOGIN_REPLACE, new LC_GC_AuthLoginReplace()); }
 
+        /// <summary>Closes the gate connection of the client that logged in last, as a lost network does. False when there is none.</summary>
+        public bool DropGate()
+        {
+            var g = currentGate;
+            if (g == null || g.IsClosed) return false;
+            Say("drop gate#" + g.Number);
+            g.Close();
+            return true;
+        }
+
         /// <summary>MONEY_DATA_NOTIFY with the account's currencies (after a test changed Account.Money).</summary>
         public bool PushMoney() { SGC_NTF_MoneyData m; lock (account) m = MoneyData(); return Push(PktType.MONEY_DATA_NOTIFY, m); }
 
