@@ -33,7 +33,8 @@ public class GameHost : IDisposable
         host.Lobby = new LobbyStub.LobbyServer("127.0.0.1", host.Fight.Port);
         host.Lobby.Start();
         host.Lobby.BattleEntered += e => host.Fight.SetPlayer(e.CharUid, e.CharName, e.HeroId, e.FashionId, e.SprintId, e.TrailId);
-        host.Fight.GameEnded += () => host.Lobby.SendBattleEnd();
+        // The gate ends the battle after the fight's game over has reached the client, which then waits for it.
+        host.Fight.GameEnded += () => System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => host.Lobby.SendBattleEnd());
         host.Sdk = new LormevioSdk.LormevioActivity("LORMEVIOBridgeCallback");
         host.Sdk.Account = account;
         int noticePort = FreePort();
@@ -51,8 +52,8 @@ public class GameHost : IDisposable
         SceneManager.RegisterBuilder("SplashScene", () => { Root<SplashScene>(); Root<LORMEVIOBridgeCallback>(); });
         SceneManager.RegisterBuilder("UpdateScene", () => Root<UResourceUpdateScene>());
         SceneManager.RegisterBuilder("LoginScene", () => Root<LoginScene>());
-        SceneManager.RegisterBuilder("GuideScene", () => { MainCamera(); Root<GuideFightController>(); });
-        SceneManager.RegisterBuilder("MainScene", () => Root<MainScene>());
+        SceneManager.RegisterBuilder("GuideScene", () => { MainCamera(); GuideScene.Build(); });
+        SceneManager.RegisterBuilder("MainScene", LobbyScene.Build);
         SceneManager.RegisterBuilder("LoadingScene", () => Root<LoadScene>());
         SceneManager.RegisterBuilder("Game", () =>
         {
@@ -64,8 +65,11 @@ public class GameHost : IDisposable
             Root<FightReceiver>();
             Root<InitMap>();
             Root<BattleReconnect>();
+            Root<BatterObjectPool>();
+            Root<AudioManager>();
+            GameScene.Wire();
         });
-        SceneManager.RegisterBuilder("AccountScene", () => Root<AccountScene>());
+        SceneManager.RegisterBuilder("AccountScene", LobbyScene.BuildAccount);
         SceneManager.LoadScene("SplashScene");
         return host;
     }

@@ -219,16 +219,17 @@ public class LobbyTests
         Assert.Equal("维护公告: 23:00", banner.textContent.text);
 
         // A marquee by tip id: the text of ConfSystemTip filled with its parameters; it goes at its end time.
-        var info = new MarqueeInfo { isParse = true, TipId = 1003, StartTime = LobbyStub.LobbyServer.Now, EndTime = LobbyStub.LobbyServer.Now + 1 };
+        var info = new MarqueeInfo { isParse = true, TipId = 1003, StartTime = LobbyStub.LobbyServer.Now, EndTime = LobbyStub.LobbyServer.Now + 2 };
         info.ParamList.Add("钻石");
         Assert.True(lobby.Push(PktType.SGC_NTF_MARQUEE, new SGC_NTF_Marquee { marqueType = MarqueType.SYS_MSG_NOTICE, Info = info }));
         GameFixture.RunUntil(() => banner.textContent.text == "货币钻石不足", "the tip marquee");
-        GameFixture.RunUntil(() => banner == null, "the marquee's end", 5);
+        GameFixture.RunUntil(() => banner == null, "the marquee's end", 6);
 
         // The server's config notify is taken by its listener, so the pushes after it still arrive.
         Assert.True(lobby.Push(PktType.SERVER_CONFIG_NOTIFY, new ServerConfigNotify()));
-        Assert.True(lobby.PushMarquee("after config", 1));
+        Assert.True(lobby.PushMarquee("after config", 2));
         GameFixture.RunUntil(() => Object.FindObjectOfType<SystemNotification>() != null, "a marquee after the config notify");
+        GameFixture.RunUntil(() => Object.FindObjectOfType<SystemNotification>() == null, "the marquee's end", 6);
     }
 
     [Fact]
@@ -360,9 +361,9 @@ public class LobbyTests
         Assert.True(lobby.Push(PktType.SGC_NTF_MARQUEE, new SGC_NTF_Marquee { marqueType = MarqueType.SYS_MSG_NOTICE, Info = past }));
         GameFixture.RunFor(0.5);
         Assert.Null(Object.FindObjectOfType<SystemNotification>());
-        Assert.True(lobby.PushMarquee("last", 1));
+        Assert.True(lobby.PushMarquee("last", 2));
         GameFixture.RunUntil(() => Object.FindObjectOfType<SystemNotification>() != null && Object.FindObjectOfType<SystemNotification>().textContent.text == "last", "the last marquee");
-        GameFixture.RunUntil(() => Object.FindObjectOfType<SystemNotification>() == null, "the marquee's end", 5);
+        GameFixture.RunUntil(() => Object.FindObjectOfType<SystemNotification>() == null, "the marquee's end", 6);
     }
 
     [Fact]

@@ -18,7 +18,7 @@ public class ClientItemCOntroller : MonoBehaviour
         if (collision.tag == "ItemBody")
         {
             transform.parent.GetComponent<ItemControl>().target = null;
-            PoolManager.Instance.HideObjet(transform.parent.gameObject);
+            Singleton<BatterObjectPool>.Instance.HideItem(transform.parent.gameObject);
             
         }
         

@@ -1880,7 +1880,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
                         InitMap.Instance.mapGameObjectList.Remove(idItemControlDict[iFOPs[i].UID].gameObject);
                     }
                     idItemControlDict.Remove(iFOPs[i].UID);
-                    break;
+                    continue;
                 }
                 // The item's target is set to the picker's object. An item already inactive is
                 // returned to the pool straight away.

@@ -282,6 +282,7 @@ public class RankPlanLayer : CustomLayer
         {
             Sound.PlayRewardSound();
             SGC_GetRankLvReward data = NetManager.DeSerialize<SGC_GetRankLvReward>(pd.buffer);
+            UserData.Instance.seasonRankValue.rankRewards = data.rankRewards;
             UpdateRankReward(data.rankRewards);
             DialogManager.ShowRewardDialog(data.produces);
         }

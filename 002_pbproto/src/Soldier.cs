@@ -78,12 +78,13 @@ public class Soldier : BaseControl
 
     /// <summary>
     /// Returns the first transform named `name` anywhere under `check`, including `check` itself,
-    /// or null when none matches; depth-first order decides which one wins among duplicates.
+    /// or null when none matches; depth-first order decides which one wins among duplicates. Inactive
+    /// children count: the hero is still hidden (BaseControl.Init) when its body is built.
     /// </summary>
     private Transform GetTransform(Transform check, string name)
     {
         Transform g = null;
-        foreach (Transform rt in check.GetComponentsInChildren<Transform>())
+        foreach (Transform rt in check.GetComponentsInChildren<Transform>(true))
         {
             if (rt.name == name)
             {

@@ -114,7 +114,7 @@ public class UIWaitRequestLayer : MonoBehaviour
     public static void call(PacketData pd)
     {
         List<WaitData> delete = new List<WaitData>();
-        foreach (WaitData wd in Instance._waitData)
+        foreach (WaitData wd in Instance._waitData.ToArray()) // a callback may start another wait
         {
             for (int i = 0; i < wd.ptList.Length; i++)
             {

@@ -69,8 +69,9 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
-        /// <summary>Stops the tween; with complete, it first sets its end value and calls OnComplete.</summary>
-        public static void Kill(this Tween t, bool complete = false) { TweenManager.Kill(t, complete); }
+        /// <summary>Stops the tween; with complete, it first sets its end value and calls OnComplete. A null tween is
+        /// ignored, as DOTween does (it only logs an invalid tween).</summary>
+        public static void Kill(this Tween t, bool complete = false) { if (t != null) TweenManager.Kill(t, complete); }
     }
 
     public static class ShortcutExtensions

@@ -79,16 +79,22 @@ namespace FightStub
             }
         }
 
-        /// <summary>Removes an item nobody took (evt 19 with no picker).</summary>
-        public void DestroyItem(int uid)
+        /// <summary>Removes items nobody took (one evt 19 with no picker, listing them all).</summary>
+        public void DestroyItem(params int[] uids)
         {
             lock (gate)
             {
-                Item it;
-                if (!items.TryGetValue(uid, out it))
-                    return;
-                items.Remove(uid);
-                BroadcastModel(OpFight.DestroyItem, new ItemDtoTable { itemDtoTable = new List<ItemDto> { new ItemDto(it.Dto.ItemID, uid, it.Dto.Position) } });
+                List<ItemDto> gone = new List<ItemDto>();
+                foreach (int uid in uids)
+                {
+                    Item it;
+                    if (!items.TryGetValue(uid, out it))
+                        continue;
+                    items.Remove(uid);
+                    gone.Add(new ItemDto(it.Dto.ItemID, uid, it.Dto.Position));
+                }
+                if (gone.Count > 0)
+                    BroadcastModel(OpFight.DestroyItem, new ItemDtoTable { itemDtoTable = gone });
             }
         }
 
@@ -299,6 +305,17 @@ namespace FightStub
             }
             if (!withResult && GameEnded != null)
                 GameEnded();
+        }
+
+        /// <summary>Drops the player's connection without a word, as a lost network does (the fight goes on).</summary>
+        public void Drop(ulong playerId)
+        {
+            lock (gate)
+            {
+                Session s = FindSession(playerId);
+                if (s != null)
+                    s.Conn.Close();
+            }
         }
 
         /// <summary>Kick (evt 53): the client disconnects itself.</summary>

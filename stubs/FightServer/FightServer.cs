@@ -259,14 +259,14 @@ namespace FightStub
                         if (s.Known == null || s.Ready)
                             return;
                         s.Ready = true;
-                        if (!matchStarted)
+                        if (!matchStarted || matchOver) // the first player in, or back in after a game over: a new match
                         {
                             matchStarted = true;
                             ResetSchedule();
                         }
                         if (Schedule && GameMode == 2)
                             SendEvent(s, OpFight.EatChicken, SerializeAndDeSerialize.Serilize(new TEatChickenModel(s.PlayerId, -1, AliveCount())));
-                        SendWalk(s);
+                        SendWalk(s, true);
                         Monitor.PulseAll(gate);
                         return;
                     }
@@ -326,7 +326,6 @@ namespace FightStub
                         if (h == null)
                             return;
                         TAttributeModel a = SerializeAndDeSerialize.DeSerialize<TAttributeModel>((byte[])req[0]);
-                        a.Id = h.M.Id; // the model's constructor drops the id
                         ApplyAttributes(h, a);
                         Respond(s, OpFight.HeroAttribute, SerializeAndDeSerialize.Serilize(a));
                         return;

@@ -376,7 +376,8 @@ namespace FightStub
             }
         }
 
-        void SendWalk(Session s)
+        /// <summary>The walk stream (evt 2); a score goes with it when it changed, and the first walk carries every score.</summary>
+        void SendWalk(Session s, bool first = false)
         {
             HeroModelTable table = new HeroModelTable { walkModelTable = new List<TWalkModel>(), logicFrame = LogicFrame };
             foreach (Hero h in heroes.Values)
@@ -386,7 +387,7 @@ namespace FightStub
                 HeroModel m = h.M;
                 table.walkModelTable.Add(m.ConvertToTWalkModel(new TCurHPModel(m.CurrHp),
                     m.pickRuneTime > 0 ? new TPickRuneTimeModel((float)m.pickRuneTime) : null,
-                    m.score != h.LastScoreSent ? new TScoreModel(m.score) : null, null,
+                    first || m.score != h.LastScoreSent ? new TScoreModel(m.score) : null, null,
                     new TPostionModel(m.Position, m.isMoveing, m.MoveDirection)));
             }
             SendEvent(s, OpFight.Walk, SerializeAndDeSerialize.Serilize(table));

@@ -150,6 +150,10 @@ namespace LobbyStub
         public const int RankLevels = 6;
         /// <summary>Reward for reaching rank level n (1..6): gold 200*n.</summary>
         public static Item[] RankReward(int rankLv) { return new[] { new Item(Gold, 200 * rankLv) }; }
+        /// <summary>Season reward by the season's top rank level (ConfParam 4107, rewards 3100+lv): gold 500*(lv+1).</summary>
+        public static Item[] SeasonReward(int topRankLv) { return new[] { new Item(Gold, 500 * (topRankLv + 1)) }; }
+        /// <summary>Rank score a new season starts from (ConfRank sResetLevel 1: the first rank's minimum).</summary>
+        public const int SeasonStartRank = 1000;
 
         // ---- sign-in (ConfSign iSignId 1, 7 days) and survey ----
         public const int SignInId = 1, SignDays = 7;

@@ -201,6 +201,43 @@ namespace LobbyStub
             return true;
         }
 
+        /// <summary>
+        /// SGC_NTF_SEASON_END (5842): the season ends. Its reward for the season's top rank level is granted, the rank
+        /// score starts again from the first rank and the next season's rank rewards are open again.
+        /// </summary>
+        public bool EndSeason()
+        {
+            var outq = new List<KeyValuePair<Connection, byte[]>>();
+            var g = currentGate;
+            if (g == null || g.IsClosed) return false;
+            lock (account)
+            {
+                var a = account;
+                var end = new SGC_NTF_SeasonEnd
+                {
+                    oldRank = a.RankScore, oldSeason = a.CurSeason, oldSeasonStartTime = (int)a.SeasonStart, oldSeasonEndTime = (int)a.SeasonEnd,
+                    seasonTopRankLv = a.SeasonTopRankLv, info = a.Overview,
+                };
+                end.produces.AddRange(Ctx.Produces(Catalog.SeasonReward(a.SeasonTopRankLv)));
+                a.CurSeason++;
+                a.SeasonStart = Now;
+                a.SeasonEnd = Now + 60 * 86400;
+                a.RankScore = Catalog.SeasonStartRank;
+                a.SeasonTopRankLv = 1;
+                for (int i = 0; i < a.RankRewards.Count; i++)
+                    a.RankRewards[i] = i == 0 ? EQuestDailyStatus.Completed : EQuestDailyStatus.Doing;
+                end.curRank = a.RankScore;
+                end.rankRewards.AddRange(a.RankRewards);
+                var ctx = new Ctx(this, g, outq);
+                ctx.Send(PktType.SGC_NTF_SEASON_END, end);
+                ctx.GrantAll(end.produces);
+                ctx.Finish();
+            }
+            Say("push SGC_NTF_SEASON_END");
+            Flush(outq);
+            return true;
+        }
+
         // ------------------------------------------------------------------ connections
 
         void StartThread(ThreadStart body, string name)

@@ -13,6 +13,8 @@ namespace LormevioSdk
         public string Account = "player";
         /// <summary>Only a test's own call may set this; nothing else does.</summary>
         public bool PayAnswersPaid;
+        /// <summary>Each SDK function called, as "name" or "name {json}", in order.</summary>
+        public readonly System.Collections.Generic.List<string> Calls = new System.Collections.Generic.List<string>();
         readonly string callbackObject;
 
         /// <summary>Registers the activity as UnityPlayer.currentActivity; answers go to the named GameObject.</summary>
@@ -30,6 +32,7 @@ namespace LormevioSdk
                 return null;
             }
             string func = (string)args[0];
+            lock (Calls) Calls.Add(string.IsNullOrEmpty((string)args[1]) ? func : func + " " + args[1]);
             JsonData info = string.IsNullOrEmpty((string)args[1]) ? null : JsonMapper.ToObject((string)args[1]);
             switch (func)
             {

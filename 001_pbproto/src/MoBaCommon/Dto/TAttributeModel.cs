@@ -310,7 +310,7 @@ namespace MoBaCommon.Dto
 
         /// <summary>
         /// The argument order differs from the tag order (cd2 comes before maxhp and hookdamage);
-        /// callers must follow this order, not the tag numbers. _id is not stored.
+        /// callers must follow this order, not the tag numbers.
         /// </summary>
         public TAttributeModel(ulong _id, double _dashdis,  double _cd2, int _maxhp, int _hookdamage
             , double _hookDis, double _hookscale, double _hookspeed,float _stealHealth, double _sightSize, double _moveSpeed
@@ -327,6 +327,7 @@ namespace MoBaCommon.Dto
             ,float _eagleEye, float _eagleEyeLastTime, float _reduceCDLastTime
             ,int _exp)
         {
+            Id = _id;
             // The current set of stats.
             this.dashDis = _dashdis;
             this.moveSpeed = _moveSpeed;

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The wiring the unwritten Game scene and its prefabs hold in their inspectors, for the Game scene builder: the
+/// engine stand-in gives blank placeholders for missing parts but leaves arrays empty, while the fight code indexes
+/// its sprite, effect, spawn-point and UI-row arrays. Each empty array of the scene's objects and of the fight's
+/// prefabs gets <see cref="ArrayLength"/> blank entries; the two move sticks are linked to each other; each hero
+/// body holds its "WeaponHook" child; the pooled prefabs hold their components; the skill button is the role skill's;
+/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the safe-area tip start hidden.
+/// </summary>
+public static class GameScene
+{
+    /// <summary>Entries per array: more than the highest index the fight code uses (gift card skills 0..11).</summary>
+    public const int ArrayLength = 12;
+    /// <summary>The practice panel's attribute fields (Practice.Submit reads 42).</summary>
+    public const int PracticeAttrs = 42;
+
+    /// <summary>Run after the scene's roots are placed.</summary>
+    public static void Wire()
+    {
+        Prefabs();
+        GameObject.CreateSceneObject("ShowFPS").AddComponent<ShowFPS>();
+        BatterObjectPool pool = UnityEngine.Object.FindObjectOfType<BatterObjectPool>();
+        ItemControl item = pool.Item.GetComponent<ItemControl>();
+        item.target.SetActive(false); // a blank the fill made: an item has no target until it is eaten
+        item.target = null;
+        pool.Item.GetComponent<SortingLayerController>();
+        pool.Item.transform.Find("ItemBody").GetComponent<ClientItemCOntroller>();
+        pool.levelup.GetComponent<GiftControl>();
+        HookControl hook = pool.gouzi.GetComponent<HookControl>();
+        hook.mCon.gameObject.SetActive(false); // a blank unit the fill made; Init sets the thrower
+        pool.lianzi.GetComponent<LianTiaoControl>();
+        // The pooled prefabs are saved inactive: the code shows what it takes from the pool (a hook on its first move).
+        foreach (GameObject prefab in new[] { pool.levelup, pool.gouzi, pool.lianzi, pool.reflectPoint, pool.Item, pool.Sound })
+            prefab.SetActive(false);
+        FightView view = Get<FightView>(UnityEngine.Object.FindObjectOfType<FightReceiver>(), "view");
+        view.SafeArea.SetActive(false); // the safe-area tip shows once a safe area is announced
+        view.GetComponent<TrackTopPlayer>();
+        view.roleSkillBtnPress.skillType = 2;
+        foreach (Type t in new[] { typeof(FightReceiver), typeof(InitMap), typeof(BatterObjectPool), typeof(AudioManager), typeof(ShowFPS) })
+            WireTree(((Component)UnityEngine.Object.FindObjectOfType(t)).gameObject);
+        FightReceiver receiver = UnityEngine.Object.FindObjectOfType<FightReceiver>();
+        MoveTouchHandle a = Get<MoveTouchHandle>(receiver, "moveTouchHandler"), b = Get<MoveTouchHandle>(receiver, "moveTouchHandlerB");
+        a.otherMoveTouchHandle.gameObject.SetActive(false); // the blank sticks the fill made
+        b.otherMoveTouchHandle.gameObject.SetActive(false);
+        a.otherMoveTouchHandle = b;
+        b.otherMoveTouchHandle = a;
+        WireTree(a.gameObject);
+        WireTree(b.gameObject);
+    }
+
+    // The prefabs the fight instantiates, with the components and children the code expects of them.
+    static void Prefabs()
+    {
+        GameObject hero = Resources.Load<GameObject>("Prefabs/common/Hero/Butcher");
+        Soldier soldier = hero.GetComponent<Soldier>();
+        if (soldier.animControl.mScon != soldier)
+        {
+            soldier.animControl.mScon.gameObject.SetActive(false); // the blank one the fill made: the body's Soldier is meant
+            soldier.animControl.mScon = soldier;
+        }
+        soldier.getRuneEff.Find("Sprite");
+        soldier.runeLoop.transform.Find("Loop");
+        // The hero's "AnimationTowards" collider, three levels under the Soldier (GrassArea looks the Soldier up there).
+        hero.transform.Find("Body").Find("Animation").Find("AnimationTowards").GetComponent<BoxCollider2D>();
+        WireTree(hero);
+        // The pooled arrow tips: four arrows (up, down, left, right), each with its distance text.
+        TipsConrtoller tips = Resources.Load<GameObject>("Prefabs/Game/Prefabs/Tips").GetComponent<TipsConrtoller>();
+        for (int i = tips.tipsPrefabs.Count; i < 4; i++)
+        {
+            Transform arrow = tips.transform.Find("Arrow" + i);
+            arrow.GetComponent<RectTransform>();
+            arrow.Find("Text").GetComponent<Text>();
+            tips.tipsPrefabs.Add(arrow.gameObject);
+            tips.tipsInitPos.Add(Vector3.zero);
+        }
+        WireTree(tips.gameObject);
+        foreach (FashionValue f in FashionTable.Instance.Data)
+            Resources.Load<GameObject>("animation/HeroPerfabs/Heros/Hero" + f.id).transform.Find("WeaponHook");
+    }
+
+    static T Get<T>(object o, string field)
+    {
+        return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    /// <summary>Fills the empty arrays of every component under the object (placeholders made on the way included).</summary>
+    public static void WireTree(GameObject go)
+    {
+        HashSet<Component> done = new HashSet<Component>();
+        bool more = true;
+        while (more)
+        {
+            more = false;
+            foreach (Component c in go.GetComponentsInChildren<Component>(true))
+                if (done.Add(c))
+                {
+                    FillArrays(c);
+                    more = true;
+                }
+        }
+    }
+
+    static void FillArrays(Component c)
+    {
+        if (c is Transform || c.GetType().Assembly == typeof(GameObject).Assembly)
+            return;
+        for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+        {
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (!f.FieldType.IsArray || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)))
+                    continue;
+                Array a = (Array)f.GetValue(c);
+                if (a != null && a.Length > 0)
+                    continue;
+                Type e = f.FieldType.GetElementType();
+                int n = c is Practice && f.Name == "Attrs" ? PracticeAttrs : ArrayLength;
+                Array filled = Array.CreateInstance(e, n);
+                for (int i = 0; i < n; i++)
+                    filled.SetValue(Blank(e, f.Name + i, c.transform), i);
+                f.SetValue(c, filled);
+            }
+        }
+    }
+
+    static object Blank(Type e, string name, Transform parent)
+    {
+        if (e == typeof(GameObject))
+            return Placeholder(name, parent);
+        if (typeof(Component).IsAssignableFrom(e) && !e.IsAbstract)
+            return Placeholder(name, parent).GetComponent(e);
+        if (typeof(UnityEngine.Object).IsAssignableFrom(e) && !e.IsAbstract)
+            return Activator.CreateInstance(e, true);
+        if (e == typeof(string))
+            return name;
+        return e.IsValueType ? Activator.CreateInstance(e) : null;
+    }
+
+    static GameObject Placeholder(string name, Transform parent)
+    {
+        // A blank child as the placeholder fill makes it: Find on a placeholder adds a missing child.
+        return parent.Find(name).gameObject;
+    }
+}
