@@ -49,13 +49,13 @@ public class GameHost : IDisposable
         GameConfig.NoticeUrl = "http://127.0.0.1:" + noticePort + "/notice.txt";
         GameConfig.ServerAssetBundlePath = "http://127.0.0.1:" + noticePort + "/Android/";
 
-        SceneManager.RegisterBuilder("SplashScene", () => { Root<SplashScene>(); Root<LORMEVIOBridgeCallback>(); });
-        SceneManager.RegisterBuilder("UpdateScene", () => Root<UResourceUpdateScene>());
-        SceneManager.RegisterBuilder("LoginScene", () => Root<LoginScene>());
-        SceneManager.RegisterBuilder("GuideScene", () => { MainCamera(); GuideScene.Build(); });
-        SceneManager.RegisterBuilder("MainScene", LobbyScene.Build);
-        SceneManager.RegisterBuilder("LoadingScene", () => Root<LoadScene>());
-        SceneManager.RegisterBuilder("Game", () =>
+        Scene("SplashScene", () => { Root<SplashScene>(); Root<LORMEVIOBridgeCallback>(); });
+        Scene("UpdateScene", () => Root<UResourceUpdateScene>());
+        Scene("LoginScene", () => Root<LoginScene>());
+        Scene("GuideScene", () => { MainCamera(); GuideScene.Build(); });
+        Scene("MainScene", LobbyScene.Build);
+        Scene("LoadingScene", () => Root<LoadScene>());
+        Scene("Game", () =>
         {
             MainCamera();
             Root<PoolManager>();
@@ -69,9 +69,15 @@ public class GameHost : IDisposable
             Root<AudioManager>();
             GameScene.Wire();
         });
-        SceneManager.RegisterBuilder("AccountScene", LobbyScene.BuildAccount);
+        Scene("AccountScene", LobbyScene.BuildAccount);
         SceneManager.LoadScene("SplashScene");
         return host;
+    }
+
+    /// <summary>Registers a scene's builder; a run's output names each scene as it is built.</summary>
+    static void Scene(string name, Action build)
+    {
+        SceneManager.RegisterBuilder(name, () => { Debug.Log("[start] scene " + name); build(); });
     }
 
     static T Root<T>() where T : Component
