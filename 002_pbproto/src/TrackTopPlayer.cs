@@ -122,7 +122,7 @@ using UnityEngine.UI;
 		/// </summary>
 		public void NewTipsUpdate()
 	    {
-		    if (mIdControlDict == null || mHero == null || isShowSafeFieldTips == false)
+		    if (mIdControlDict == null || isShowSafeFieldTips == false)
 		    {
 			    return;
 		    }

@@ -34,6 +34,14 @@ namespace UnityEngine
 
         static bool IsList(Type t) { return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>); }
 
+        /// <summary>A plain [Serializable] class of the game's, which Unity's serializer creates for a serialized field.</summary>
+        static bool IsSerializableClass(Type t)
+        {
+            return t.IsClass && !t.IsAbstract && !t.IsGenericType && t.Assembly != typeof(object).Assembly
+                && !typeof(Delegate).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false)
+                && t.GetConstructor(Type.EmptyTypes) != null;
+        }
+
         static bool IsUserSerializable(Type t)
         {
             return t.IsClass && !t.IsAbstract && !t.IsGenericType && t.IsDefined(typeof(SerializableAttribute), false) && t.Namespace?.StartsWith("System") != true;
@@ -118,8 +126,8 @@ namespace UnityEngine
         // --- placeholders ---
 
         /// <summary>Gives each null serialized field of a UnityEngine.Object type a blank placeholder (a GameObject
-        /// field a placeholder child; a component field a placeholder child holding that component) and each null
-        /// array or list an empty one. Engine types fill only the fields marked [Filled].</summary>
+        /// field a placeholder child; a component field a placeholder child holding that component), each null
+        /// array or list an empty one and each null [Serializable] class a new instance, as Unity's serializer does. Engine types fill only the fields marked [Filled].</summary>
         internal static void FillPlaceholders(Component c)
         {
             if (fillDepth >= MaxFillDepth) return;
@@ -145,6 +153,8 @@ namespace UnityEngine
                     else if (ft.IsArray && ft.GetArrayRank() == 1)
                         value = Array.CreateInstance(ft.GetElementType(), 0);
                     else if (IsList(ft))
+                        value = Activator.CreateInstance(ft);
+                    else if (IsSerializableClass(ft))
                         value = Activator.CreateInstance(ft);
                     if (value != null) f.SetValue(c, value);
                 }
