@@ -51,7 +51,7 @@ public class GameHost : IDisposable
 
         Scene("SplashScene", () => { Root<SplashScene>(); Root<LORMEVIOBridgeCallback>(); });
         Scene("UpdateScene", () => Root<UResourceUpdateScene>());
-        Scene("LoginScene", () => Root<LoginScene>());
+        Scene("LoginScene", LobbyScene.BuildLogin);
         Scene("GuideScene", () => { MainCamera(); GuideScene.Build(); });
         Scene("MainScene", LobbyScene.Build);
         Scene("LoadingScene", () => Root<LoadScene>());
@@ -61,12 +61,13 @@ public class GameHost : IDisposable
             Root<PoolManager>();
             Root<ResourcesManager>();
             Root<UIManager>();
-            Root<PhotonManager>();
+            GameScene.Photon();
             Root<FightReceiver>();
             Root<InitMap>();
             Root<BattleReconnect>();
             Root<BatterObjectPool>();
             Root<AudioManager>();
+            Root<GameSceneLoadingTips>();
             GameScene.Wire();
         });
         Scene("AccountScene", LobbyScene.BuildAccount);

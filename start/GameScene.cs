@@ -10,7 +10,8 @@ using UnityEngine.UI;
 /// its sprite, effect, spawn-point and UI-row arrays. Each empty array of the scene's objects and of the fight's
 /// prefabs gets <see cref="ArrayLength"/> blank entries; the two move sticks are linked to each other; each hero
 /// body holds its "WeaponHook" child; the pooled prefabs hold their components; the skill button is the role skill's;
-/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the safe-area tip start hidden.
+/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the panels the fight shows when
+/// needed start hidden.
 /// </summary>
 public static class GameScene
 {
@@ -38,11 +39,31 @@ public static class GameScene
         foreach (GameObject prefab in new[] { pool.levelup, pool.gouzi, pool.lianzi, pool.reflectPoint, pool.Item, pool.Sound })
             prefab.SetActive(false);
         FightView view = Get<FightView>(UnityEngine.Object.FindObjectOfType<FightReceiver>(), "view");
-        view.SafeArea.SetActive(false); // the safe-area tip shows once a safe area is announced
+        KillMessageController kills = view.mKillMessageController;
+        // Shown by the fight when needed: the safe area and its tips, the death countdown, the chicken result and its
+        // win (child 0) and loss (child 1) panels and exit, the start countdown, the poison warning, the survivors,
+        // the kill banners and the skill-added tip.
+        foreach (GameObject shownLater in new[] { view.SafeArea, view.SafeAreaTips, view.ResurrectionPanel.gameObject, view.EatChickenPanel,
+            view.EatChickenPanel.transform.Find("win").gameObject, view.EatChickenPanel.transform.Find("lose").gameObject,
+            view.EatChickenPanelGoToMainScene, view.countDown, view.posionHurt, view.leftPeoplePanel, view.Rampage,
+            kills.killMessage, kills.mKillMessage, kills.addSkillTips })
+            shownLater.SetActive(false);
+        // The clock text sits in the clock panel and the kill-streak image in a panel of its own: the code hides each by its parent.
+        view.gameTimeT.transform.SetParent(view.gameTime.transform, false);
+        view.ckStateImage.transform.SetParent(view.transform.Find("ckState"), false);
+        view.ckStateImage.transform.parent.gameObject.SetActive(false);
+        LevelUpControl levelUp = Get<GameObject>(view, "levelUpPanel").GetComponent<LevelUpControl>();
+        levelUp.KMC.gameObject.SetActive(false); // the blank one the fill made: the view's tips are meant
+        levelUp.KMC = kills;
         view.GetComponent<TrackTopPlayer>();
         view.roleSkillBtnPress.skillType = 2;
         foreach (Type t in new[] { typeof(FightReceiver), typeof(InitMap), typeof(BatterObjectPool), typeof(AudioManager), typeof(ShowFPS) })
             WireTree(((Component)UnityEngine.Object.FindObjectOfType(t)).gameObject);
+        Practice practice = view.mPractice; // the prefab's numbers in the fields Init leaves: body size 1 (x10000), the rest 0
+        for (int i = 11; i < practice.Attrs.Length; i++)
+            practice.Attrs[i].text = i == 30 ? "10000" : "0";
+        foreach (InputField f in practice.GrowAttrs)
+            f.text = "0";
         FightReceiver receiver = UnityEngine.Object.FindObjectOfType<FightReceiver>();
         MoveTouchHandle a = Get<MoveTouchHandle>(receiver, "moveTouchHandler"), b = Get<MoveTouchHandle>(receiver, "moveTouchHandlerB");
         a.otherMoveTouchHandle.gameObject.SetActive(false); // the blank sticks the fill made
@@ -51,6 +72,17 @@ public static class GameScene
         b.otherMoveTouchHandle = a;
         WireTree(a.gameObject);
         WireTree(b.gameObject);
+    }
+
+    /// <summary>The PhotonManager: the scene leaves its receiver unset, so it finds the scene's FightReceiver.</summary>
+    public static void Photon()
+    {
+        GameObject root = GameObject.CreateSceneObject("PhotonManager");
+        root.SetActive(false);
+        PhotonManager photon = root.AddComponent<PhotonManager>();
+        photon.fight.gameObject.SetActive(false); // the blank one the fill made
+        photon.fight = null;
+        root.SetActive(true);
     }
 
     // The prefabs the fight instantiates, with the components and children the code expects of them.

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The MainScene the builder makes: the scene root with its MainScene, wired as the unwritten scene and its prefabs
@@ -12,10 +13,37 @@ public static class LobbyScene
         root.SetActive(false); // wired first, woken after, as a loaded scene is
         MainScene main = root.AddComponent<MainScene>();
 
+        // Every layer and popup but the main layer is saved hidden: the scene shows each when it is asked for.
+        foreach (Component layer in new Component[] { main.warningTips, main.upgradeDialog, main.upgradeDialogResult,
+            main.setGroupNameLayer, main.talentLayer, main.confirmDialog, main.matchingPlane, main.selectHeroLayer,
+            main.chestLayer, main.chestOpenLayer, main.taskLayer, main.userInfoLayer, main.setHeadLayer,
+            main.achievementLayer, main.rankPlaneLayer, main.guideLayer, main.shopLayer, main.developerLayer,
+            main.signinLayer, main.mailLayer })
+            layer.gameObject.SetActive(false);
         main.roleLayer.SetActive(false); // the layers its GameObject fields hold, hidden until ChangeLayer shows them
-        main.roleLayer.AddComponent<MainRoleLayer>();
+        MainRoleLayer roles = main.roleLayer.AddComponent<MainRoleLayer>();
+        ToggleGroup tabs = main.roleLayer.AddComponent<ToggleGroup>(); // the hero, trail and sprint tabs: one is on
+        roles.tRoleList.group = roles.tRoleTrail.group = roles.tRoleSprint.group = tabs;
+        roles.trailPanel.gameObject.SetActive(false); // shown by their tabs
+        roles.sprintPanel.gameObject.SetActive(false);
         main.roleInfoLayer.SetActive(false);
         main.roleInfoLayer.AddComponent<MainRoleInfoLayer>();
+
+        // The main layer: top bar with settings, and its rank badge's six rank icons, hidden until one is shown.
+        ManiMainLayer lobby = main.mainLayer.AddComponent<ManiMainLayer>();
+        lobby.showMenuType = CustomLayer.SHOW_TOP_MENU_TYPE.SHOW_ALL;
+        RankBadges(lobby.rankLevel);
+        foreach (RankLevel1 icon in lobby.rankLevel.rankLevelList)
+            icon.gameObject.SetActive(false);
+
+        SelectHeroLayer select = main.selectHeroLayer; // the talent-page previews, hidden: a row per talent slot of a page
+        select.talentGroupInfoNode.SetActive(false);
+        select.talentGroupAllInfoNode.SetActive(false);
+        for (int i = 0; i < 3; i++)
+        {
+            select.nowInfoItem.Add(select.talentGroupInfoNode.transform.Find("talent" + i).GetComponent<TalentInfoItem>());
+            select.allInfoItem.Add(select.talentGroupAllInfoNode.transform.Find("talent" + i).GetComponent<TalentInfoItem>());
+        }
 
         AchShowRewardList rewards = main.achievementLayer.showRewardList; // linked to its own layer, not a blank one
         rewards.layer.gameObject.SetActive(false);
@@ -29,7 +57,10 @@ public static class LobbyScene
         for (int i = tasks.activeRewardItemList.Count; i < 4; i++)
             tasks.activeRewardItemList.Add(tasks.transform.Find("activeReward" + i).GetComponent<ActiveRewardItem>());
 
-        SigninLayer signin = main.signinLayer; // the card points of its two layouts
+        SigninLayer signin = main.signinLayer; // the card points of its two layouts, and its card prefabs
+        signin.pCoinCardItem.AddComponent<SigninCoinCardItem>();
+        foreach (GameObject card in new[] { signin.pHeroCardItem, signin.pTrailCardItem, signin.pFashionCardItem })
+            card.AddComponent<SigninCardItem>();
         signin.point1 = new Transform[7];
         signin.point2 = new Transform[7];
         for (int i = 0; i < 7; i++)
@@ -53,6 +84,17 @@ public static class LobbyScene
         root.SetActive(true);
     }
 
+    /// <summary>The LoginScene: its role-creation panel and that panel's refusal tip are hidden until a new account needs them.</summary>
+    public static void BuildLogin()
+    {
+        GameObject root = GameObject.CreateSceneObject("LoginScene");
+        root.SetActive(false);
+        LoginScene login = root.AddComponent<LoginScene>();
+        login.createRolePanel.SetActive(false);
+        login.assertText.gameObject.SetActive(false);
+        root.SetActive(true);
+    }
+
     /// <summary>
     /// The AccountScene (settlement): the personal result on layer2 leads to the ranked score change on layer1 or to
     /// the players' ranking on layer3, and the score change leads to the ranking too.
@@ -72,10 +114,14 @@ public static class LobbyScene
         root.SetActive(true);
     }
 
-    /// <summary>A rank badge holds one level badge per rank of ConfRank (1..6).</summary>
+    /// <summary>A rank badge holds one level badge per rank of ConfRank (1..6), each with its sub-rank sprite (one sub-rank a rank).</summary>
     public static void RankBadges(RankLevel rank)
     {
         for (int i = rank.rankLevelList.Count; i < 6; i++)
-            rank.rankLevelList.Add(rank.transform.Find("rank" + (i + 1)).GetComponent<RankLevel1>());
+        {
+            RankLevel1 icon = rank.transform.Find("rank" + (i + 1)).GetComponent<RankLevel1>();
+            icon.subRankLevelList.Add(Resources.Load<Sprite>("texture/common/PL_level_icon0" + (i + 1)));
+            rank.rankLevelList.Add(icon);
+        }
     }
 }

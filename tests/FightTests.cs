@@ -278,6 +278,10 @@ public class FightTests : IDisposable
     {
         EnsureFight();
         Fight.RespawnSeconds = -1;
+        Fight.Kill(Me, Bot); // a streak of one, which the death below ends
+        Until(() => Mine.Model.ContinuousKillNum == 1 && Hero(Bot).Model.isDead, "my kill");
+        Fight.Respawn(Bot);
+        Until(() => !Hero(Bot).Model.isDead, "the bot back");
         int kills = Hero(Bot).Model.Kill;
         Fight.Kill(Bot, Me);
         Until(() => Mine.Model.isDead, "death");
@@ -294,6 +298,7 @@ public class FightTests : IDisposable
         PointModel spawn = Fight.GetHero(Me).Position;
         Assert.True(Vector2.Distance(Mine.transform.position, new Vector2((float)spawn.x, (float)spawn.y)) < 0.05f);
         Assert.Equal(Mine.Model.MaxHp, Mine.Model.CurrHp);
+        Assert.True(View.rushBtnPress.gameObject.activeInHierarchy); // the streak's end hid its own banner, not the HUD
     }
 
     [Fact]
@@ -464,12 +469,7 @@ public class FightTests : IDisposable
     public void F17_PracticeSubmitAttributesAndLevelUp()
     {
         EnsureFight();
-        Practice practice = View.mPractice;
-        for (int i = 11; i < practice.Attrs.Length; i++)
-            practice.Attrs[i].text = "0";
-        foreach (InputField f in practice.GrowAttrs)
-            f.text = "0";
-        practice.Attrs[30].text = "10000"; // body size 1
+        Practice practice = View.mPractice; // as opened: the hero's attributes, the prefab's numbers in the rest
         practice.Attrs[4].text = "90000";  // hook length 9
         practice.Submit();
         Until(() => Math.Abs(Mine.Model.hookDis - 9) < 1e-6, "the attributes applied");
@@ -518,6 +518,24 @@ public class FightTests : IDisposable
         second.GetComponent<GiftControl>().AddGirft2();
         Assert.Empty(Mine.levelUplist);
         Until(() => sent.Count(r => r.Key == 20 && (int)r.Value[0] == 1 && (int)r.Value[1] > level) == 2, "both picks sent");
+    }
+
+    [Fact]
+    public void R4_ChickenResult_RankOneShowsTheWinPanel_AnotherRankTheLossPanel()
+    {
+        EnsureFight();
+        Fight.Schedule = false; // no match clock (evt 21 would put the client back in mode 1)
+        GameFixture.RunFor(1.2);
+        Transform panel = View.EatChickenPanel.transform;
+        Fight.EatChicken(Me, 2, 2);
+        Until(() => panel.GetChild(1).gameObject.activeSelf, "the loss panel");
+        Assert.Equal("2", View.EatChickenPanelRankNum.text);
+        Assert.False(panel.GetChild(0).gameObject.activeSelf);
+        Fight.EatChicken(Me, 1, 1);
+        Until(() => panel.GetChild(0).gameObject.activeSelf, "the win panel");
+        Assert.Equal("1", View.EatChickenPanelRankNum.text);
+        Fight.Schedule = true;
+        Until(() => GameData.gameMode == 1, "the match clock again");
     }
 
     [Fact]

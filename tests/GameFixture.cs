@@ -17,6 +17,7 @@ public class GameFixture : IDisposable
     public static readonly List<string> Scenes = new List<string>();
     public readonly string NoticeText;
     public readonly string EmptyNameTip;
+    public readonly bool RolePanelAtNotice;
 
     public GameFixture()
     {
@@ -27,7 +28,7 @@ public class GameFixture : IDisposable
         AnnouncementDialog notice = UnityEngine.Object.FindObjectOfType<AnnouncementDialog>();
         NoticeText = notice.textContent.text;
         LoginScene login = UnityEngine.Object.FindObjectOfType<LoginScene>();
-        login.createRolePanel.SetActive(false); // as the unwritten scene holds it
+        RolePanelAtNotice = login.createRolePanel.activeSelf;
         notice.onClickCloseEvent();
         RunUntil(() => login.createRolePanel.activeSelf, "the create-role panel of a new account");
 

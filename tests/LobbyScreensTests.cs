@@ -134,6 +134,15 @@ public class LobbyScreensTests
         page.onClickTalentPage();
         Assert.False(select.allTalentGroupNode.gameObject.activeSelf);
         Assert.Equal(2, select.selectTalentItem.GetTalentGroup().pageNum);
+        // the page's preview, held down: card 102 in its slot, the empty slots without a card
+        select.selectTalentItem.onSelectLook();
+        Assert.True(select.talentGroupInfoNode.activeSelf);
+        System.Collections.Generic.List<int> slots = select.selectTalentItem.GetTalentGroup().talentIds;
+        for (int i = 0; i < slots.Count; i++)
+            Assert.Equal(slots[i] != 0, select.nowInfoItem[i].haveNode.activeSelf);
+        Assert.Contains(select.nowInfoItem, row => row.talentName.text == TalentTable.Instance.Find(102).sName);
+        select.selectTalentItem.onDeSelectLook();
+        Assert.False(select.talentGroupInfoNode.activeSelf);
 
         GameFixture.RunUntil(() => GameFixture.Scene == "LoadingScene", "the 15-second auto start", 25);
         Assert.True(clock.Elapsed.TotalSeconds > 14, "started before the countdown ran out");
@@ -158,7 +167,9 @@ public class LobbyScreensTests
         GameFixture.RunUntil(() => loading.textTip.text != "", "a loading tip");
         Assert.Contains(loading.textTip.text, LoadingTipsTable.Instance.Data.Select(t => t.sTips));
         GameFixture.RunUntil(() => GameFixture.Scene == "Game", "the Game scene");
+        string tip = loading.textTip.text;
         GameFixture.RunUntil(() => game.Host.Fight.ClientCount > clients, "PhotonManager's connection to the fight server");
+        Assert.Equal(tip, Object.FindObjectOfType<GameSceneLoadingTips>().textTip.text); // the tip stays up in the fight's own loading
         BackFromBattle(clients);
     }
 
@@ -211,9 +222,9 @@ public class LobbyScreensTests
         Main.onClickEventRole();
         MainRoleLayer roles = Main.roleLayer.GetComponent<MainRoleLayer>();
 
-        roles.tRoleList.isOn = false; // the trail tab (its group turns the hero tab off)
-        roles.tRoleTrail.isOn = true;
+        roles.tRoleTrail.isOn = true; // the trail tab: its group turns the hero tab off
         Assert.True(roles.trailPanel.gameObject.activeSelf);
+        Assert.False(roles.rolePanel.activeSelf || roles.tRoleList.isOn);
         TrailAndSprintItem trail = roles.trailPanel.scrollContent.GetComponentsInChildren<TrailAndSprintItem>().First(i => i.cardValue.id == 10002);
         trail.IsSelect = true;
         Assert.True(roles.trailPanel.btnBuy.gameObject.activeSelf);
@@ -227,8 +238,7 @@ public class LobbyScreensTests
         Assert.Equal(10002, UserData.Instance.GetUseTrailId());
         Assert.True(roles.trailPanel.textUseIng.gameObject.activeSelf);
 
-        roles.tRoleTrail.isOn = false; // the sprint tab
-        roles.tRoleSprint.isOn = true;
+        roles.tRoleSprint.isOn = true; // the sprint tab
         Assert.False(roles.trailPanel.gameObject.activeSelf);
         TrailAndSprintItem sprint = roles.sprintPanel.scrollContent.GetComponentsInChildren<TrailAndSprintItem>().First(i => i.cardValue.id == 20002);
         sprint.IsSelect = true;
@@ -508,6 +518,7 @@ public class LobbyScreensTests
         game.EnsureMainScene();
         AchievementLayer ach = Main.achievementLayer;
         Main.ChangeLayer(ach.gameObject); // the achievement button
+        GameFixture.RunFor(0.1);
         Assert.Equal("20", ach.textNowScore.text);
         Assert.True(ach.btnReceive.enabled); // 20 points of 10: the first reward
         int gold = Gold;
@@ -530,6 +541,7 @@ public class LobbyScreensTests
         int gold = Gold;
         SigninCardItem today = signin.cardItemList.Single(c => c.GetComponent<UnityEngine.UI.Button>().enabled); // day 3 after 2
         Assert.Equal("第三天", today.textDay.text);
+        Assert.Equal("x300", Assert.IsType<SigninCoinCardItem>(today).textNum.text);
         today.onClickEvent();
         WaitReply("the sign-in reply");
         Assert.True(UserData.Instance.TodayIsSignin());
@@ -537,6 +549,11 @@ public class LobbyScreensTests
         Assert.False(today.GetComponent<UnityEngine.UI.Button>().enabled);
         Assert.True(today.signin_state2.gameObject.activeSelf); // claimed
         GameFixture.RunUntil(() => Gold == gold + 300, "day 3's gold");
+        signin.onBtnCloseEvent();
+        Main.mainLayer.GetComponent<ManiMainLayer>().btnSigninIcon.onClickEvent(); // reopened from its icon
+        Assert.True(signin.gameObject.activeSelf);
+        Assert.Equal(7, signin.cardItemList.Count);
+        Assert.True(signin.cardItemList[2].signin_state2.gameObject.activeSelf);
         signin.onBtnCloseEvent();
     }
 
@@ -606,6 +623,7 @@ public class LobbyScreensTests
         game.EnsureMainScene();
         UserInfoLayer info = Main.userInfoLayer;
         Main.ChangeLayer(info.gameObject); // the head button
+        GameFixture.RunFor(0.1);
         Assert.Equal("tester", info.textName.text);
         Assert.Equal("身份号:#100001", info.textUserId.text);
         Assert.Equal("青铜", info.textGrade.text);
@@ -627,6 +645,7 @@ public class LobbyScreensTests
         info.onClickHeadSet();
         SetHeadLayer heads = Main.setHeadLayer;
         Assert.True(heads.gameObject.activeSelf);
+        GameFixture.RunFor(0.1);
         SetHeadItem head = heads.headLayoutNode.GetComponentsInChildren<SetHeadItem>().First(h => h.headId == 202);
         Assert.True(head.btnClick.enabled);
         head.btnClick.onClick.Invoke();

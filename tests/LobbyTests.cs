@@ -23,6 +23,7 @@ public class LobbyTests
         Assert.Equal(new[] { "SplashScene", "UpdateScene", "LoginScene", "GuideScene" }, GameFixture.Scenes.GetRange(0, 4));
         Assert.True(LORMEVIOService.LormeVioInitialized);
         Assert.Contains("Welcome", game.NoticeText);
+        Assert.False(game.RolePanelAtNotice); // shown once the gate finds no role
         Assert.Equal(SystemTipTable.Instance.Find(1001).sContent, game.EmptyNameTip);
         Assert.Equal("uuid-tester", NetData.Instance.account);
         Assert.Equal("tester", UserData.Instance.GetNickName());
@@ -85,37 +86,19 @@ public class LobbyTests
         Assert.Equal("uuid-tester", NetData.Instance.account);
     }
 
-    /// <summary>
-    /// The lobby loaded afresh with its main layer as the unwritten scene holds it, hidden until the scene shows it:
-    /// ManiMainLayer (top bar with settings) and its rank badge's six rank icons, hidden, one sub-rank sprite each.
-    /// </summary>
-    MainScene LoadLobbyWithMainLayer()
-    {
-        MainScene old = MainScene.Instance;
-        AssetManager.LoadScene("MainScene");
-        GameFixture.RunUntil(() => MainScene.Instance != null && MainScene.Instance != old, "MainScene");
-        MainScene scene = MainScene.Instance;
-        scene.mainLayer.SetActive(false);
-        ManiMainLayer main = scene.mainLayer.AddComponent<ManiMainLayer>();
-        main.showMenuType = CustomLayer.SHOW_TOP_MENU_TYPE.SHOW_ALL;
-        for (int rank = 1; rank <= 6; rank++)
-        {
-            RankLevel1 icon = main.rankLevel.transform.Find("rank" + rank).GetComponent<RankLevel1>();
-            icon.gameObject.SetActive(false);
-            icon.subRankLevelList.Add(Resources.Load<Sprite>("texture/common/PL_level_icon0" + rank));
-            main.rankLevel.rankLevelList.Add(icon);
-        }
-        GameFixture.RunFor(0.5);
-        return scene;
-    }
-
     [Fact]
     public void L6_MainScreenLayerNavigationAndCurrencyBar()
     {
         var lobby = game.Host.Lobby;
-        MainScene scene = LoadLobbyWithMainLayer();
+        MainScene old = MainScene.Instance;
+        AssetManager.LoadScene("MainScene"); // the lobby entered afresh
+        GameFixture.RunUntil(() => MainScene.Instance != null && MainScene.Instance != old, "MainScene");
+        GameFixture.RunFor(0.5);
+        MainScene scene = MainScene.Instance;
         ManiMainLayer main = scene.mainLayer.GetComponent<ManiMainLayer>();
         Assert.True(scene.mainLayer.activeSelf);
+        Assert.False(scene.selectHeroLayer.gameObject.activeSelf || scene.matchingPlane.gameObject.activeSelf || scene.confirmDialog.gameObject.activeSelf
+            || scene.roleLayer.activeSelf || scene.shopLayer.gameObject.activeSelf || scene.warningTips.gameObject.activeSelf); // no other layer or popup
         Assert.Equal("tester", main.text_name.text);
         Assert.Equal(lobby.Account.Level.ToString(), main.textLevel.text);
         Assert.Equal((float)lobby.Account.Exp / LevelTable.Instance.GetLevelNeedExp(lobby.Account.Level), main.sliderExp.value, 3);
@@ -176,12 +159,15 @@ public class LobbyTests
         lock (lobby.Account) real.mails.AddRange(lobby.Account.Mails);
         Assert.True(lobby.Push(PktType.SGC_OPEN_MAIL_LIST, real));
 
-        // A new head lights both head dots until the avatar layer closes.
-        Assert.False(scene.red_head.activeSelf);
+        // A new head lights both head dots until the avatar layer, opened from the user info, closes.
         Assert.True(lobby.Push(PktType.SGC_NTF_HEAD_ADD, new SGC_NTF_HeadAdd { headId = 202 }));
         GameFixture.RunUntil(() => scene.red_head.activeSelf && scene.red_head2.activeSelf, "the head dots");
-        scene.setHeadLayer.gameObject.SetActive(false);
+        scene.ChangeLayer(scene.userInfoLayer.gameObject); // the head button
+        scene.userInfoLayer.onClickHeadSet();
+        GameFixture.RunFor(0.1);
+        scene.setHeadLayer.onClickClose();
         Assert.False(scene.red_head.activeSelf || scene.red_head2.activeSelf);
+        scene.ChangeLayer(scene.mainLayer);
         GameFixture.RunUntil(() => UserData.Instance.GetMailList().Count == real.mails.Count, "the mail list restored");
     }
 
