@@ -851,7 +851,7 @@ public class LobbyScreensTests
         GameFixture.RunFor(0.3);
         Assert.DoesNotContain(PktType.CGS_TALENT_LVUP, game.Host.Lobby.Received().Skip(sent));
         Assert.Equal(1, TalentTable.Instance.Find(101).lv);
-        Main.upgradeDialog.Hide();
+        Main.upgradeDialog.btn_close.onClick.Invoke();
         Main.ChangeLayer(Main.mainLayer);
     }
 }
