@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): Application (paths under a host-set folder, host-set platform),
-// Screen (fixed size), Input (no touches or keys), Debug (prints to stdout) and PlayerPrefs (in memory and a file).
+// Screen (fixed size), Input (the pointer, buttons, touches and keys a caller sets), Debug (prints to stdout) and
+// PlayerPrefs (in memory and a file).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -74,21 +75,50 @@ namespace UnityEngine
         public Vector2 position { get; set; }
     }
 
-    /// <summary>No device: no touches, keys or mouse.</summary>
+    /// <summary>The device as a caller (a host, a test) sets it: the pointer, mouse buttons, touches and keys; nothing
+    /// changes by itself. As a device's input is read at a frame's start, a press or release set between frames is
+    /// Down or Up during the next frame; held at once. Touches move the pointer to the first one, as on a phone.</summary>
     public static class Input
     {
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        static Touch[] touchList = new Touch[0];
+        static readonly Dictionary<string, int> held = new Dictionary<string, int>();      // button or key -> frame of its press
+        static readonly Dictionary<string, int> released = new Dictionary<string, int>();  // button or key -> frame of its release
 
-        public static Touch GetTouch(int index) { return default(Touch); }
-        public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetKeyUp(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static int touchCount { get { return touchList.Length; } }
+        public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
+        public static bool multiTouchEnabled { get; set; } = true;
+        /// <summary>Host-settable (Unity's is read-only).</summary>
+        public static Vector3 mousePosition { get; set; }
+
+        /// <summary>Host: the fingers on the screen now (none: all lifted).</summary>
+        public static void SetTouches(params Touch[] fingers)
+        {
+            touchList = (Touch[])fingers.Clone();
+            if (fingers.Length > 0) mousePosition = fingers[0].position;
+        }
+
+        /// <summary>Host: a mouse button (0 left, 1 right, 2 middle) pressed or released.</summary>
+        public static void SetMouseButton(int button, bool pressed) { Set("mouse" + button, pressed); }
+
+        /// <summary>Host: a key pressed or released.</summary>
+        public static void SetKey(KeyCode key, bool pressed) { Set(key.ToString(), pressed); }
+
+        static void Set(string name, bool pressed)
+        {
+            if (pressed && !held.ContainsKey(name)) held[name] = Time.frameCount + 1;
+            else if (!pressed && held.Remove(name)) released[name] = Time.frameCount + 1;
+        }
+
+        static bool Down(string name) { return held.TryGetValue(name, out int frame) && frame == Time.frameCount; }
+        static bool Up(string name) { return released.TryGetValue(name, out int frame) && frame == Time.frameCount; }
+
+        public static Touch GetTouch(int index) { return touchList[index]; }
+        public static bool GetKey(KeyCode key) { return held.ContainsKey(key.ToString()); }
+        public static bool GetKeyDown(KeyCode key) { return Down(key.ToString()); }
+        public static bool GetKeyUp(KeyCode key) { return Up(key.ToString()); }
+        public static bool GetMouseButton(int button) { return held.ContainsKey("mouse" + button); }
+        public static bool GetMouseButtonDown(int button) { return Down("mouse" + button); }
+        public static bool GetMouseButtonUp(int button) { return Up("mouse" + button); }
     }
 
     /// <summary>Writes to stdout: Log as is, LogWarning/LogError/LogException with a prefix.</summary>
