@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): the player loop a host drives one frame at a time on one thread
-// (messages, Invoke, coroutines, end-of-frame destroy and scene load), Time, yield instructions, SceneManager.
+// (messages, trigger contacts, Invoke, coroutines, animation events, end-of-frame destroy and scene load), Time,
+// yield instructions, SceneManager.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -11,8 +12,9 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    /// <summary>Host: drives the engine. Each frame: queued UnitySendMessage calls, Start, Update, Invoke,
-    /// coroutines, LateUpdate, end-of-frame coroutines, then Destroy and scene loads take effect.</summary>
+    /// <summary>Host: drives the engine. Each frame: queued UnitySendMessage calls, Start, trigger contacts, Update,
+    /// Invoke, coroutines, animation events, LateUpdate, end-of-frame coroutines, then Destroy and scene loads take
+    /// effect.</summary>
     public static class PlayerLoop
     {
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -22,10 +24,12 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly ConcurrentQueue<string[]> messages = new ConcurrentQueue<string[]>();
         static readonly Dictionary<Type, MethodInfo[]> messageCache = new Dictionary<Type, MethodInfo[]>();
+        static readonly List<KeyValuePair<Animator, Action>> animationEvents = new List<KeyValuePair<Animator, Action>>();
+        static Dictionary<long, Collider2D[]> contacts = new Dictionary<long, Collider2D[]>();
         static double lastFrameAt = -1;
         static bool quitRequested, shutDown;
 
-        enum Msg { Awake, Start, Update, LateUpdate, OnEnable, OnDisable, OnDestroy, OnApplicationQuit }
+        enum Msg { Awake, Start, Update, LateUpdate, OnEnable, OnDisable, OnDestroy, OnApplicationQuit, OnTriggerEnter2D, OnTriggerStay2D, OnTriggerExit2D }
 
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested { get { return quitRequested; } }
@@ -55,6 +59,7 @@ namespace UnityEngine
             }
             MonoBehaviour[] snapshot = behaviours.ToArray();
             foreach (MonoBehaviour mb in snapshot) StartIfDue(mb);
+            RunContacts();
             foreach (MonoBehaviour mb in snapshot)
             {
                 StartIfDue(mb);
@@ -62,6 +67,7 @@ namespace UnityEngine
             }
             RunInvokes();
             RunCoroutines(false);
+            RunAnimationEvents();
             foreach (MonoBehaviour mb in snapshot)
                 if (mb.onEnableSent && mb.started) Send(mb, Msg.LateUpdate);
             SceneManager.Progress();
@@ -113,6 +119,9 @@ namespace UnityEngine
             coroutines.Clear();
             invokes.Clear();
             pendingDestroy.Clear();
+            animationEvents.Clear();
+            contacts.Clear();
+            Collider2D.all.Clear();
             while (messages.TryDequeue(out _)) { }
             Resources.cache.Clear();
             SceneManager.Clear();
@@ -159,16 +168,16 @@ namespace UnityEngine
             {
                 string[] names = Enum.GetNames(typeof(Msg));
                 found = new MethodInfo[names.Length];
-                for (int i = 0; i < names.Length; i++) found[i] = FindMethod(t, names[i], null);
+                for (int i = 0; i < names.Length; i++) found[i] = FindMethod(t, names[i], i > (int)Msg.OnApplicationQuit ? typeof(Collider2D) : null);
                 messageCache[t] = found;
             }
             return found[(int)msg];
         }
 
-        static void Send(MonoBehaviour mb, Msg msg)
+        static void Send(MonoBehaviour mb, Msg msg, Collider2D other = null)
         {
             MethodInfo m = Message(mb, msg);
-            if (m != null) Call(mb, m, null);
+            if (m != null) Call(mb, m, msg > Msg.OnApplicationQuit ? new object[] { other } : null);
         }
 
         // The object became active (or the component was added to an active object): Awake once, then OnEnable.
@@ -214,6 +223,55 @@ namespace UnityEngine
             MethodInfo m = Message(mb, Msg.Start);
             if (m != null && Call(mb, m, null) is IEnumerator routine && mb.gameObjectRef.activeInHierarchy)
                 StartCoroutine(mb, routine);
+        }
+
+        // --- trigger contacts ---
+
+        // A plain overlap pass over the active, enabled box and circle colliders: a pair that Unity would report
+        // (Collider2D.Reports) and that overlaps is a contact; its start, each frame it lasts and its end (by moving
+        // apart, or when a collider is disabled, deactivated or destroyed) call OnTriggerEnter2D, OnTriggerStay2D and
+        // OnTriggerExit2D on the MonoBehaviours (enabled or not) of both objects, each with the other collider.
+        static void RunContacts()
+        {
+            Collider2D.all.RemoveAll(c => c.destroyed);
+            List<Collider2D> live = Collider2D.all.FindAll(c => (c is BoxCollider2D || c is CircleCollider2D) && c.isActiveAndEnabled);
+            var now = new Dictionary<long, Collider2D[]>();
+            for (int i = 0; i < live.Count; i++)
+                for (int j = i + 1; j < live.Count; j++)
+                    if (Collider2D.Reports(live[i], live[j]) && Collider2D.Overlap(live[i], live[j]))
+                        now[Math.Min(live[i].id, live[j].id) * (long)int.MaxValue + Math.Max(live[i].id, live[j].id)] = new[] { live[i], live[j] };
+            foreach (KeyValuePair<long, Collider2D[]> gone in contacts)
+                if (!now.ContainsKey(gone.Key)) Touch(gone.Value, Msg.OnTriggerExit2D);
+            foreach (KeyValuePair<long, Collider2D[]> pair in now)
+                Touch(pair.Value, contacts.ContainsKey(pair.Key) ? Msg.OnTriggerStay2D : Msg.OnTriggerEnter2D);
+            contacts = now;
+        }
+
+        static void Touch(Collider2D[] pair, Msg msg)
+        {
+            for (int k = 0; k < 2; k++)
+                if (!pair[k].gameObjectRef.destroyed)
+                    foreach (Component c in pair[k].gameObjectRef.components.ToArray())
+                        if (c is MonoBehaviour mb && !mb.destroyed) Send(mb, msg, pair[1 - k]);
+        }
+
+        // --- animation events ---
+
+        internal static void AddAnimationEvent(Animator animator, Action handler)
+        {
+            animationEvents.Add(new KeyValuePair<Animator, Action>(animator, handler));
+        }
+
+        static void RunAnimationEvents()
+        {
+            KeyValuePair<Animator, Action>[] due = animationEvents.ToArray();
+            animationEvents.Clear();
+            foreach (var e in due)
+            {
+                if (e.Key.destroyed || !e.Key.isActiveAndEnabled) continue;
+                try { e.Value(); }
+                catch (Exception ex) { Debug.LogException(ex); }
+            }
         }
 
         // --- Invoke ---
