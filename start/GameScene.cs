@@ -10,7 +10,10 @@ using UnityEngine.UI;
 /// its sprite, effect, spawn-point and UI-row arrays. Each empty array of the scene's objects and of the fight's
 /// prefabs gets <see cref="ArrayLength"/> blank entries; the two move sticks are linked to each other; each hero
 /// body holds its "WeaponHook" child; the pooled prefabs hold their components; the skill button is the role skill's;
-/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the safe-area tip start hidden.
+/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the safe-area tip start hidden. A hero
+/// moves with a Rigidbody2D; its feet (mFeet, the "AnimationTowards" collider, a trigger enabled by the code for the
+/// player's hero only) touch grass and draw items in; its eye (saved inactive, shown for the player's hero; a trigger of
+/// the auto-aim's reach, 10) touches only the "Body" under mBody, by the layer matrix the project's physics settings hold.
 /// </summary>
 public static class GameScene
 {
@@ -18,6 +21,8 @@ public static class GameScene
     public const int ArrayLength = 12;
     /// <summary>The practice panel's attribute fields (Practice.Submit reads 42).</summary>
     public const int PracticeAttrs = 42;
+    /// <summary>The layers of the hero's eye and of the body it sees: they touch each other and no other layer.</summary>
+    public const int EyeLayer = 8, BodyLayer = 9;
 
     /// <summary>Run after the scene's roots are placed.</summary>
     public static void Wire()
@@ -66,7 +71,28 @@ public static class GameScene
         soldier.getRuneEff.Find("Sprite");
         soldier.runeLoop.transform.Find("Loop");
         // The hero's "AnimationTowards" collider, three levels under the Soldier (GrassArea looks the Soldier up there).
-        hero.transform.Find("Body").Find("Animation").Find("AnimationTowards").GetComponent<BoxCollider2D>();
+        BoxCollider2D feet = hero.transform.Find("Body").Find("Animation").Find("AnimationTowards").GetComponent<BoxCollider2D>();
+        hero.GetComponent<Rigidbody2D>();
+        if (soldier.mFeet != feet)
+        {
+            soldier.mFeet.gameObject.SetActive(false); // the blank the fill made
+            soldier.mFeet = feet;
+        }
+        feet.isTrigger = true;
+        feet.enabled = false;
+        feet.tag = "ItemBody";
+        soldier.mEye.GetComponent<HeroEyeController>();
+        CircleCollider2D eye = soldier.mEye.GetComponent<CircleCollider2D>();
+        eye.radius = 10f;
+        eye.isTrigger = true;
+        soldier.mEye.layer = EyeLayer;
+        soldier.mEye.SetActive(false);
+        soldier.mBody.transform.Find("Body").GetComponent<BoxCollider2D>().gameObject.layer = BodyLayer;
+        for (int layer = 0; layer < 32; layer++)
+        {
+            Physics2D.IgnoreLayerCollision(EyeLayer, layer, layer != BodyLayer);
+            Physics2D.IgnoreLayerCollision(BodyLayer, layer, layer != EyeLayer);
+        }
         WireTree(hero);
         // The pooled arrow tips: four arrows (up, down, left, right), each with its distance text.
         TipsConrtoller tips = Resources.Load<GameObject>("Prefabs/Game/Prefabs/Tips").GetComponent<TipsConrtoller>();

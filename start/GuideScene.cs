@@ -5,10 +5,13 @@ using UnityEngine.UI;
 /// <summary>
 /// The wiring the unwritten GuideScene and the tutorial's prefabs hold in their inspectors, for the GuideScene
 /// builder: the map, the sound player, the fight controller and the parts joined to it (hook stick, two move sticks,
-/// view, level-up picker), the step prompts it indexes (blank, hidden until their step), and the parts of its prefabs
-/// that the code indexes. The engine stand-in gives each null field of a part a blank placeholder, so a part's join
-/// to another controller gets a blank controller of its own, which would run a tutorial of its own: the parts are
-/// made inactive, joined to the scene's controllers, and those blanks put away before anything wakes.
+/// view, level-up picker), the step prompts it indexes (blank, hidden until their step), the parts of its prefabs
+/// that the code indexes, and their trigger colliders: a hero moves with a Rigidbody2D; its eye (sight, the auto-aim's
+/// reach of 10) and its item body (drawing items in) are saved inactive, as the code shows them on the player's hero
+/// only; its "Body" is what eyes and hooks touch; the hook is a trigger. The engine stand-in gives each null field of
+/// a part a blank placeholder, so a part's join to another controller gets a blank controller of its own, which would
+/// run a tutorial of its own: the parts are made inactive, joined to the scene's controllers, and those blanks put
+/// away before anything wakes.
 /// </summary>
 public static class GuideScene
 {
@@ -50,14 +53,18 @@ public static class GuideScene
             GuidePlayerController player = Resources.Load<GameObject>("Prefabs/Game/Guide/" + hero).GetComponent<GuidePlayerController>();
             player.selfMarkS = new Sprite[2];
             player.hookRangeList = player.hookCDRangeList = player.hookDisableRangeList = new Sprite[1];
+            player.GetComponent<Rigidbody2D>();
             player.mItemBody.tag = "ItemBody";                                     // drawing the items in
+            Trigger(player.mItemBody, 1.5f);
             player.mEye.GetComponent<GuideHeroEyeController>();                     // the sight trigger
+            Trigger(player.mEye, 10f);
             player.mBody.transform.Find("Body").GetComponent<CircleCollider2D>();  // what hooks and eyes touch
             player.dashObject.SetActive(false);
             player.guideDirection.SetActive(false);
             PutAway(player, player.mAnimatorController);
         }
         PutAway(Resources.Load<GameObject>("Prefabs/Game/Guide/GouZi").GetComponent<GuideGouziController>());
+        Resources.Load<GameObject>("Prefabs/Game/Guide/GouZi").GetComponent<CircleCollider2D>().isTrigger = true;
         Resources.Load<GameObject>("Prefabs/Game/Guide/LianTiao").GetComponent<GuideLianTiaoController>().betterWay = new float[3];
         GuideItemController item = Resources.Load<GameObject>("Prefabs/Game/Guide/Item").GetComponent<GuideItemController>();
         item.itemP = new Sprite[2];
@@ -67,6 +74,15 @@ public static class GuideScene
         PutAway(item);
 
         root.SetActive(true);
+    }
+
+    // A trigger circle on a part that the prefab saves inactive.
+    static void Trigger(GameObject part, float radius)
+    {
+        CircleCollider2D circle = part.GetComponent<CircleCollider2D>();
+        circle.radius = radius;
+        circle.isTrigger = true;
+        part.SetActive(false);
     }
 
     // A part at the path under the owner (a blank placeholder made on first use).

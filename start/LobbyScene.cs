@@ -45,6 +45,8 @@ public static class LobbyScene
             card.color_list2 = new Color[5];
         }
 
+        main.matchingPlane.animator.AddTriggerEvent("end", main.matchingPlane.Hide); // the end clip's event
+
         RankBadges(main.rankPlaneLayer.rankLevel);
         RankBadges(main.userInfoLayer.randLevel);
         SeasonEndLayer seasonEnd = Resources.Load<GameObject>("Prefabs/common/layer_season_end").GetComponent<SeasonEndLayer>();
