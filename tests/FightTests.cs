@@ -136,6 +136,7 @@ public class FightTests : IDisposable
         EnsureFight();
         Place(Me, -8, 0);
         MoveTouchHandle stick = Field<MoveTouchHandle>(Receiver, "moveTouchHandler");
+        Input.mousePosition = Vector3.zero; // the finger at the screen's corner
         stick.OnPointerDown(null);
         Until(() => Mine.Model.isMoveing && Fight.GetHero(Me).isMoveing, "walk start");
         GameFixture.RunFor(1);
@@ -179,6 +180,7 @@ public class FightTests : IDisposable
         Until(() => Mine.Model.currentHookCD <= 0 && !Hero(Bot).Model.isDead, "hook ready");
         Place(Me, -8, 0);
         HookTouchHandler stick = Field<HookTouchHandler>(Receiver, "hookTouchHandler");
+        Input.mousePosition = Vector3.zero; // the finger at the screen's corner
         stick.OnPointerDown(null);
         GameFixture.RunFor(0.2);
         Vector2 aim = stick.hookPos;
@@ -337,32 +339,30 @@ public class FightTests : IDisposable
         // The hero's eye sees the bot's body: the hook stick aims at the nearest enemy in sight.
         Place(Me, -8, 0);
         Place(Bot, -5, 4);
-        HeroEyeController eye = Mine.mEye.GetComponent<HeroEyeController>();
-        Collider2D botBody = Hero(Bot).transform.Find("Body").Find("Animation").GetComponent<BoxCollider2D>();
-        eye.OnTriggerEnter2D(botBody);
+        GameFixture.RunFor(0.1);
         HookTouchHandler stick = Field<HookTouchHandler>(Receiver, "hookTouchHandler");
         Vector3 toBot = (Hero(Bot).transform.position - Mine.transform.position).normalized;
         Vector3 aim = stick.AutoDirection();
         Assert.Equal(toBot.x, aim.x, 3);
         Assert.Equal(toBot.y, aim.y, 3);
         Assert.True(aim.x > 0.5f && aim.y > 0.7f); // (0.6, 0.8) from (-8, 0) to (-5, 4)
-        eye.OnTriggerExit2D(botBody);
+        Place(Bot, 8, 4); // out of sight
+        GameFixture.RunFor(0.1);
         Assert.DoesNotContain(Hero(Bot).gameObject, HookTouchHandler.enemyInsightList);
 
+        // The hero walks into the grass area at (0, 5) and out again.
         GrassArea grass = UnityEngine.Object.FindObjectOfType<GrassArea>();
         Assert.Equal(1, grass.cTag);
-        Collider2D body = Mine.GetComponentsInChildren<BoxCollider2D>(true).First(c => c.gameObject.name == "AnimationTowards");
-        grass.OnTriggerEnter2D(body);
+        Place(Me, 0, 5);
         GameFixture.RunFor(0.1);
         Assert.True(Mine.grassEye.activeSelf);
         Assert.All(InitMap.Instance.mGC.GrassDict[1], g => Assert.Equal(0.65f, g.grassS.color.a, 3));
         Assert.Equal(2, InitMap.Instance.mGC.GrassDict[1].Count);
-        grass.OnTriggerExit2D(body);
+        Place(Me, -8, 0);
         GameFixture.RunFor(0.1);
         Assert.False(Mine.grassEye.activeSelf);
         Assert.All(InitMap.Instance.mGC.GrassDict[1], g => Assert.Equal(1f, g.grassS.color.a, 3));
 
-        Place(Me, -8, 0);
         GameFixture.RunFor(0.3);
         List<GameObject> map = InitMap.Instance.mapGameObjectList;
         Assert.True(map.Single(o => (Vector2)o.transform.position == new Vector2(0, -5)).activeSelf);
@@ -490,12 +490,10 @@ public class FightTests : IDisposable
         int uid = Fight.CreateItem(5002, -3, 3);
         Until(() => items.ContainsKey(uid), "an item");
         ItemControl item = items[uid];
-        ClientItemCOntroller touch = item.GetComponentInChildren<ClientItemCOntroller>(true);
-        GameObject heroBody = new GameObject("body") { tag = "ItemBody" };
-        touch.OnTriggerEnter2D(heroBody.AddComponent<CircleCollider2D>());
-        Assert.False(item.gameObject.activeSelf);
+        GameFixture.RunFor(0.4); // the item's collider is on once it has grown in
+        Place(Me, -3, 3);
+        Until(() => !item.gameObject.activeSelf, "the item touched");
         Assert.Contains(item.gameObject, Field<List<GameObject>>(BatterObjectPool.Instance, "Items"));
-        UnityEngine.Object.Destroy(heroBody);
         Fight.DestroyItem(uid);
     }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -9,9 +8,9 @@ using Xunit;
 
 /// <summary>
 /// G1: the tutorial (GuideScene) as the lobby's guide button enters it, driven the way its handlers are: taps on the
-/// tap canvas, the hook stick, the move stick, the dash button and the level-up cards. The engine stand-in raises no
-/// trigger callbacks and reports the pointer at (0, 0), so the tests do physics' part (a hook, an eye or an item
-/// trigger touching a body) and press a stick at a direction by the stick's place relative to that pointer.
+/// tap canvas, the hook stick, the move stick (the finger's place set on the pointer), the dash button and the
+/// level-up cards. The engine stand-in's trigger contacts do the rest: the eye seeing the enemy, the hook touching
+/// it, the hero's item body drawing items in.
 /// </summary>
 [Collection("Game")]
 public class GuideTests
@@ -44,11 +43,6 @@ public class GuideTests
 
     static PointerEventData Finger { get { return new PointerEventData(); } }
 
-    static Collider2D Body(GuidePlayerController player)
-    {
-        return player.mBody.transform.Find("Body").GetComponent<CircleCollider2D>();
-    }
-
     static void Tap(GuideFightController guide)
     {
         GameFixture.RunUntil(() => guide.mGuideFightView.taptapCanvas.activeSelf, "the tap canvas of step " + guide.currentGuideStep, 5);
@@ -56,13 +50,12 @@ public class GuideTests
         GameFixture.RunFor(0.1);
     }
 
-    // Throws the hook at the enemy (the hero's eye has it in sight, so the stick aims at it) until the hook touches
-    // its body (within 1.5), and raises the hook's trigger then. A patrolling enemy is aimed at near its patrol's end.
+    // Taps the hook stick (no drag: it aims at the nearest enemy in the hero's eye) until the hook catches the enemy.
+    // A patrolling enemy is aimed at near its patrol's end.
     static void Hook(GuideFightController guide, GuidePlayerController enemy, float patrolEnd = 0)
     {
         GuideHookController hook = UnityEngine.Object.FindObjectOfType<GuideHookController>();
         GuidePlayerController hero = guide.battlePlayers[0];
-        hero.mEye.GetComponent<GuideHeroEyeController>().OnTriggerEnter2D(Body(enemy));
         for (int attempt = 0; attempt < 8; attempt++)
         {
             GameFixture.RunUntil(() => !guide.battleHooks.ContainsKey(0) && hero.Model.currentHookCD <= 0, "the hook ready", 5);
@@ -74,25 +67,23 @@ public class GuideTests
                 lastY = y;
                 return patrolEnd == 0 || (y >= patrolEnd && outward);
             }, "the enemy near its patrol's end", 8);
+            Input.mousePosition = hook.originPos;
             hook.OnPointerDown(Finger);
             GameFixture.RunFor(0.1);
             hook.OnPointerUp(Finger);
             Assert.True(guide.battleHooks.ContainsKey(0), "the hook is thrown");
             GuideGouziController gouzi = guide.battleHooks[0];
-            GameFixture.RunUntil(() => !gouzi || Vector2.Distance(gouzi.transform.position, enemy.transform.position) < 1.5f, "the hook out", 3);
-            if (gouzi)
-            {
-                gouzi.OnTriggerEnter2D(Body(enemy));
+            GameFixture.RunUntil(() => !gouzi || enemy.isBeHooked, "the hook out", 3);
+            if (enemy.isBeHooked)
                 return;
-            }
         }
         Assert.Fail("the hook never reached " + enemy.name);
     }
 
-    // A press on the stick toward dir: the pointer (0, 0) lies in that direction from the stick's place.
+    // A press on the stick toward dir: the finger on the stick's rim in that direction from its centre.
     static void Press(GuideMoveController stick, Vector2 dir)
     {
-        stick.originPos = Input.mousePosition - (Vector3)(dir * stick.radius);
+        Input.mousePosition = stick.originPos + (Vector3)(dir * stick.radius);
         stick.OnPointerDown(Finger);
     }
 
@@ -134,7 +125,7 @@ public class GuideTests
             GameFixture.RunUntil(() => guide.currentGuideStep == 2, "step 2");
             Tap(guide);                                             // 2 -> 3: a patrolling enemy
             Assert.Equal(3, guide.currentGuideStep);
-            Hook(guide, guide.battlePlayers[1], 2.4f);              // touching the stick: 4; the catch: 5, paused
+            Hook(guide, guide.battlePlayers[1], 1.9f);              // touching the stick: 4; the catch: 5, paused
             Assert.Equal(5, guide.currentGuideStep);
             Assert.True(guide.guidePause);
             Tap(guide);                                             // resumes; the enemy dies: 6
@@ -163,15 +154,8 @@ public class GuideTests
             Assert.Equal(14, guide.currentGuideStep);
             Assert.Equal(-arrow, hero.guideMoveDirectionV);
 
-            Press(ShownStick(), hero.guideMoveDirectionV);
-            HashSet<GuideItemCollision> touched = new HashSet<GuideItemCollision>();
-            GameFixture.RunUntil(() =>
-            {
-                foreach (GuideItemCollision item in UnityEngine.Object.FindObjectsOfType<GuideItemCollision>())
-                    if (Vector2.Distance(item.transform.position, hero.transform.position) < 2f && touched.Add(item))
-                        item.OnTriggerEnter2D(hero.mItemBody.GetComponent<CircleCollider2D>());
-                return guide.currentGuideStep == 15;
-            }, "100 exp", 10);
+            Press(ShownStick(), hero.guideMoveDirectionV);           // the item body draws the drop in
+            GameFixture.RunUntil(() => guide.currentGuideStep == 15, "100 exp", 10);
             GameFixture.RunFor(0.1);
             Assert.Equal("2", hero.Level.text);
             Assert.True(view.levelUpPanel.activeSelf);

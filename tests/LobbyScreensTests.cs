@@ -97,15 +97,14 @@ public class LobbyScreensTests
         Main.matchingPlane.EndMatch(); // the cancel button
         WaitReply("the cancel reply");
         Assert.False(Main.matchingPlane.btnClose.enabled); // re-enabled only when the cancel fails
-        Main.matchingPlane.Hide(); // the end animation's event
-        Assert.False(Main.matchingPlane.gameObject.activeSelf);
+        GameFixture.RunUntil(() => !Main.matchingPlane.gameObject.activeSelf, "the end animation's event", 1);
 
         Main.onBtnQuickMatch(); // accepted again: cancelling ended the first match
         GameFixture.RunUntil(() => Main.MatchMode == EMatchType.MatchSingleRelax, "the quick match to start");
         Assert.True(Main.matchingPlane.gameObject.activeSelf);
         Main.matchingPlane.EndMatch();
         WaitReply("the cancel reply");
-        Main.matchingPlane.Hide();
+        GameFixture.RunUntil(() => !Main.matchingPlane.gameObject.activeSelf, "the end animation's event", 1);
         Assert.False(game.Host.Lobby.CompleteMatch()); // nothing left pending on the server
         game.Host.Lobby.MatchDelayMs = 1000;
     }
