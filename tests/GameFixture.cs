@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using UnityEngine;
 using Xunit;
 
@@ -68,6 +69,23 @@ public class GameFixture : IDisposable
             Scenes.Add(Scene);
     }
 
+    /// <summary>Runs the action and returns what was printed meanwhile, which still reaches the console.</summary>
+    public static string Printed(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(new Tee(console, log));
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        lock (log) return log.ToString();
+    }
+
     public static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
 
     /// <summary>The lobby, as the guide's end or a battle's end leads back to it.</summary>
@@ -84,6 +102,38 @@ public class GameFixture : IDisposable
     public void Dispose()
     {
         Host.Dispose();
+    }
+
+    // Console output passed on and kept, to find exceptions the player loop logged.
+    sealed class Tee : TextWriter
+    {
+        readonly TextWriter a, b;
+
+        public Tee(TextWriter a, TextWriter b)
+        {
+            this.a = a;
+            this.b = b;
+        }
+
+        public override Encoding Encoding { get { return a.Encoding; } }
+
+        public override void Write(char value)
+        {
+            a.Write(value);
+            lock (b) b.Write(value);
+        }
+
+        public override void Write(string value)
+        {
+            a.Write(value);
+            lock (b) b.Write(value);
+        }
+
+        public override void WriteLine(string value)
+        {
+            a.WriteLine(value);
+            lock (b) b.WriteLine(value);
+        }
     }
 }
 

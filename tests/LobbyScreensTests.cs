@@ -97,15 +97,14 @@ public class LobbyScreensTests
         Main.matchingPlane.EndMatch(); // the cancel button
         WaitReply("the cancel reply");
         Assert.False(Main.matchingPlane.btnClose.enabled); // re-enabled only when the cancel fails
-        Main.matchingPlane.Hide(); // the end animation's event
-        Assert.False(Main.matchingPlane.gameObject.activeSelf);
+        GameFixture.RunUntil(() => !Main.matchingPlane.gameObject.activeSelf, "the end animation's event", 1);
 
         Main.onBtnQuickMatch(); // accepted again: cancelling ended the first match
         GameFixture.RunUntil(() => Main.MatchMode == EMatchType.MatchSingleRelax, "the quick match to start");
         Assert.True(Main.matchingPlane.gameObject.activeSelf);
         Main.matchingPlane.EndMatch();
         WaitReply("the cancel reply");
-        Main.matchingPlane.Hide();
+        GameFixture.RunUntil(() => !Main.matchingPlane.gameObject.activeSelf, "the end animation's event", 1);
         Assert.False(game.Host.Lobby.CompleteMatch()); // nothing left pending on the server
         game.Host.Lobby.MatchDelayMs = 1000;
     }
@@ -341,20 +340,13 @@ public class LobbyScreensTests
         Assert.True(shop.ticketView.activeSelf);
         ShopTicketCardItem pack = shop.ticketContent.GetComponentsInChildren<ShopTicketCardItem>()[1];
         Assert.Equal("30元", pack.textPrice.text);
-        System.IO.TextWriter console = System.Console.Out;
-        System.IO.StringWriter printed = new System.IO.StringWriter();
-        System.Console.SetOut(System.IO.TextWriter.Synchronized(printed));
-        try
+        string printed = GameFixture.Printed(() =>
         {
             pack.btnCard.onClick.Invoke();
             GameFixture.RunUntil(() => { lock (game.Host.Sdk.Calls) return game.Host.Sdk.Calls.Any(c => c.StartsWith("DoPay ")); }, "the order handed to the SDK");
             GameFixture.RunFor(0.2);
-        }
-        finally
-        {
-            System.Console.SetOut(console);
-        }
-        Assert.DoesNotContain("Exception", printed.ToString()); // the order's reply starts the wait for the payment
+        });
+        Assert.DoesNotContain("Exception", printed); // the order's reply starts the wait for the payment
         lock (Account) Assert.Equal(orders + 1, Account.PayOrders.Count);
         lock (Account)
         {
