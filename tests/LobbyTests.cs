@@ -74,15 +74,29 @@ public class LobbyTests
         LogBackIn();
         Assert.True(lobby.GateConnected);
 
-        // Logout: the SDK's account switch signs in another account: logout on the gate, back to the login.
+        // Logout: the SDK's account switch signs in another account: logout on the gate, back to the login, where the
+        // new SDK account creates its own role; switched back, the first account has its own role again.
         int logouts = Received(PktType.CG_GS_AUTH_GATE_LOGOUT);
         game.Host.Sdk.Account = "other";
         MainScene.Instance.userInfoLayer.onClickLogout();
         GameFixture.RunUntil(() => GameFixture.Scene == "LoginScene", "LoginScene after the logout");
         Assert.Equal(logouts + 1, Received(PktType.CG_GS_AUTH_GATE_LOGOUT));
+        LoginScene login = Object.FindObjectOfType<LoginScene>();
+        login.createRolePanel.SetActive(false); // as the unwritten scene holds it
+        GameFixture.RunUntil(() => Object.FindObjectOfType<AnnouncementDialog>() != null, "the login notice");
+        Object.FindObjectOfType<AnnouncementDialog>().onClickCloseEvent();
+        GameFixture.RunUntil(() => login.createRolePanel.activeSelf, "the create-role panel of the new SDK account");
+        login.createNameField.text = "other";
+        login.OnBtnEventForCreateRole();
+        GameFixture.RunUntil(() => GameFixture.Scene == "GuideScene" || GameFixture.Scene == "MainScene", "world enter");
+        game.EnsureMainScene();
+        Assert.Equal("other", UserData.Instance.GetNickName());
         game.Host.Sdk.Account = "tester";
+        MainScene.Instance.userInfoLayer.onClickLogout();
+        GameFixture.RunUntil(() => GameFixture.Scene == "LoginScene", "LoginScene after the switch back");
         LogBackIn();
         Assert.Equal("uuid-tester", NetData.Instance.account);
+        Assert.Equal("tester", UserData.Instance.GetNickName());
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
-// Stand-in for the game's login and gate servers: the one in-memory player account they serve. A test may
-// read or adjust it at any time; the server handles each request while holding lock(account), so a test
-// changing several fields at once should lock it too. Starting values: see NewAccount and the report.
+// Stand-in for the game's login and gate servers: an in-memory player account, one per SDK account, each with
+// its own role. A test may read or adjust the one the server serves (LobbyServer.Account) at any time; the
+// server handles each request while holding lock(account), so a test changing several fields at once should
+// lock it too. Starting values: see NewAccount and the report.
 using System;
 using System.Collections.Generic;
 using pbproto;
@@ -9,7 +10,7 @@ namespace LobbyStub
 {
     public sealed class Account
     {
-        /// <summary>SDK account name from the last AUTH_LOGIN (echoed as accountName).</summary>
+        /// <summary>SDK account name of its AUTH_LOGIN (echoed as accountName).</summary>
         public string AccountName;
         /// <summary>Session key handed out by AUTH_LOGIN_OK / GC_AUTH_GATE_RELOGIN_OK.</summary>
         public uint SessionKey;
@@ -55,13 +56,16 @@ namespace LobbyStub
         public DQuestDaily FindQuest(int id) { return Quests.Find(q => q.id == id); }
         public DMail FindMail(ulong id) { return Mails.Find(m => m.id == id); }
 
+        /// <summary>Character id of the first account; each further SDK account's role takes the next.</summary>
+        public const ulong FirstCharUid = 100001;
+
         /// <summary>The starting account: see the report for every value.</summary>
-        public static Account NewAccount(uint now)
+        public static Account NewAccount(uint now, ulong charUid = FirstCharUid)
         {
             var a = new Account();
             a.Char = new CharInfo
             {
-                CharUid = 100001, CharName = "", RegionUid = 1, HeadId = 201, Level = 1,
+                CharUid = charUid, CharName = "", RegionUid = 1, HeadId = 201, Level = 1,
                 BattleState = EBattleState.BattleStateNormal, CreateTime = now,
             };
             a.Game = new CharGameInfo

@@ -1,7 +1,8 @@
 // Stand-in for the game's login and gate servers (a game's server: a plain stand-in). Two loopback TCP
 // listeners, one thread per connection; every accepted connection first gets the preamble (crypt mode none,
 // empty key), then frames as SocketConnectorNew writes them. The login port answers CHECK_VERSION and
-// AUTH_LOGIN; the gate port answers the lobby requests (GateHandlers.cs) from the in-memory Account.
+// AUTH_LOGIN, which picks the SDK account's own Account (a new SDK account gets a new one, without a role);
+// the gate port answers the lobby requests (GateHandlers.cs) from that Account.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -25,7 +26,9 @@ namespace LobbyStub
     {
         public const int MaxConnections = 16;
 
-        readonly Account account;
+        /// <summary>The account of the SDK account that logged in last; the accounts by SDK account name.</summary>
+        Account account;
+        readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         readonly List<Connection> connections = new List<Connection>();
         readonly List<Thread> threads = new List<Thread>();
         readonly List<PktType> received = new List<PktType>();
@@ -335,7 +338,15 @@ namespace LobbyStub
                         ctx.Send(PktType.AUTH_LOGIN_FAIL, new AuthLoginFail { reason = 1 });
                         break;
                     }
-                    account.AccountName = ld.account;
+                    Account known;
+                    if (!accounts.TryGetValue(ld.account, out known))
+                    {
+                        // a new SDK account: an account of its own, whose role the client creates (the first one takes the starting account)
+                        known = accounts.Count == 0 ? account : Account.NewAccount(Now, Account.FirstCharUid + (ulong)accounts.Count);
+                        known.AccountName = ld.account;
+                        accounts[ld.account] = known;
+                    }
+                    account = known;
                     account.SessionKey = nextSessionKey++;
                     ctx.Send(PktType.AUTH_LOGIN_OK, new AuthLoginOk { sessionKey = account.SessionKey, expireTime = Now + 86400, regionUid = 1, accountName = ld.account });
                     var list = new AuthServerList();
