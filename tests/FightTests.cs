@@ -286,6 +286,7 @@ public class FightTests : IDisposable
         Assert.True(View.ResurrectionPanel.gameObject.activeSelf);
         Until(() => Hero(Bot).Model.Kill == kills + 1, "the killer's count");
         Until(() => !Mine.gameObject.activeSelf, "the body gone");
+        Assert.DoesNotContain("你击杀了</color> " + Fight.GetHero(Me).playerName, View.mKillMessageController.mKillMessageT.text); // the victim's
         Fight.Respawn(Me);
         Until(() => !Mine.Model.isDead && Mine.gameObject.activeSelf, "the respawn");
         Assert.True(Field<MoveTouchHandle>(Receiver, "moveTouchHandler").enabled);

@@ -278,14 +278,14 @@ namespace FightStub
             lock (gate) Broadcast(OpFight.ShutDown, new object[] { killerName, kills, victimName });
         }
 
-        /// <summary>Kill-feed line (evt 41) without changing any state; killer 0 = the zone.</summary>
+        /// <summary>Kill-feed line (evt 41) without changing any state, to whom a kill sends it; killer 0 = the zone.</summary>
         public void KillMessage(ulong killerId, ulong victimId)
         {
             lock (gate)
             {
-                Hero k, v = HeroOrThrow(victimId);
+                Hero k;
                 heroes.TryGetValue(killerId, out k);
-                BroadcastModel(OpFight.KillMessage, new TKillMessageModel(killerId, victimId, k == null ? 0 : k.M.heroID, v.M.heroID), victimId);
+                SendKillMessage(k, HeroOrThrow(victimId));
             }
         }
 

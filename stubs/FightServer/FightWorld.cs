@@ -433,7 +433,7 @@ namespace FightStub
                 k.ContinuousKillNum++;
                 k.score += KillScore;
                 BroadcastModel(OpFight.Kill, k.ConvertToTKillModel(), k.Id);
-                BroadcastModel(OpFight.KillMessage, new TKillMessageModel(k.Id, v.Id, k.heroID, v.heroID), k.Id, v.Id);
+                SendKillMessage(killer, victim);
                 if (k.killWithoutDie >= 2)
                     Broadcast(OpFight.KillState, new object[] { k.playerName, k.killWithoutDie });
                 if (streak >= 3)
@@ -441,7 +441,23 @@ namespace FightStub
                 AddExpLocked(killer, KillExp);
             }
             else
-                BroadcastModel(OpFight.KillMessage, new TKillMessageModel(0, v.Id, 0, v.heroID), v.Id);
+                SendKillMessage(null, victim);
+        }
+
+        /// <summary>The kill feed (evt 41): in mode 1 a kill shows "you killed" on the killer's client only; in mode 2
+        /// and for a death without a killer (the zone) every client gets it.</summary>
+        void SendKillMessage(Hero killer, Hero victim)
+        {
+            HeroModel v = victim.M;
+            TKillMessageModel message = new TKillMessageModel(killer == null ? 0 : killer.M.Id, v.Id, killer == null ? 0 : killer.M.heroID, v.heroID);
+            if (GameMode != 1 || killer == null)
+            {
+                BroadcastModel(OpFight.KillMessage, message, v.Id);
+                return;
+            }
+            Session s = FindSession(killer.M.Id);
+            if (s != null && s.Known != null && s.Known.Contains(v.Id))
+                SendEvent(s, OpFight.KillMessage, SerializeAndDeSerialize.Serilize(message));
         }
 
         void RespawnLocked(Hero h)
