@@ -33,8 +33,8 @@ public class GameHost : IDisposable
         host.Lobby = new LobbyStub.LobbyServer("127.0.0.1", host.Fight.Port);
         host.Lobby.Start();
         host.Lobby.BattleEntered += e => host.Fight.SetPlayer(e.CharUid, e.CharName, e.HeroId, e.FashionId, e.SprintId, e.TrailId);
-        // The gate ends the battle after the fight's game over has reached the client, which then waits for it.
-        host.Fight.GameEnded += () => System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => host.Lobby.SendBattleEnd());
+        // The gate ends the battle with the fight's result after the fight's game over has reached the client, which then waits for it.
+        host.Fight.GameEnded += (result, players) => System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => host.Lobby.SendBattleEnd(result, players));
         host.Sdk = new LormevioSdk.LormevioActivity("LORMEVIOBridgeCallback");
         host.Sdk.Account = account;
         int noticePort = FreePort();

@@ -10,7 +10,8 @@ using UnityEngine.UI;
 /// its sprite, effect, spawn-point and UI-row arrays. Each empty array of the scene's objects and of the fight's
 /// prefabs gets <see cref="ArrayLength"/> blank entries; the two move sticks are linked to each other; each hero
 /// body holds its "WeaponHook" child; the pooled prefabs hold their components; the skill button is the role skill's;
-/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the safe-area tip start hidden.
+/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs, the safe-area tip and the eat-chicken
+/// result panel (a win and a loss page) start hidden.
 /// </summary>
 public static class GameScene
 {
@@ -39,6 +40,11 @@ public static class GameScene
             prefab.SetActive(false);
         FightView view = Get<FightView>(UnityEngine.Object.FindObjectOfType<FightReceiver>(), "view");
         view.SafeArea.SetActive(false); // the safe-area tip shows once a safe area is announced
+        // The eat-chicken result panel: its win and loss pages (children 0 and 1) and exit button, hidden until a result.
+        for (int i = view.EatChickenPanel.transform.childCount; i < 2; i++)
+            view.EatChickenPanel.transform.Find(i == 0 ? "Win" : "Lose").gameObject.SetActive(false);
+        view.EatChickenPanel.SetActive(false);
+        view.EatChickenPanelGoToMainScene.SetActive(false);
         view.GetComponent<TrackTopPlayer>();
         view.roleSkillBtnPress.skillType = 2;
         foreach (Type t in new[] { typeof(FightReceiver), typeof(InitMap), typeof(BatterObjectPool), typeof(AudioManager), typeof(ShowFPS) })

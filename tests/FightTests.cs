@@ -31,6 +31,9 @@ public class FightTests : IDisposable
         Fight.Received -= Record;
         Fight.Schedule = true;
         Fight.RespawnSeconds = 4;
+        Fight.RuneSeconds = 30;
+        Fight.GameMode = 1;
+        Fight.ZoneDamage = 100;
     }
 
     void Record(ulong player, byte sub, OperationRequest req)
@@ -226,6 +229,7 @@ public class FightTests : IDisposable
         EnsureFight();
         Place(Me, -8, 0);
         Dictionary<int, ItemControl> items = Field<Dictionary<int, ItemControl>>(Receiver, "idItemControlDict");
+        Until(() => items.Count > 0, "an item the fight placed by itself", Fight.ItemSeconds + 5);
         int ball = Fight.CreateItem(5001, -3, 3), exp = Fight.CreateItem(5020, -3, 4);
         Until(() => items.ContainsKey(ball) && items.ContainsKey(exp), "two items");
         ItemControl ballItem = items[ball], expItem = items[exp];
@@ -244,15 +248,19 @@ public class FightTests : IDisposable
         Until(() => !items.ContainsKey(eaten) && !eatenItem.gameObject.activeSelf, "the item flown to the hero");
         Assert.True(Vector2.Distance(eatenItem.transform.position, Mine.transform.position) < 1f);
 
-        int rune = Fight.CreateItem(6000, -3, 3);
+        Fight.RuneSeconds = 2;
+        int rune = Fight.CreateItem(6001, -3, 3); // haste
         Until(() => items.ContainsKey(rune), "a rune");
         Assert.True(View.mTrackTopPlayer.mTipsDict.ContainsKey(rune));
         Fight.RuneReady(rune);
         Until(() => items[rune].createTime == -1, "the rune up");
-        Fight.EatItem(rune, Me);
-        Until(() => !items.ContainsKey(rune) && Mine.runeLoop.activeSelf && Mine.currentRune.activeSelf, "the rune taken");
-        Fight.RuneEnd(Me);
+        float speed = Mine.Model.MoveSpeed;
+        Place(Me, -3, 3); // standing on it: its timer runs, then the hero takes it
+        Until(() => Mine.runeTimePic.gameObject.activeSelf, "the rune's timer");
+        Until(() => !items.ContainsKey(rune) && Mine.runeLoop.activeSelf && Mine.currentRune.activeSelf && !Mine.runeTimePic.gameObject.activeSelf
+            && Mine.Model.MoveSpeed > speed * 1.4f, "the rune taken, its haste on");
         Until(() => !Mine.runeLoop.activeSelf && !Mine.currentRune.activeSelf, "the rune worn off");
+        Assert.Equal(speed, Mine.Model.MoveSpeed, 4);
     }
 
     [Fact]
@@ -372,11 +380,15 @@ public class FightTests : IDisposable
     }
 
     [Fact]
-    public void F12_SafeAreaShrinkingAndItsDamage()
+    public void F12_SafeAreaShrinkingItsDamageAndTheLastOneLeft()
     {
         EnsureFight();
-        Fight.Schedule = false; // no match clock (evt 21 would put the client back in mode 1)
+        Fight.Schedule = false; // no match clock (evt 21 would put the client back in mode 1), the zone moved by hand
         GameFixture.RunFor(1.2);
+        Until(() => !Hero(Bot).Model.isDead, "the bot alive");
+        Fight.GameMode = 2; // eat-chicken rules: zone damage, no respawn, ranks
+        Fight.ZoneDamage = 200;
+        Fight.SetHp(Me, int.MaxValue);
         Fight.EatChicken(Me, -1, 2);
         Until(() => GameData.gameMode == 2, "eat-chicken mode");
         Assert.Equal("2", View.leftPeopleText.text);
@@ -389,13 +401,19 @@ public class FightTests : IDisposable
         Place(Me, 25, 0);
         Until(() => View.posionHurt.activeSelf, "outside the safe area");
         int hp = Mine.Model.CurrHp;
-        Fight.Damage(Me, 50); // the zone's damage
-        Until(() => Mine.Model.CurrHp == hp - 50, "the zone's damage");
+        Until(() => Mine.Model.CurrHp <= hp - Fight.ZoneDamage, "the zone's damage");
         Place(Me, 0, 0);
         Until(() => !View.posionHurt.activeSelf, "back inside");
-        Fight.Schedule = true;
-        Until(() => GameData.gameMode == 1, "the match clock again");
-        Fight.SetHp(Me, int.MaxValue);
+        hp = Fight.GetHero(Me).CurrHp;
+        GameFixture.RunFor(1.5);
+        Assert.Equal(hp, Fight.GetHero(Me).CurrHp); // no damage inside
+        // Outside until the zone kills the hero: out second of two, and the bot, the last one left, ends the game.
+        Place(Me, 25, 0);
+        Until(() => Mine.Model.isDead && View.EatChickenPanel.transform.GetChild(1).gameObject.activeSelf && View.EatChickenPanelRankNum.text == "2"
+            && View.leftPeopleText.text == "1", "out, ranked second", 20);
+        Until(() => View.EatChickenPanel.activeSelf && View.EatChickenPanelGoToMainScene.activeSelf, "the game's end", 20);
+        View.GoToMainScene();
+        Until(() => GameFixture.Scene == "MainScene", "the lobby");
     }
 
     [Fact]

@@ -597,6 +597,14 @@ public class LobbyScreensTests
         GameFixture.RunUntil(() => Gold == gold + 200 + 1000, "the season reward of the top rank level 1");
         Assert.Equal("已完成", rank.TextRankRewardState.text); // the new season's first rank reward is open again
         Assert.True(rank.btnRankReward.enabled);
+        // the new season's rank at once: the rank screen, opened again in the lobby, reads it
+        MainScene old = Main;
+        AssetManager.LoadScene("MainScene");
+        GameFixture.RunUntil(() => Main != null && Main != old, "the lobby again");
+        Main.ChangeLayer(Main.rankPlaneLayer.gameObject);
+        Assert.Equal("S2", Main.rankPlaneLayer.textSeasonId.text);
+        Assert.Equal("青铜", Main.rankPlaneLayer.rankLevel.textRankName.text);
+        Assert.Contains(">0</color>", Main.rankPlaneLayer.rankLevel.textRankScore.text); // the first rank's start
         Main.ChangeLayer(Main.mainLayer);
     }
 
@@ -712,31 +720,55 @@ public class LobbyScreensTests
     public void L12_SettlementInAccountSceneFromTheBattleEnd()
     {
         game.EnsureMainScene();
-        MatchIntoHeroSelect();
+        int rank;
+        lock (Account) rank = Account.RankScore;
+        game.Host.Lobby.MatchDelayMs = 0;
+        Main.onBtnRankMatch();
+        GameFixture.RunUntil(() => Main.selectHeroLayer.matchMode == EMatchType.MatchSingleRank, "hero select after the ranked match");
+        game.Host.Lobby.MatchDelayMs = 1000;
         int clients = game.Host.Fight.ClientCount;
         Main.selectHeroLayer.onBtnStartGame();
-        GameFixture.RunUntil(() => GameFixture.Scene == "Game" && game.Host.Fight.ClientCount > clients, "the fight");
+        FightStub.FightServer fight = game.Host.Fight;
+        ulong me = UserData.Instance.CharUid, bot = FightStub.FightServer.BotId;
+        GameFixture.RunUntil(() => GameFixture.Scene == "Game" && fight.IsReady(me) && GameData.MyControl != null && GameData.MyControl.gameObject.activeSelf, "the fight", 30);
         int diamonds = UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND);
-        Object.FindObjectOfType<FightView>().OnExitClick(false); // leave the running battle: wait for its end
-        Assert.True(game.Host.Lobby.SendBattleEnd(score: 120, kill: 4, dead: 2, scoreRank: 2));
+
+        // the fight: one hook thrown at the bot, nearly dead, hits and kills it; then the match is over
+        fight.SetHp(bot, 1);
+        HookTouchHandler stick = Object.FindObjectOfType<HookTouchHandler>();
+        stick.OnPointerDown(null);
+        GameFixture.RunFor(0.2);
+        MoBaCommon.Dto.Tool.PointModel at = fight.GetHero(me).Position;
+        fight.SetPosition(bot, at.x + 3 * stick.hookPos.x, at.y + 3 * stick.hookPos.y);
+        GameFixture.RunFor(0.3);
+        stick.OnPointerUp(null);
+        GameFixture.RunUntil(() => fight.GetHero(bot).isDead, "the bot hooked to death");
+        fight.GameOver(false); // the gate's battle end follows, with the fight's result
         GameFixture.RunUntil(() => GameFixture.Scene == "AccountScene", "the settlement");
 
         AccountPersonalInfo personal = Object.FindObjectOfType<AccountPersonalInfo>();
-        Assert.Equal("第2名", personal.textRankNum.text);
-        Assert.Equal("120", personal.textScore.text);
-        Assert.Equal("4", personal.textKill.text);
-        Assert.Equal("50%", personal.textHitRate.text); // 8 hits of 16 hooks
+        Assert.Equal("第1名", personal.textRankNum.text);
+        Assert.Equal("1", personal.textScore.text);
+        Assert.Equal("1", personal.textKill.text);
+        Assert.Equal("100%", personal.textHitRate.text); // 1 hit of 1 hook
         Assert.Equal("+50EXP", personal.textExp.text);
         Assert.Equal("+20", personal.textCoinNum.text);
         GameFixture.RunFor(1.1); // clickable after a second
         personal.OnPointerClick(null);
-        AccountRankLayer ranking = Object.FindObjectOfType<AccountRankLayer>(); // a casual match: the players' ranking
-        Assert.NotNull(ranking);
+        AccountLayer1 ranked = Object.FindObjectOfType<AccountLayer1>(); // a ranked match: the rank score's change
+        Assert.Equal("+20", ranked.texlAddScore.text);
+        ranked.OnPointerClick(null);
+        AccountRankLayer ranking = Object.FindObjectOfType<AccountRankLayer>(); // the players' ranking: both heroes
         Assert.Equal("tester", ranking.textName.text);
-        Assert.Equal("120", ranking.textScore.text);
+        Assert.Equal("1", ranking.textScore.text);
+        Assert.Equal(new[] { "tester 1", "Bot 0" }, ranking.scrollViewContent.GetComponentsInChildren<AccountRankItem>().Select(r => r.textName.text + " " + r.textScore.text));
         GameFixture.RunUntil(() => UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND) == diamonds + 20, "the battle's diamonds");
         ranking.onClickExit();
         GameFixture.RunUntil(() => GameFixture.Scene == "MainScene" && MainScene.Instance != null, "the lobby");
+        GameFixture.RunFor(0.1);
+        Assert.Equal(rank + 20, UserData.Instance.GetRankScore()); // the new score at once, on the rank screen
+        Assert.True(Main.rankPlaneLayer.gameObject.activeSelf);
+        Assert.Contains(">" + (rank + 20 - 1000) % 50 + "</color>", Main.rankPlaneLayer.rankLevel.textRankScore.text);
         lock (Account) Assert.Equal(EBattleState.BattleStateNormal, Account.Char.BattleState);
         GameFixture.RunUntil(() => game.Host.Fight.ClientCount == clients, "the fight connection closed");
         game.EnsureMainScene();

@@ -1,12 +1,14 @@
 // Stand-in for the game's fight server (the Photon application "MOBA", a game's server: a plain stand-in):
 // the server-driven events a test (or the start) sends on request. Each method changes the fight state and
 // sends the event(s) FightReceiver handles to every client that knows the heroes concerned. Hero state that
-// only the walk stream carries (HP, score, position) reaches the client with the next Tick.
+// only the walk stream carries (HP, score, position) reaches the client with the next Tick. GameEnded hands
+// the match's result to the lobby.
 using System;
 using System.Collections.Generic;
 using MoBaCommon.Code;
 using MoBaCommon.Dto;
 using MoBaCommon.Dto.Tool;
+using pbproto;
 
 namespace FightStub
 {
@@ -52,30 +54,22 @@ namespace FightStub
 
         /// <summary>
         /// Creates an item (evt 18) and returns its UID. 5001–5003 HP balls, 5020–5022 exp balls, 6000–6005 runes
-        /// (a rune counts down on the client and can be picked up only after RuneReady). A dropper id makes it a
-        /// drop flying from that hero.
+        /// (a rune counts down on the client and can be picked up once it is up: after RuneWaitSeconds or
+        /// RuneReady). A dropper id makes it a drop flying from that hero.
         /// </summary>
         public int CreateItem(int itemId, double x, double y, ulong dropperId = 0)
         {
-            lock (gate)
-            {
-                ItemDto dto = new ItemDto(itemId, nextItemUid++, new PointModel(x, y)) { mPlayerID = dropperId, isDropItem = dropperId != 0 };
-                items[dto.UID] = new Item { Dto = dto };
-                BroadcastModel(OpFight.CreateItem, new ItemDtoTable { itemDtoTable = new List<ItemDto> { dto } });
-                return dto.UID;
-            }
+            lock (gate) return CreateItemLocked(itemId, x, y, dropperId).UID;
         }
 
-        /// <summary>The rune's countdown is over: it appears (evt 49: int UID, int itemId) and can be picked up.</summary>
+        /// <summary>The rune's countdown is over now: it appears (evt 49: int UID, int itemId) and can be picked up.</summary>
         public void RuneReady(int uid)
         {
             lock (gate)
             {
                 Item it;
-                if (!items.TryGetValue(uid, out it))
-                    return;
-                it.RuneReady = true;
-                Broadcast(OpFight.CreateRune, new object[] { uid, it.Dto.ItemID });
+                if (items.TryGetValue(uid, out it) && !it.RuneReady)
+                    RuneReadyLocked(it);
             }
         }
 
@@ -98,8 +92,8 @@ namespace FightStub
             }
         }
 
-        /// <summary>A hero eats an item (evt 19 with the picker): HP balls heal 100/200/300, exp balls give 20/50/100 exp.
-        /// Heroes also eat items they walk within PickRange of.</summary>
+        /// <summary>A hero eats an item (evt 19 with the picker): HP balls heal 100/200/300, exp balls give 20/50/100 exp,
+        /// a rune gives its effect. Heroes also eat balls they walk within PickRange of, and runes they stand on.</summary>
         public void EatItem(int uid, ulong heroId)
         {
             lock (gate)
@@ -116,10 +110,10 @@ namespace FightStub
             lock (gate) BroadcastModel(OpFight.SixSecondsRuneDis, new TPlayerIDModel(heroId), heroId);
         }
 
-        /// <summary>The hero's rune wears off (evt 51).</summary>
+        /// <summary>The hero's rune wears off now: its effect undone, then evt 51.</summary>
         public void RuneEnd(ulong heroId)
         {
-            lock (gate) BroadcastModel(OpFight.RuneDis, new TPlayerIDModel(heroId), heroId);
+            lock (gate) EndRuneLocked(HeroOrThrow(heroId));
         }
 
         // ---- HP, death, respawn ----
@@ -149,7 +143,7 @@ namespace FightStub
         /// <summary>
         /// Kills a hero: evt 26 (dead), 52 if it had a streak, and for a killer evt 27, 41, 22 (killer's streak ≥ 2),
         /// 23 (victim's streak ≥ 3 ended) and kill exp; killerId 0 = killed by the zone (evt 41 with hero 0).
-        /// It respawns after RespawnSeconds.
+        /// It respawns after RespawnSeconds; in mode 2 it is out and ranked (evt 45).
         /// </summary>
         public void Kill(ulong killerId, ulong victimId)
         {
@@ -242,10 +236,15 @@ namespace FightStub
             lock (gate) Broadcast(OpFight.TenSecondsBeforeChangeSafeField, null);
         }
 
-        /// <summary>The current safe square while it shrinks (evt 44).</summary>
+        /// <summary>The safe square is now this one (evt 44); in mode 2 a hero outside it loses HP.</summary>
         public void ChangeSafeArea(double x, double y, float width)
         {
-            lock (gate) BroadcastModel(OpFight.ChangeSafeField, new TChangeSafeAreaModel(new PointModel(x, y), width));
+            lock (gate)
+            {
+                safeCentre = new PointModel(x, y);
+                safeWidth = width;
+                BroadcastModel(OpFight.ChangeSafeField, new TChangeSafeAreaModel(new PointModel(x, y), width));
+            }
         }
 
         /// <summary>The enemy the client tracks (evt 47; 0 = none).</summary>
@@ -289,12 +288,13 @@ namespace FightStub
             }
         }
 
-        /// <summary>Raised when a match ends without a result: the lobby then sends the battle end (SGC_NTF_BATTLE_END).</summary>
-        public event Action GameEnded;
+        /// <summary>Raised (under the fight's lock) when a match ends without a result, with the match's result as the
+        /// battle server reports it and each hero's fight base: the lobby then sends the battle end (SGC_NTF_BATTLE_END).</summary>
+        public event Action<BS_NTF_BattleEnd, List<DFightBase>> GameEnded;
 
         /// <summary>
         /// Game over (evt 10). With a result (key 0 present) the client goes back to MainScene; without, it waits for
-        /// the gate's SGC_NTF_BATTLE_END.
+        /// the gate's SGC_NTF_BATTLE_END, which GameEnded leads to.
         /// </summary>
         public void GameOver(bool withResult = true)
         {
@@ -302,9 +302,11 @@ namespace FightStub
             {
                 matchOver = true;
                 Broadcast(OpFight.GameOver, withResult ? new object[] { 1 } : null);
+                List<DFightBase> bases = new List<DFightBase>();
+                BS_NTF_BattleEnd result = ResultLocked(bases);
+                if (!withResult && GameEnded != null)
+                    GameEnded(result, bases);
             }
-            if (!withResult && GameEnded != null)
-                GameEnded();
         }
 
         /// <summary>Drops the player's connection without a word, as a lost network does (the fight goes on).</summary>

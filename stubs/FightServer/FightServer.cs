@@ -34,10 +34,22 @@ namespace FightStub
         /// themselves. Off: a test calls Tick() for each frame.</summary>
         public volatile bool AutoTick = true;
         /// <summary>Schedule on (run by Tick): mode 1 sends the clock (evt 21) each second and game over at 0;
-        /// mode 2 sends the eat-chicken start (evt 45) and shrinks the safe area (evt 43/46/44).</summary>
+        /// mode 2 sends the eat-chicken start (evt 45) and shrinks the safe area (evt 43/46/44); in both, items
+        /// appear at free map points every ItemSeconds.</summary>
         public volatile bool Schedule = true;
-        /// <summary>1 = normal match with a clock, 2 = eat-chicken (safe area). The client mixes them up if both arrive.</summary>
+        /// <summary>1 = normal match with a clock, 2 = eat-chicken (safe area): a hero outside the safe area loses
+        /// ZoneDamage HP each second, the dead are out (no respawn) and ranked, the last one left wins and the game
+        /// ends. The client mixes the modes up if both clock and eat-chicken events arrive.</summary>
         public int GameMode = 1;
+        /// <summary>Mode 2: HP a hero outside the safe area loses each second.</summary>
+        public int ZoneDamage = 100;
+        /// <summary>Seconds between the items the schedule places (every RuneEvery-th a rune, when none lies on the
+        /// map), at most MaxItems on the map at once.</summary>
+        public double ItemSeconds = 5;
+        public int MaxItems = 8;
+        /// <summary>Runes: seconds from creation until one can be taken (the client counts 20), seconds a hero
+        /// stands on it to take it (the client's timer bar fills over 3), seconds its effect lasts.</summary>
+        public double RuneWaitSeconds = 20, PickRuneSeconds = 3, RuneSeconds = 30;
         /// <summary>Length of a mode-1 match in seconds.</summary>
         public float MatchSeconds = 300;
         /// <summary>Seconds from death to respawn (the client shows 4); negative = only Respawn() brings a hero back.</summary>
@@ -266,6 +278,7 @@ namespace FightStub
                         }
                         if (Schedule && GameMode == 2)
                             SendEvent(s, OpFight.EatChicken, SerializeAndDeSerialize.Serilize(new TEatChickenModel(s.PlayerId, -1, AliveCount())));
+                        SendItems(s);
                         SendWalk(s, true);
                         Monitor.PulseAll(gate);
                         return;

@@ -2,14 +2,17 @@
 // the fight itself. Heroes are MoBaCommon HeroModels built from HeroData's RoleValue (HookRoleTable.json);
 // every logic frame moves them by moveSpeed along their direction, runs dashes and hooks (out by hookSpeed
 // up to hookDis, grab the first enemy touched, back to the owner), counts cooldowns and respawns, picks up
-// items, runs the schedule and sends the walk stream (evt 2). The messages are built with HeroModel's
-// Convert* methods where it has one.
+// items and runes (a rune after standing on it PickRuneSeconds, its effect for RuneSeconds), places items,
+// hurts heroes outside the safe area in mode 2 and ranks those who die there, runs the schedule and sends the
+// walk stream (evt 2). It counts each hero's hooks, hits, kills and deaths for the match's result. The
+// messages are built with HeroModel's Convert* methods where it has one.
 using System;
 using System.Collections.Generic;
 using MoBaCommon.Code;
 using MoBaCommon.Config;
 using MoBaCommon.Dto;
 using MoBaCommon.Dto.Tool;
+using pbproto;
 
 namespace FightStub
 {
@@ -40,6 +43,11 @@ namespace FightStub
             public int LastScoreSent;
             public Hook GrabbedBy;
             public Hook OwnHook;
+            public int Hooks, Hits, MultiKill, Runes, HpBags, Rank; // for the result; Rank: mode 2, 0 = still in
+            public Item Picking;                                  // the rune it stands on
+            public int RuneId;                                    // the rune whose effect it has, 0 = none
+            public double RuneLeft;
+            public bool RuneSixSent;
             public readonly Dictionary<int, int[]> Gifts = new Dictionary<int, int[]>(); // level -> gift numbers offered
         }
 
@@ -56,6 +64,7 @@ namespace FightStub
         {
             public ItemDto Dto;
             public bool RuneReady;
+            public double ReadyAt; // a rune: fight time it can be taken from
         }
 
         readonly Dictionary<ulong, Hero> heroes = new Dictionary<ulong, Hero>();
@@ -63,8 +72,14 @@ namespace FightStub
         readonly Dictionary<int, Item> items = new Dictionary<int, Item>();
         int nextHookIndex = 1, nextItemUid = 1, teamOneCount, teamTwoCount;
         bool matchStarted, matchOver;
-        double matchTime, nextClock;
+        double matchTime, nextClock, fightTime, nextItemAt, zoneHurtAt;
+        int itemSpawns;
+        public const int RuneEvery = 4;
+        public const double FreeDistance = 5;
+        /// <summary>The map's item points: two rings around the centre, away from the spawn points.</summary>
+        static readonly PointModel[] ItemPoints = RingPoints();
         // safe area (mode 2)
+        PointModel safeCentre = new PointModel(0, 0);
         double safeWidth, zoneFromWidth, zoneToWidth = -1, zoneAnnounceAt, zoneShrinkAt, nextZoneTick;
         bool zoneTenSent, zoneDone;
         public const double SafeAreaWait = 20, SafeAreaShrink = 10, SafeAreaFactor = 0.5, SafeAreaMinWidth = 4;
@@ -77,26 +92,22 @@ namespace FightStub
         }
 
         /// <summary>
-        /// Sets the hero a player fights with (from the lobby's BattleEnter: CharUid, name, hero, fashion, sprint
-        /// (dash effect) and trail); call it before the client connects. A player who connects without it gets
-        /// DefaultHeroId. Called again for the same hero (a reconnect) it keeps the fight state; another hero id
-        /// replaces the hero.
+        /// A battle entered (from the lobby's BattleEnter: CharUid, name, hero, fashion, sprint (dash effect) and
+        /// trail); call it before the client connects. It starts a new match: the bot and this player's hero as
+        /// they start, no items, hooks or counts of the last match. A player who connects without it gets
+        /// DefaultHeroId; a reconnect (no new battle) keeps the match.
         /// </summary>
         public void SetPlayer(ulong playerId, string name, int heroId, int fashionId = 0, int dashEffId = 0, int trailEffId = 0)
         {
             lock (gate)
             {
-                Hero old;
-                if (heroes.TryGetValue(playerId, out old) && old.M.heroID == heroId)
-                {
-                    old.M.playerName = old.M.Name = name;
-                    old.M.fashionID = fashionId != 0 ? fashionId : heroId * 100 + 1;
-                    old.M.dashEff = dashEffId;
-                    old.M.trailEff = trailEffId;
-                    return;
-                }
-                int team = old != null ? old.M.Team : NextTeam();
-                heroes[playerId] = NewHero(playerId, name, heroId, team, fashionId, dashEffId, trailEffId);
+                heroes.Clear();
+                hooks.Clear();
+                items.Clear();
+                teamOneCount = teamTwoCount = 0;
+                AddBot();
+                heroes[playerId] = NewHero(playerId, name, heroId, NextTeam(), fashionId, dashEffId, trailEffId);
+                matchStarted = false;
             }
         }
 
@@ -175,6 +186,7 @@ namespace FightStub
                             dir = new PointModel(m.LastMoveDirection.x, m.LastMoveDirection.y);
                         Hook k = new Hook { Index = nextHookIndex++, Owner = h, Pos = new PointModel(m.Position.x, m.Position.y), Dir = dir };
                         h.OwnHook = k;
+                        h.Hooks++;
                         hooks.Add(k);
                         BroadcastModel(OpFight.Skill, new THookSkillModel(m.Id, 1003, (float)dir.x, (float)dir.y, 0, (float)m.hookScale, k.Index, -1), m.Id);
                         m.currentHookCD = m.CD1; // the client blocks the stick while it is above 0, and counts it after the hook is back
@@ -226,7 +238,9 @@ namespace FightStub
                 foreach (Hero h in new List<Hero>(heroes.Values))
                     StepHero(h, dt);
                 StepHooks();
-                PickItems();
+                PickItems(dt);
+                if (matchStarted)
+                    StepFight(dt);
                 if (matchStarted && Schedule)
                     StepSchedule(dt);
                 foreach (Session s in sessions)
@@ -240,6 +254,17 @@ namespace FightStub
         void StepHero(Hero h, double dt)
         {
             HeroModel m = h.M;
+            if (h.RuneId != 0)
+            {
+                h.RuneLeft -= dt;
+                if (!h.RuneSixSent && h.RuneLeft <= 6)
+                {
+                    h.RuneSixSent = true;
+                    BroadcastModel(OpFight.SixSecondsRuneDis, new TPlayerIDModel(m.Id), m.Id);
+                }
+                if (h.RuneLeft <= 0)
+                    EndRuneLocked(h);
+            }
             if (m.isDead)
             {
                 if (h.RespawnLeft >= 0 && (h.RespawnLeft -= dt) <= 0)
@@ -335,6 +360,7 @@ namespace FightStub
             victim.M.isMoveing = false;
             victim.M.isDash = false;
             victim.DashTicks = 0;
+            k.Owner.Hits++;
             BroadcastModel(OpFight.BeHooked, new TBeHookModel(k.Owner.M.Id, k.Index, victim.M.Id, false), k.Owner.M.Id, victim.M.Id);
             DamageLocked(victim, k.Owner.M.hookDamage, k.Owner);
         }
@@ -359,20 +385,33 @@ namespace FightStub
             BroadcastModel(OpFight.CD, o.ConvertToTCDModell(), o.Id);
         }
 
-        void PickItems()
+        /// <summary>A hero eats the balls within its pick range; a rune that is up it takes after standing on it for
+        /// PickRuneSeconds, its pickRuneTime counting down meanwhile (the walk stream shows it).</summary>
+        void PickItems(double dt)
         {
-            foreach (Item it in new List<Item>(items.Values))
+            foreach (Hero h in heroes.Values)
             {
-                if (it.Dto.ItemID >= 6000 && !it.RuneReady)
-                    continue;
-                foreach (Hero h in heroes.Values)
+                Item was = h.Picking;
+                h.Picking = null;
+                foreach (Item it in new List<Item>(items.Values))
                 {
-                    if (!h.M.isDead && PointModel.Distance(h.M.Position, it.Dto.Position) <= h.M.pickRange)
-                    {
+                    if (h.M.isDead || h.GrabbedBy != null || !items.ContainsKey(it.Dto.UID) || PointModel.Distance(h.M.Position, it.Dto.Position) > h.M.pickRange)
+                        continue;
+                    if (it.Dto.ItemID < 6000)
                         EatItemLocked(it, h);
-                        break;
+                    else if (it.RuneReady && h.Picking == null)
+                    {
+                        h.Picking = it;
+                        h.M.pickRuneTime = it == was ? h.M.pickRuneTime - dt : PickRuneSeconds - h.M.pickRuneTimeDelta;
+                        if (h.M.pickRuneTime <= 0)
+                        {
+                            h.Picking = null;
+                            EatItemLocked(it, h);
+                        }
                     }
                 }
+                if (h.Picking == null)
+                    h.M.pickRuneTime = -1;
             }
         }
 
@@ -421,7 +460,7 @@ namespace FightStub
             v.MoveDirection = new PointModel(0, 0);
             v.isDash = false;
             victim.DashTicks = 0;
-            victim.RespawnLeft = RespawnSeconds;
+            victim.RespawnLeft = GameMode == 2 ? -1 : RespawnSeconds; // mode 2: out of the match
             BroadcastModel(OpFight.LiveingStatue, v.ConvertToTLivingStatueModel(), v.Id);
             if (continuous > 0)
                 BroadcastModel(OpFight.ContinuousKill, new TPlayerIDModel(v.Id), v.Id);
@@ -432,6 +471,7 @@ namespace FightStub
                 k.killWithoutDie++;
                 k.ContinuousKillNum++;
                 k.score += KillScore;
+                killer.MultiKill = Math.Max(killer.MultiKill, k.ContinuousKillNum);
                 BroadcastModel(OpFight.Kill, k.ConvertToTKillModel(), k.Id);
                 SendKillMessage(killer, victim);
                 if (k.killWithoutDie >= 2)
@@ -442,6 +482,8 @@ namespace FightStub
             }
             else
                 SendKillMessage(null, victim);
+            if (GameMode == 2)
+                OutLocked(victim);
         }
 
         /// <summary>The kill feed (evt 41): in mode 1 a kill shows "you killed" on the killer's client only; in mode 2
@@ -458,6 +500,24 @@ namespace FightStub
             Session s = FindSession(killer.M.Id);
             if (s != null && s.Known != null && s.Known.Contains(v.Id))
                 SendEvent(s, OpFight.KillMessage, SerializeAndDeSerialize.Serilize(message));
+        }
+
+        /// <summary>Mode 2: a dead hero is out with the rank after those still in (evt 45 with the people left); when
+        /// one is left it gets rank 1 and the game ends.</summary>
+        void OutLocked(Hero victim)
+        {
+            int left = AliveCount();
+            victim.Rank = left + 1;
+            BroadcastModel(OpFight.EatChicken, new TEatChickenModel(victim.M.Id, victim.Rank, left));
+            if (left > 1 || matchOver)
+                return;
+            foreach (Hero h in heroes.Values)
+                if (!h.M.isDead)
+                {
+                    h.Rank = 1;
+                    BroadcastModel(OpFight.EatChicken, new TEatChickenModel(h.M.Id, 1, left));
+                }
+            GameOver(false);
         }
 
         void RespawnLocked(Hero h)
@@ -555,11 +615,179 @@ namespace FightStub
             items.Remove(it.Dto.UID);
             int id = it.Dto.ItemID;
             if (id >= 5001 && id <= 5003)
+            {
                 h.M.CurrHp = Math.Min(h.M.MaxHp, h.M.CurrHp + 100 * (id - 5000));
+                h.HpBags++;
+            }
             ItemDto gone = new ItemDto(id, it.Dto.UID, it.Dto.Position) { mPlayerID = h.M.Id };
             BroadcastModel(OpFight.DestroyItem, new ItemDtoTable { itemDtoTable = new List<ItemDto> { gone } }, h.M.Id);
             if (id >= 5020 && id <= 5022)
                 AddExpLocked(h, new[] { 20, 50, 100 }[id - 5020]);
+            if (id >= 6000 && id <= 6005)
+                StartRuneLocked(h, id);
+        }
+
+        // ---- runes: 6000 damage, 6001 haste, 6002 cooldowns halved, 6003 big hook, 6004 big exp, 6005 eagle eye ----
+
+        /// <summary>The rune's effect for RuneSeconds (plus the hero's rune duration bonus), one rune at a time: the
+        /// stats change by HeroModel's rune deltas, the client gets the changed stats; 6004 gives a level's exp.</summary>
+        void StartRuneLocked(Hero h, int id)
+        {
+            EndRuneLocked(h);
+            HeroModel m = h.M;
+            h.Runes++;
+            h.RuneId = id;
+            h.RuneLeft = RuneSeconds + m.runeDurDelta;
+            h.RuneSixSent = h.RuneLeft <= 6;
+            switch (id)
+            {
+                case 6000: m.runeDeltaHookDamage = m.hookDamage; break;
+                case 6001: m.runeDeltaMoveSpeed = m.moveSpeed / 2; break;
+                case 6002: m.runeDeltaCD1 = -m.CD1 / 2; m.runeDeltaCD2 = -m.CD2 / 2; break;
+                case 6003: m.runeDeltaHookScale = m.hookScale; break;
+                case 6004: AddExpLocked(h, ExpToNextLevel(m.Level)); break;
+                case 6005: m.runeDeltaSightSize = m.mSightSize / 2; break;
+            }
+            ApplyRuneLocked(h, 1);
+        }
+
+        /// <summary>The rune wears off: its deltas taken back, the stats sent, then the rune end (evt 51).</summary>
+        void EndRuneLocked(Hero h)
+        {
+            if (h.RuneId == 0)
+                return;
+            HeroModel m = h.M;
+            ApplyRuneLocked(h, -1);
+            m.runeDeltaHookDamage = 0;
+            m.runeDeltaMoveSpeed = m.runeDeltaCD1 = m.runeDeltaCD2 = m.runeDeltaHookScale = m.runeDeltaSightSize = 0;
+            h.RuneId = 0;
+            BroadcastModel(OpFight.RuneDis, new TPlayerIDModel(m.Id), m.Id);
+        }
+
+        void ApplyRuneLocked(Hero h, int sign)
+        {
+            HeroModel m = h.M;
+            ulong id = m.Id;
+            m.hookDamage += sign * m.runeDeltaHookDamage;
+            m.moveSpeed += sign * m.runeDeltaMoveSpeed;
+            m.CD1 += sign * m.runeDeltaCD1;
+            m.CD2 += sign * m.runeDeltaCD2;
+            m.hookScale += sign * m.runeDeltaHookScale;
+            m.mSightSize += sign * m.runeDeltaSightSize;
+            if (m.runeDeltaMoveSpeed != 0)
+                BroadcastModel(OpFight.AddMoveSpeed, new TAddMoveSpeedModel(id, (float)m.moveSpeed), id);
+            if (m.runeDeltaCD2 != 0)
+                BroadcastModel(OpFight.AddCD2, new TAddCD2Model(id, (float)m.CD2), id);
+            if (m.runeDeltaHookScale != 0)
+                BroadcastModel(OpFight.AddHookScale, new TAddHookScaleModel(id, (float)m.hookScale), id);
+            if (m.runeDeltaSightSize != 0)
+                BroadcastModel(OpFight.AddSightSize, new TAddSightSizeModel(id, (float)m.mSightSize), id);
+        }
+
+        // ---- items on the map ----
+
+        ItemDto CreateItemLocked(int itemId, double x, double y, ulong dropperId)
+        {
+            ItemDto dto = new ItemDto(itemId, nextItemUid++, new PointModel(x, y)) { mPlayerID = dropperId, isDropItem = dropperId != 0 };
+            items[dto.UID] = new Item { Dto = dto, ReadyAt = fightTime + RuneWaitSeconds };
+            BroadcastModel(OpFight.CreateItem, new ItemDtoTable { itemDtoTable = new List<ItemDto> { dto } });
+            return dto;
+        }
+
+        void RuneReadyLocked(Item it)
+        {
+            it.RuneReady = true;
+            Broadcast(OpFight.CreateRune, new object[] { it.Dto.UID, it.Dto.ItemID });
+        }
+
+        /// <summary>The items on the map, to a client that just spawned its heroes (evt 18, then 49 for runes that are up).</summary>
+        void SendItems(Session s)
+        {
+            if (items.Count == 0)
+                return;
+            ItemDtoTable table = new ItemDtoTable { itemDtoTable = new List<ItemDto>() };
+            foreach (Item it in items.Values)
+                table.itemDtoTable.Add(it.Dto);
+            SendEvent(s, OpFight.CreateItem, SerializeAndDeSerialize.Serilize(table));
+            foreach (Item it in items.Values)
+                if (it.RuneReady)
+                    SendEvent(s, OpFight.CreateRune, it.Dto.UID, it.Dto.ItemID);
+        }
+
+        static PointModel[] RingPoints()
+        {
+            List<PointModel> points = new List<PointModel>();
+            for (int i = 0; i < 16; i++)
+            {
+                double r = i % 2 == 0 ? 15 : 22, a = Math.PI * i / 8;
+                points.Add(new PointModel(Math.Round(r * Math.Cos(a), 2), Math.Round(r * Math.Sin(a), 2)));
+            }
+            return points.ToArray();
+        }
+
+        /// <summary>An item point inside the safe area with no item on it and no living hero within FreeDistance; null if none.</summary>
+        PointModel FreePoint()
+        {
+            for (int i = 0; i < ItemPoints.Length; i++)
+            {
+                PointModel p = ItemPoints[(itemSpawns * 5 + i) % ItemPoints.Length];
+                bool free = !OutsideSafeArea(p);
+                foreach (Item it in items.Values)
+                    free &= PointModel.Distance(it.Dto.Position, p) >= 1;
+                foreach (Hero h in heroes.Values)
+                    free &= h.M.isDead || PointModel.Distance(h.M.Position, p) >= FreeDistance;
+                if (free)
+                    return p;
+            }
+            return null;
+        }
+
+        bool OutsideSafeArea(PointModel p)
+        {
+            return Math.Abs(p.x - safeCentre.x) > safeWidth / 2 || Math.Abs(p.y - safeCentre.y) > safeWidth / 2;
+        }
+
+        // ---- the match's result ----
+
+        /// <summary>
+        /// The result as the battle server reports it to the lobby: every hero best first (mode 1 by score, kills,
+        /// fewer deaths, hits; mode 2 by rank) with what this match counted, and each hero's fight base (name, hero,
+        /// skin, human or not).
+        /// </summary>
+        BS_NTF_BattleEnd ResultLocked(List<DFightBase> bases)
+        {
+            List<Hero> order = new List<Hero>(heroes.Values);
+            order.Sort((a, b) =>
+            {
+                int c = GameMode == 2 ? RankOf(a).CompareTo(RankOf(b)) : 0;
+                if (c == 0) c = b.M.score.CompareTo(a.M.score);
+                if (c == 0) c = b.M.Kill.CompareTo(a.M.Kill);
+                if (c == 0) c = a.M.Dead.CompareTo(b.M.Dead);
+                if (c == 0) c = b.Hits.CompareTo(a.Hits);
+                return c != 0 ? c : a.M.Id.CompareTo(b.M.Id);
+            });
+            BS_NTF_BattleEnd result = new BS_NTF_BattleEnd();
+            foreach (Hero h in order)
+            {
+                HeroModel m = h.M;
+                result.playerInfos.Add(new DPlayerBattleInfo
+                {
+                    charUid = m.Id, score = m.score, kill = m.Kill, dead = m.Dead, hookCount = h.Hooks, hitCount = h.Hits, multiKill = h.MultiKill,
+                    pickRuneCount = h.Runes, pickHpBag = h.HpBags, scoreRank = result.playerInfos.Count + 1,
+                    killRank = 1 + order.FindAll(o => o.M.Kill > m.Kill).Count,
+                });
+                bases.Add(new DFightBase
+                {
+                    charUid = m.Id, name = m.playerName, isHuman = m.Id != BotId,
+                    useInfo = new DFightUseHeroInfo { heroId = m.heroID, fashionId = m.fashionID },
+                });
+            }
+            return result;
+        }
+
+        int RankOf(Hero h)
+        {
+            return h.Rank != 0 ? h.Rank : 1;
         }
 
         // ---- schedule ----
@@ -569,15 +797,57 @@ namespace FightStub
             matchTime = 0;
             nextClock = 0;
             matchOver = false;
+            fightTime = 0;
+            nextItemAt = ItemSeconds;
+            zoneHurtAt = 1;
+            items.Clear();
+            safeCentre = new PointModel(0, 0);
             safeWidth = MapWidth;
             zoneToWidth = -1;
             zoneAnnounceAt = 5;
             zoneDone = false;
         }
 
+        /// <summary>What runs in every match: runes come up after RuneWaitSeconds; in mode 2 heroes outside the safe
+        /// area lose ZoneDamage HP each second.</summary>
+        void StepFight(double dt)
+        {
+            fightTime += dt;
+            foreach (Item it in new List<Item>(items.Values))
+                if (it.Dto.ItemID >= 6000 && !it.RuneReady && fightTime >= it.ReadyAt)
+                    RuneReadyLocked(it);
+            if (GameMode != 2 || matchOver)
+                zoneHurtAt = fightTime + 1;
+            if (fightTime < zoneHurtAt)
+                return;
+            zoneHurtAt += 1;
+            foreach (Hero h in new List<Hero>(heroes.Values))
+                if (!matchOver && !h.M.isDead && OutsideSafeArea(h.M.Position))
+                    DamageLocked(h, ZoneDamage, null);
+        }
+
+        /// <summary>Every ItemSeconds an HP or exp ball, and every RuneEvery-th time a rune when none lies on the map,
+        /// at a free item point.</summary>
+        void StepItems()
+        {
+            if (matchOver || fightTime < nextItemAt)
+                return;
+            nextItemAt = fightTime + ItemSeconds;
+            PointModel p = items.Count < MaxItems ? FreePoint() : null;
+            if (p == null)
+                return;
+            itemSpawns++;
+            bool rune = itemSpawns % RuneEvery == 0;
+            foreach (Item it in items.Values)
+                rune &= it.Dto.ItemID < 6000;
+            int[] balls = { 5001, 5020, 5002, 5021, 5003, 5022 };
+            CreateItemLocked(rune ? 6000 + itemSpawns / RuneEvery % 6 : balls[itemSpawns % balls.Length], p.x, p.y, 0);
+        }
+
         void StepSchedule(double dt)
         {
             matchTime += dt;
+            StepItems();
             if (GameMode != 2)
             {
                 while (!matchOver && matchTime >= nextClock)
@@ -604,7 +874,7 @@ namespace FightStub
                 zoneShrinkAt = matchTime + SafeAreaWait;
                 nextZoneTick = zoneShrinkAt;
                 zoneTenSent = false;
-                BroadcastModel(OpFight.StartChangeSafeField, new TStartChangeSafeAreaModel(new PointModel(0, 0), (float)zoneToWidth, (float)SafeAreaWait));
+                BroadcastModel(OpFight.StartChangeSafeField, new TStartChangeSafeAreaModel(new PointModel(safeCentre.x, safeCentre.y), (float)zoneToWidth, (float)SafeAreaWait));
             }
             if (zoneToWidth < 0)
                 return;
@@ -617,7 +887,7 @@ namespace FightStub
             {
                 double f = Math.Min(1, (matchTime - zoneShrinkAt) / SafeAreaShrink);
                 safeWidth = zoneFromWidth + (zoneToWidth - zoneFromWidth) * f;
-                BroadcastModel(OpFight.ChangeSafeField, new TChangeSafeAreaModel(new PointModel(0, 0), (float)safeWidth));
+                BroadcastModel(OpFight.ChangeSafeField, new TChangeSafeAreaModel(new PointModel(safeCentre.x, safeCentre.y), (float)safeWidth));
                 nextZoneTick += 1;
                 if (f >= 1)
                 {

@@ -41,6 +41,8 @@ namespace LobbyStub
         public int SeasonTopRankLv = 1, CurSeason = 1;
         public uint SeasonStart, SeasonEnd;
         public DBattleOverview Overview;
+        /// <summary>Coins (diamonds) the battles have given, shown against the weekly cap (coinLimit).</summary>
+        public int BattleCoins;
         public List<DBattleOverview> OverviewByType = new List<DBattleOverview>();
         public List<DShopGoods> ShopGoods = new List<DShopGoods>();
         public List<DMail> Mails = new List<DMail>();

@@ -1,6 +1,7 @@
 // Stand-in for the game's login and gate servers: the server-side game data (ids, prices, rewards) that
 // the client's config tables (002_pbproto/Resources/Config/*.json, written later) must agree with.
 // Currencies are items 1 gold, 2 diamond, 3 ticket (GAME_COIN_TYPE); item 4 is experience.
+using System;
 using System.Collections.Generic;
 
 namespace LobbyStub
@@ -154,6 +155,8 @@ namespace LobbyStub
         public static Item[] SeasonReward(int topRankLv) { return new[] { new Item(Gold, 500 * (topRankLv + 1)) }; }
         /// <summary>Rank score a new season starts from (ConfRank sResetLevel 1: the first rank's minimum).</summary>
         public const int SeasonStartRank = 1000;
+        /// <summary>Rank level (1..6) of a rank score: ConfRank's ranks are 50 points apart from 1000.</summary>
+        public static int RankLevel(int score) { return Math.Max(1, Math.Min(RankLevels, 1 + (score - SeasonStartRank) / 50)); }
 
         // ---- sign-in (ConfSign iSignId 1, 7 days) and survey ----
         public const int SignInId = 1, SignDays = 7;
@@ -167,7 +170,8 @@ namespace LobbyStub
 
         // ---- battle settlement (SGC_NTF_BATTLE_END; AccountPersonalInfo shows items 4 and 2) ----
         public static readonly Item[] BattleReward = { new Item(Exp, 50), new Item(Diamond, 20) };
-        public const int RankWinScore = 20;
+        /// <summary>Rank score a ranked battle adds for the first place, and takes for another (not below SeasonStartRank).</summary>
+        public const int RankWinScore = 20, RankLoseScore = 10;
         /// <summary>Photon ConnectionProtocol.Tcp, the connType of SGC_BATTLE_ENTER.</summary>
         public const int FightConnType = 1;
 

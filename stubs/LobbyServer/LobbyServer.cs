@@ -2,7 +2,8 @@
 // listeners, one thread per connection; every accepted connection first gets the preamble (crypt mode none,
 // empty key), then frames as SocketConnectorNew writes them. The login port answers CHECK_VERSION and
 // AUTH_LOGIN, which picks the SDK account's own Account (a new SDK account gets a new one, without a role);
-// the gate port answers the lobby requests (GateHandlers.cs) from that Account.
+// the gate port answers the lobby requests (GateHandlers.cs) from that Account. A fight's result (from the
+// fight server) becomes the battle end; a season end or a ranked battle pushes the new rank.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -162,41 +163,52 @@ namespace LobbyStub
         }
 
         /// <summary>
-        /// SGC_NTF_BATTLE_END (5824) for the last battle entered, with plain numbers; grants the battle reward,
-        /// adds rank score after a ranked match and sets the character back to BattleStateNormal.
+        /// SGC_NTF_BATTLE_END (5824) for the last battle entered, from the fight's result (every hero best first, with
+        /// what the fight counted, and each hero's fight base): the player's own line, every hero in the ranking by
+        /// that order, the battle reward, and after a ranked match the rank score by the player's place (first:
+        /// +RankWinScore, else -RankLoseScore), pushed as SGC_LOAD_COMPETE_BASE. The character is back to
+        /// BattleStateNormal. False without a gate, a battle entered, or the player in the result.
         /// </summary>
-        public bool SendBattleEnd(int score = 100, int kill = 3, int dead = 1, int scoreRank = 1)
-        {
-            SGC_NTF_BattleEnd end;
-            lock (account)
-            {
-                var b = lastBattle ?? new BattleEntry { CharUid = account.Char.CharUid, CharName = account.Char.CharName, HeroId = 1001, FashionId = 100101, MatchType = EMatchType.MatchSingleRelax };
-                end = new SGC_NTF_BattleEnd { battleId = b.BattleId, matchType = b.MatchType, coinLimit = 20 };
-                end.selfInfo = new DPlayerBattleInfo { charUid = b.CharUid, score = score, kill = kill, dead = dead, hitCount = kill * 2, hookCount = kill * 4, scoreRank = scoreRank, killRank = scoreRank };
-                end.endBaseList.Add(new DPlayerEndBase { playerBase = FightBase(b.HeroId, b.FashionId), score = score, kill = kill, dead = dead });
-                foreach (var it in Catalog.BattleReward) end.produces.Add(new DProduce { itemId = it.Id, itemNum = it.Num });
-                bool ranked = b.MatchType == EMatchType.MatchSingleRank || b.MatchType == EMatchType.MatchGroupRank;
-                end.dRank = new DRankInfo { oldRank = account.RankScore, addRank = ranked ? Catalog.RankWinScore : 0 };
-                end.dRank.curRank = end.dRank.oldRank + end.dRank.addRank;
-                end.dRank.addTotal = end.dRank.addRank;
-            }
-            return SendBattleEnd(end);
-        }
-
-        /// <summary>Sends the given settlement; its produces are granted and dRank.curRank (if set) becomes the rank score.</summary>
-        public bool SendBattleEnd(SGC_NTF_BattleEnd end)
+        public bool SendBattleEnd(BS_NTF_BattleEnd result, IList<DFightBase> players)
         {
             var outq = new List<KeyValuePair<Connection, byte[]>>();
             var g = currentGate;
             if (g == null || g.IsClosed) return false;
             lock (account)
             {
-                account.Char.BattleState = EBattleState.BattleStateNormal;
-                if (end.dRank != null && end.dRank.curRank > 0) account.RankScore = end.dRank.curRank;
-                account.Overview.TotalCount++;
+                var b = lastBattle;
+                if (b == null) return false;
+                var a = account;
+                var end = new SGC_NTF_BattleEnd { battleId = b.BattleId, matchType = b.MatchType };
+                foreach (var info in result.playerInfos)
+                {
+                    bool self = info.charUid == b.CharUid;
+                    if (self) end.selfInfo = info;
+                    var fb = self ? FightBase(b.HeroId, b.FashionId) : null;
+                    foreach (var p in players) if (fb == null && p.charUid == info.charUid) fb = p;
+                    end.endBaseList.Add(new DPlayerEndBase { playerBase = fb, score = info.score, kill = info.kill, dead = info.dead, multiKill = info.multiKill });
+                }
+                if (end.selfInfo == null) return false;
+                foreach (var it in Catalog.BattleReward)
+                {
+                    end.produces.Add(new DProduce { itemId = it.Id, itemNum = it.Num });
+                    if (it.Id == Catalog.Diamond) a.BattleCoins += it.Num;
+                }
+                end.coinLimit = a.BattleCoins;
+                bool ranked = b.MatchType == EMatchType.MatchSingleRank || b.MatchType == EMatchType.MatchGroupRank;
+                int add = !ranked ? 0 : end.selfInfo.scoreRank == 1 ? Catalog.RankWinScore : -Math.Min(Catalog.RankLoseScore, Math.Max(0, a.RankScore - Catalog.SeasonStartRank));
+                end.dRank = new DRankInfo { oldRank = a.RankScore, addRank = add, curRank = a.RankScore + add, addTotal = add };
+                a.Char.BattleState = EBattleState.BattleStateNormal;
+                a.RankScore = end.dRank.curRank;
+                int lv = Catalog.RankLevel(a.RankScore);
+                if (lv > a.SeasonTopRankLv) a.SeasonTopRankLv = lv;
+                for (int i = 0; i < lv && i < a.RankRewards.Count; i++)
+                    if (a.RankRewards[i] == EQuestDailyStatus.Doing) a.RankRewards[i] = EQuestDailyStatus.Completed;
+                a.Overview.TotalCount++;
                 var ctx = new Ctx(this, g, outq);
                 ctx.Send(PktType.SGC_NTF_BATTLE_END, end);
                 foreach (var p in end.produces) ctx.Grant(p.itemId, p.itemNum, true);
+                if (ranked) ctx.Send(PktType.SGC_LOAD_COMPETE_BASE, CompeteBase());
                 ctx.Finish();
             }
             Say("push SGC_NTF_BATTLE_END");
@@ -206,7 +218,8 @@ namespace LobbyStub
 
         /// <summary>
         /// SGC_NTF_SEASON_END (5842): the season ends. Its reward for the season's top rank level is granted, the rank
-        /// score starts again from the first rank and the next season's rank rewards are open again.
+        /// score starts again from the first rank and the next season's rank rewards are open again; the new season's
+        /// rank follows (SGC_LOAD_COMPETE_BASE).
         /// </summary>
         public bool EndSeason()
         {
@@ -233,6 +246,7 @@ namespace LobbyStub
                 end.rankRewards.AddRange(a.RankRewards);
                 var ctx = new Ctx(this, g, outq);
                 ctx.Send(PktType.SGC_NTF_SEASON_END, end);
+                ctx.Send(PktType.SGC_LOAD_COMPETE_BASE, CompeteBase());
                 ctx.GrantAll(end.produces);
                 ctx.Finish();
             }
