@@ -50,6 +50,7 @@ public static class LobbyScene
         rewards.layer = main.achievementLayer;
 
         TalentCardBagLayer bag = main.talentLayer.talentCardBagLayer; // its Awake links its views back to it: no blanks
+        bag.btnTalentSet.group = bag.btnTalentBag.group = bag.gameObject.AddComponent<ToggleGroup>(); // its two tabs: one is on
         bag.talentSetLayer.talentCardBagLayer.gameObject.SetActive(false);
         bag.talentBagLayer.talentCardBagLayer.gameObject.SetActive(false);
 
@@ -69,7 +70,9 @@ public static class LobbyScene
             signin.point2[i] = signin.layerType2.transform.Find("point" + i);
         }
 
-        ShopLayer shop = main.shopLayer; // the quality colours its card prefabs hold
+        ShopLayer shop = main.shopLayer; // its tabs in one group, and the quality colours its card prefabs hold
+        shop.toggleTicket.group = shop.toggleHero.group = shop.toggleFashion.group = shop.toggleTrail.group = shop.toggleSprint.group
+            = shop.gameObject.AddComponent<ToggleGroup>();
         foreach (ShopCardItem card in new ShopCardItem[] { shop.FashionCardItem.GetComponent<ShopFashionCardItem>(), shop.TalentCardItem.GetComponent<ShopTalentCardItem>(), shop.TrailCardItem.GetComponent<ShopTrailCardItem>() })
         {
             card.color_list1 = new Color[5];

@@ -297,8 +297,7 @@ public class LobbyScreensTests
 
         // a skin of it, 60 diamonds: the client sees 100, the server has spent them elsewhere
         lock (Account) Account.Money[2] = 0;
-        shop.toggleHero.isOn = false; // the skin tab
-        shop.toggleFashion.isOn = true;
+        shop.toggleFashion.isOn = true; // the skin tab
         Assert.True(shop.fashionView.activeSelf);
         ShopCard<ShopFashionCardItem>(shop.fashionContent, FashionTable.Instance.Data.FindIndex(f => f.id == 100202)).onClickCardEvent();
         DialogBuy.Instance.onBtnLeftEvent();
@@ -335,8 +334,7 @@ public class LobbyScreensTests
         lock (Account) orders = Account.PayOrders.Count;
         ShopLayer shop = Main.shopLayer;
         Main.ChangeLayer(shop.gameObject);
-        shop.toggleHero.isOn = false; // the voucher tab
-        shop.toggleTicket.isOn = true;
+        shop.toggleTicket.isOn = true; // the voucher tab
         Assert.True(shop.ticketView.activeSelf);
         ShopTicketCardItem pack = shop.ticketContent.GetComponentsInChildren<ShopTicketCardItem>()[1];
         Assert.Equal("30元", pack.textPrice.text);
@@ -416,8 +414,7 @@ public class LobbyScreensTests
 
         // level up card 102 (lv 1, 3 or more cards; lv 2 takes 2 cards and 100 gold) in the bag
         TalentCardBagLayer bag = Main.talentLayer.talentCardBagLayer;
-        bag.btnTalentSet.isOn = false;
-        bag.btnTalentBag.isOn = true;
+        bag.btnTalentBag.isOn = true; // the bag tab
         GameFixture.RunFor(0.1);
         TalentCardItem card = bag.talentBagLayer.haveContent.GetComponentsInChildren<TalentCardItem>().First(c => c.TalentCard.id == 102);
         int cards = TalentTable.Instance.Find(102).num;
@@ -864,8 +861,7 @@ public class LobbyScreensTests
         }
         GameFixture.RunUntil(() => TalentTable.Instance.Find(101).num == 0, "the card count");
         TalentCardBagLayer bag = Main.talentLayer.talentCardBagLayer;
-        bag.btnTalentSet.isOn = false;
-        bag.btnTalentBag.isOn = true;
+        bag.btnTalentBag.isOn = true; // the bag tab
         GameFixture.RunFor(0.1);
         TalentCardItem card = bag.talentBagLayer.haveContent.GetComponentsInChildren<TalentCardItem>().First(c => c.TalentCard.id == 101);
         int sent = game.Host.Lobby.Received().Length;
