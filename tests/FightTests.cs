@@ -245,7 +245,7 @@ public class FightTests : IDisposable
         int eaten = Fight.CreateItem(5001, -3, 3);
         Until(() => items.ContainsKey(eaten), "an item");
         ItemControl eatenItem = items[eaten];
-        eatenItem.gameObject.SetActive(true); // in sight
+        Until(() => eatenItem.gameObject.activeSelf, "the item in sight"); // the next walk shows what the camera sees
         Fight.EatItem(eaten, Me);
         Until(() => !items.ContainsKey(eaten) && !eatenItem.gameObject.activeSelf, "the item flown to the hero");
         Assert.True(Vector2.Distance(eatenItem.transform.position, Mine.transform.position) < 1f);
