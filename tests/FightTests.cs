@@ -205,6 +205,13 @@ public class FightTests : IDisposable
         GameFixture.RunFor(0.3);
         Assert.Equal(1, SkillsSent(-1));
         Until(() => Mine.Model.currentHookCD <= 0, "the hook cooldown's end", 10);
+        stick.OnPointerDown(null);
+        Input.mousePosition = stick.cancelOriginPos; // the finger drawn onto the cancel button
+        GameFixture.RunFor(0.2);
+        Assert.True(Mine.isHookDisable);
+        stick.OnPointerUp(null);
+        Until(() => Mine.hookRange.sprite == Mine.hookRangeList[0], "the hook range shown ready after the cancel", 5);
+        Assert.Equal(1, SkillsSent(-1));
     }
 
     [Fact]
@@ -219,6 +226,10 @@ public class FightTests : IDisposable
         int effect = new Dictionary<int, int> { { 1001, 1 }, { 1002, 0 }, { 1003, 5 } }[Mine.mHeroID];
         Assert.True(Mine.roleSkillEffects[effect].activeSelf);
         Assert.True(Mine.Model.currentRoleSkillCD > 0);
+        button.OnPointerDown(null);
+        button.OnPointerUp(null); // released during the cooldown: nothing fires and no description stays up
+        GameFixture.RunFor(0.3);
+        Assert.False(View.roleSkillBtnPress.roleSkillDescribe.activeSelf);
         Until(() => !Mine.Model.isUsingRoleSpecialHookSkill, "the role skill's end");
         if (Mine.mHeroID != 1003)
             Assert.False(Mine.roleSkillEffects[effect].activeSelf);

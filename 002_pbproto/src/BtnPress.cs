@@ -51,6 +51,7 @@ public class BtnPress : MonoBehaviour
                     RoleSkill();
                 }
             }
+            isPress = false;
             BtnUpAction();
         });
         gameObject.GetComponent<BtnTouchHandle>().AddOnTouchExit(delegate

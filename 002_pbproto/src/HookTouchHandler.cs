@@ -552,6 +552,7 @@ public class HookTouchHandler : MonoBehaviour, IPointerDownHandler, IPointerUpHa
         // centred.
         deltaDis = 0;
         isManualOperation = false;
+        mCon.isHookDisable = false;
         mHookDirection.SetActive(false);
         cancelImage.gameObject.SetActive(false);
         nContentImage.sprite = unusingStickBar;
