@@ -29,12 +29,10 @@ public static class LobbyScene
         main.roleInfoLayer.SetActive(false);
         main.roleInfoLayer.AddComponent<MainRoleInfoLayer>();
 
-        // The main layer: top bar with settings, and its rank badge's six rank icons, hidden until one is shown.
+        // The main layer: top bar with settings, and its rank badge.
         ManiMainLayer lobby = main.mainLayer.AddComponent<ManiMainLayer>();
         lobby.showMenuType = CustomLayer.SHOW_TOP_MENU_TYPE.SHOW_ALL;
         RankBadges(lobby.rankLevel);
-        foreach (RankLevel1 icon in lobby.rankLevel.rankLevelList)
-            icon.gameObject.SetActive(false);
 
         SelectHeroLayer select = main.selectHeroLayer; // the talent-page previews, hidden: a row per talent slot of a page
         select.talentGroupInfoNode.SetActive(false);
@@ -45,7 +43,9 @@ public static class LobbyScene
             select.allInfoItem.Add(select.talentGroupAllInfoNode.transform.Find("talent" + i).GetComponent<TalentInfoItem>());
         }
 
-        AchShowRewardList rewards = main.achievementLayer.showRewardList; // linked to its own layer, not a blank one
+        AchievementLayer ach = main.achievementLayer; // its "all" and "not obtained" tabs: one is on
+        ach.toggleAll.group = ach.toggleNotHave.group = ach.gameObject.AddComponent<ToggleGroup>();
+        AchShowRewardList rewards = ach.showRewardList; // linked to its own layer, not a blank one
         rewards.layer.gameObject.SetActive(false);
         rewards.layer = main.achievementLayer;
 
@@ -82,10 +82,16 @@ public static class LobbyScene
         main.matchingPlane.animator.AddTriggerEvent("end", main.matchingPlane.Hide); // the end clip's event
 
         RankBadges(main.rankPlaneLayer.rankLevel);
-        RankBadges(main.userInfoLayer.randLevel);
+        UserInfoLayer info = main.userInfoLayer; // its three tabs in one group, each showing its page when on
+        info.toggleLayer1.group = info.toggleLayer2.group = info.toggleLayer3.group = info.gameObject.AddComponent<ToggleGroup>();
+        info.toggleLayer1.onValueChanged.AddListener(on => info.OnValueChanged1());
+        info.toggleLayer2.onValueChanged.AddListener(on => info.OnValueChanged2());
+        info.toggleLayer3.onValueChanged.AddListener(on => info.OnValueChanged3());
+        RankBadges(info.randLevel);
         SeasonEndLayer seasonEnd = Resources.Load<GameObject>("Prefabs/common/layer_season_end").GetComponent<SeasonEndLayer>();
         RankBadges(seasonEnd.rankLevel); // the old and the new season's badges of the season-end prefab
         RankBadges(seasonEnd.newRankLevel);
+        main.guideLayer.scrollRect.content = main.guideLayer.viewContent; // the help pages scroll their own view
         root.SetActive(true);
     }
 
@@ -119,13 +125,17 @@ public static class LobbyScene
         root.SetActive(true);
     }
 
-    /// <summary>A rank badge holds one level badge per rank of ConfRank (1..6), each with its sub-rank sprite (one sub-rank a rank).</summary>
+    /// <summary>
+    /// A rank badge holds one level badge per rank of ConfRank (1..6), each with its sub-rank sprite (one sub-rank a
+    /// rank), hidden until the badge shows one.
+    /// </summary>
     public static void RankBadges(RankLevel rank)
     {
         for (int i = rank.rankLevelList.Count; i < 6; i++)
         {
             RankLevel1 icon = rank.transform.Find("rank" + (i + 1)).GetComponent<RankLevel1>();
             icon.subRankLevelList.Add(Resources.Load<Sprite>("texture/common/PL_level_icon0" + (i + 1)));
+            icon.gameObject.SetActive(false);
             rank.rankLevelList.Add(icon);
         }
     }

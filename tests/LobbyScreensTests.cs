@@ -517,6 +517,16 @@ public class LobbyScreensTests
         Assert.False(ach.btnReceive.enabled); // the next, 30 points, is not reached
         Assert.Contains(">30<", ach.textTarget.text);
         GameFixture.RunUntil(() => Gold == gold + 300, "the reward's gold");
+
+        // the "not obtained" tab, then "all" again
+        ach.toggleNotHave.OnPointerClick(null);
+        GameFixture.RunFor(0.1);
+        Assert.False(ach.toggleAll.isOn);
+        Assert.Equal(AchievementTable.Instance.GetNoHaveList().Count, ach.achievementViewNode.childCount);
+        ach.toggleAll.OnPointerClick(null);
+        GameFixture.RunFor(0.1);
+        Assert.False(ach.toggleNotHave.isOn);
+        Assert.Equal(AchievementTable.Instance.Data.Count, ach.achievementViewNode.childCount);
         Main.ChangeLayer(Main.mainLayer);
     }
 
@@ -574,6 +584,7 @@ public class LobbyScreensTests
         Main.ChangeLayer(rank.gameObject); // the rank button
         Assert.Equal("S1", rank.textSeasonId.text);
         Assert.Equal("青铜", rank.rankLevel.textRankName.text); // 1000 points
+        Assert.Single(rank.rankLevel.rankLevelList, i => i.gameObject.activeSelf); // its badge shows one rank icon
         Assert.Equal("青铜段位奖励", rank.TextSeasonReward.text); // this season's top rank so far
         Assert.Equal("1000", rank.imageSeasonRewardNum.text);
         Assert.Equal("达到青铜段位", rank.TextRankReward.text); // reached, not claimed
@@ -594,10 +605,12 @@ public class LobbyScreensTests
         GameFixture.RunUntil(() => (end = Object.FindObjectOfType<SeasonEndLayer>()) != null, "the season-end screen");
         Assert.Equal("S1赛季段位", end.seasonNum.text);
         Assert.True(end.layer1.activeSelf);
+        Assert.Single(end.rankLevel.rankLevelList, i => i.gameObject.activeSelf);
         end.onClickReceiveEvent();
         Assert.True(end.layer2.activeSelf);
         end.OnPointerClick(null);
         Assert.True(end.layer3.activeSelf);
+        Assert.Single(end.newRankLevel.rankLevelList, i => i.gameObject.activeSelf);
         end.onClickStartNewSeason();
         Assert.Null(UserData.Instance.seasonEndData); // shown once
         GameFixture.RunUntil(() => Gold == gold + 200 + 1000, "the season reward of the top rank level 1");
@@ -626,9 +639,10 @@ public class LobbyScreensTests
         Assert.Equal("青铜", info.textGrade.text);
 
         // statistics: all seasons, then the ranked season 1 from the list
-        info.toggleLayer2.isOn = true;
-        info.OnValueChanged2();
+        info.toggleLayer2.OnPointerClick(null); // the statistics tab
         Assert.True(info.layer2.activeSelf);
+        Assert.False(info.layer1.activeSelf);
+        Assert.Single(info.randLevel.rankLevelList, i => i.gameObject.activeSelf); // the top rank's badge: one icon
         info.onClickSelectSeason();
         Assert.True(info.seasonListNode.gameObject.activeSelf);
         GameFixture.RunFor(0.1);
@@ -637,6 +651,9 @@ public class LobbyScreensTests
         seasons[1].btnClick.onClick.Invoke();
         Assert.False(info.seasonListNode.gameObject.activeSelf);
         Assert.Equal("0%", info.textHookRate.text);
+        info.toggleLayer1.OnPointerClick(null); // the details tab again
+        Assert.True(info.layer1.activeSelf);
+        Assert.False(info.layer2.activeSelf);
 
         // the avatar: head 202 (owned) in the head layer
         info.onClickHeadSet();

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using pbproto;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -241,7 +242,14 @@ public class LobbyTests
         scene.onClickShowGuideLayer();
         Assert.True(help.gameObject.activeSelf);
         Assert.False(help.btn_know.gameObject.activeSelf);
-        for (int page = 2; page <= 4; page++) help.onBtnNextPageEvent();
+        GameFixture.RunFor(0.1);
+        help.scrollRect.OnBeginDrag(new PointerEventData()); // a swipe to the left turns to page 2
+        help.scrollRect.OnDrag(new PointerEventData { delta = new Vector2(-500, 0) });
+        help.scrollRect.OnEndDrag(new PointerEventData());
+        GameFixture.RunFor(0.6);
+        Assert.Equal(-860, help.viewContent.localPosition.x);
+        Assert.True(help.btn_front.gameObject.activeSelf);
+        for (int page = 3; page <= 4; page++) help.onBtnNextPageEvent();
         Assert.True(help.btn_know.gameObject.activeSelf);
         Assert.False(help.btn_next.gameObject.activeSelf);
         help.onBtnKnowEvent();

@@ -195,7 +195,14 @@ namespace UnityEngine.UI
         public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
         public virtual void OnBeginDrag(PointerEventData eventData) { }
-        public virtual void OnDrag(PointerEventData eventData) { }
+
+        /// <summary>A drag moves the content by the pointer's delta along the enabled axes.</summary>
+        public virtual void OnDrag(PointerEventData eventData)
+        {
+            if (!IsActive()) return;
+            content.localPosition += new Vector3(horizontal ? eventData.delta.x : 0, vertical ? eventData.delta.y : 0);
+        }
+
         public virtual void OnEndDrag(PointerEventData eventData) { }
     }
 
