@@ -126,6 +126,7 @@ public static class GameScene
             Physics2D.IgnoreLayerCollision(BodyLayer, layer, layer != EyeLayer);
         }
         WireTree(hero);
+        WireTree(Resources.Load<GameObject>("Prefabs/Game/LianTiao").GetComponent<LianTiaoControl>().gameObject); // a hook's chain past a wall bounce
         // The pooled arrow tips: four arrows (up, down, left, right), each with its distance text.
         TipsConrtoller tips = Resources.Load<GameObject>("Prefabs/Game/Prefabs/Tips").GetComponent<TipsConrtoller>();
         for (int i = tips.tipsPrefabs.Count; i < 4; i++)

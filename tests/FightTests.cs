@@ -345,13 +345,16 @@ public class FightTests : IDisposable
     public void F11_SightGrassWallsTraps()
     {
         EnsureFight();
-        Fight.SetSightTag(Bot, 1);
+        // The bot walks through the grass at (0, 5): hidden from the player outside while in it, shown once out.
+        Place(Me, -8, 0);
+        Place(Bot, 0, 1.5f);
+        Fight.WalkHero(Bot, 0, 1);
         Until(() => !Hero(Bot).grassHide.activeSelf, "the bot hidden in grass");
-        Fight.SetSightTag(Bot, 0);
+        Assert.Equal(1, Fight.GetHero(Bot).mSightTag);
         Until(() => Hero(Bot).grassHide.activeSelf, "the bot out of the grass");
+        Assert.True(Fight.GetHero(Bot).Position.y > 7);
 
         // The hero's eye sees the bot's body: the hook stick aims at the nearest enemy in sight.
-        Place(Me, -8, 0);
         Place(Bot, -5, 4);
         GameFixture.RunFor(0.1);
         HookTouchHandler stick = Field<HookTouchHandler>(Receiver, "hookTouchHandler");
@@ -382,6 +385,25 @@ public class FightTests : IDisposable
         Assert.True(map.Single(o => (Vector2)o.transform.position == new Vector2(0, -5)).activeSelf);
         Assert.True(map.Single(o => (Vector2)o.transform.position == new Vector2(3, -5)).activeSelf);
         Assert.False(map.Single(o => (Vector2)o.transform.position == new Vector2(29, 29)).activeSelf); // out of sight
+
+        // A hook thrown at the bot beyond the wall at (0, -5) (four 1x1 walls in a row) bounces off the wall's
+        // underside: the reflect point is drawn there, and goes when the hook comes back past it.
+        Until(() => Mine.Model.currentHookCD <= 0, "hook ready");
+        Place(Me, -1.25f, -7.5f);
+        Place(Bot, 0.75f, -3.5f);
+        GameFixture.RunFor(0.1);
+        Input.mousePosition = Vector3.zero;
+        stick.OnPointerDown(null);
+        GameFixture.RunFor(0.2);
+        stick.OnPointerUp(null);
+        Dictionary<int, HookControl> hooks = Field<Dictionary<int, HookControl>>(Receiver, "idHookControlDict");
+        HookControl hook = null;
+        Until(() => (hook = hooks.Values.FirstOrDefault(h => h.mCon == Mine && h.reflectCount == 1)) != null, "the hook's bounce");
+        GameObject bounce = hook.reflectPoint[0];
+        Assert.True(Vector2.Distance(new Vector2(-0.25f, -5.5f), bounce.transform.position) < 1e-3f, "bounce at " + bounce.transform.position);
+        Until(() => bounce == null, "the hook back past its bounce");
+        Until(() => !hook.gameObject.activeSelf, "the hook back");
+        Assert.False(Hero(Bot).Model.isDead);
     }
 
     [Fact]

@@ -200,17 +200,7 @@ namespace FightStub
             lock (gate) HeroOrThrow(heroId).M.score = score;
         }
 
-        // ---- sight, clock, safe area, broadcasts, end ----
-
-        /// <summary>The hero is in grass with this tag (0 = outside): evt 29.</summary>
-        public void SetSightTag(ulong heroId, int tag)
-        {
-            lock (gate)
-            {
-                HeroOrThrow(heroId).M.mSightTag = tag;
-                BroadcastModel(OpFight.SightTag, new TSightTagChangeModel(heroId, tag), heroId);
-            }
-        }
+        // ---- clock, safe area, broadcasts, end ----
 
         /// <summary>The match clock (evt 21, float seconds left); it also puts the client in mode 1.</summary>
         public void SendClock(float secondsLeft)

@@ -5,13 +5,16 @@
 // lives behind one lock; responses and events are written while it is held, so they keep their order.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using ExitGames.Client.Photon;
+using LitJson;
 using MoBaCommon.Code;
 using MoBaCommon.Dto;
 using MoBaCommon.Dto.Tool;
+using MoBaCommon.Map;
 
 namespace FightStub
 {
@@ -26,6 +29,10 @@ namespace FightStub
         /// <summary>Map the client loads from Resources Config/&lt;MapName&gt; (ClientMap JSON:
         /// {"mapWidth":60.0,"mapHeight":60.0,"clientMapItems":[],"clientGrassItems":[]}).</summary>
         public string MapName = "HookMap";
+        /// <summary>The server's map of MapName (MoBaCommon.Map, as MapCreator writes it), read at Start from
+        /// ServerMap/&lt;MapName&gt;.json beside this library: hooks bounce off its walls, its grasses give the heroes'
+        /// grass tags; its traps do nothing.</summary>
+        Map serverMap;
         /// <summary>Width and height of that map; heroes are kept inside, the safe area starts at this width.</summary>
         public double MapWidth = 60, MapHeight = 60;
         /// <summary>Logic frame length in ms: sent in resp 42 (key 2, float) and the period of the frame loop.</summary>
@@ -88,6 +95,7 @@ namespace FightStub
         {
             if (running)
                 return;
+            serverMap = JsonMapper.ToObject<Map>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "ServerMap", MapName + ".json")));
             listener = new TcpListener(IPAddress.Loopback, requestedPort);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;

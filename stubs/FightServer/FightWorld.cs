@@ -1,7 +1,8 @@
 // Stand-in for the game's fight server (the Photon application "MOBA", a game's server: a plain stand-in):
 // the fight itself. Heroes are MoBaCommon HeroModels built from HeroData's RoleValue (HookRoleTable.json);
 // every logic frame moves them by moveSpeed along their direction, runs dashes and hooks (out by hookSpeed
-// up to hookDis, grab the first enemy touched, back to the owner), counts cooldowns and respawns, picks up
+// up to hookDis, bouncing off the server map's walls, grab the first enemy touched, back to the owner along
+// their bounce points), sets each hero's grass tag from the map's grasses, counts cooldowns and respawns, picks up
 // items and runes (a rune after standing on it PickRuneSeconds, its effect for RuneSeconds), places items,
 // hurts heroes outside the safe area in mode 2 and ranks those who die there, runs the schedule and sends the
 // walk stream (evt 2). It counts each hero's hooks, hits, kills and deaths for the match's result. The
@@ -12,6 +13,7 @@ using MoBaCommon.Code;
 using MoBaCommon.Config;
 using MoBaCommon.Dto;
 using MoBaCommon.Dto.Tool;
+using MoBaCommon.Map;
 using pbproto;
 
 namespace FightStub
@@ -58,6 +60,7 @@ namespace FightStub
             public PointModel Pos, Dir;
             public double Travelled;
             public bool Back;
+            public readonly List<PointModel> Reflect = new List<PointModel>(); // walls it bounced off, in order
         }
 
         sealed class Item
@@ -237,6 +240,8 @@ namespace FightStub
                 double dt = FrameMs / 1000.0;
                 foreach (Hero h in new List<Hero>(heroes.Values))
                     StepHero(h, dt);
+                foreach (Hero h in heroes.Values)
+                    StepSightTag(h);
                 StepHooks();
                 PickItems(dt);
                 if (matchStarted)
@@ -311,7 +316,7 @@ namespace FightStub
                 HeroModel o = k.Owner.M;
                 if (!k.Back)
                 {
-                    k.Pos = new PointModel(k.Pos.x + k.Dir.x * o.hookSpeed, k.Pos.y + k.Dir.y * o.hookSpeed);
+                    k.Pos = StepToWall(k, new PointModel(k.Pos.x + k.Dir.x * o.hookSpeed, k.Pos.y + k.Dir.y * o.hookSpeed));
                     k.Travelled += o.hookSpeed;
                     Hero hit = FirstHit(k);
                     if (hit != null)
@@ -321,23 +326,85 @@ namespace FightStub
                 }
                 else
                 {
-                    double d = PointModel.Distance(k.Pos, o.Position);
-                    if (d <= o.hookSpeed)
+                    PointModel to = k.Reflect.Count > 0 ? k.Reflect[k.Reflect.Count - 1] : o.Position; // back the way it went
+                    double d = PointModel.Distance(k.Pos, to);
+                    if (d > o.hookSpeed)
+                        k.Pos = new PointModel(k.Pos.x + (to.x - k.Pos.x) / d * o.hookSpeed, k.Pos.y + (to.y - k.Pos.y) / d * o.hookSpeed);
+                    else if (k.Reflect.Count > 0)
+                    {
+                        k.Reflect.RemoveAt(k.Reflect.Count - 1);
+                        k.Pos = to;
+                    }
+                    else
                     {
                         FinishHook(k);
                         continue;
                     }
-                    k.Pos = new PointModel(k.Pos.x + (o.Position.x - k.Pos.x) / d * o.hookSpeed, k.Pos.y + (o.Position.y - k.Pos.y) / d * o.hookSpeed);
                     if (k.Victim != null)
                         k.Victim.M.Position = Clamp(new PointModel(k.Pos.x, k.Pos.y));
                 }
                 PlayerHooksDto ph;
                 if (!byPlayer.TryGetValue(o.Id, out ph))
                     byPlayer[o.Id] = ph = new PlayerHooksDto { mPlayerID = o.Id };
-                ph.mHooks[k.Index] = new HookDto(k.Index, o.Id, new PointModel(k.Pos.x, k.Pos.y));
+                ph.mHooks[k.Index] = new HookDto(k.Index, o.Id, new PointModel(k.Pos.x, k.Pos.y)) { reflectPoint = new List<PointModel>(k.Reflect) };
             }
             if (byPlayer.Count > 0)
                 BroadcastModel(OpFight.HookMove, new PlayerAndHookDtoTable { playerHooksDtoTable = new List<PlayerHooksDto>(byPlayer.Values) });
+        }
+
+        /// <summary>The hook's step from where it is to <paramref name="to"/>: if it meets a wall of the server map on the
+        /// way, it stops this frame where it first meets one, that point becomes its next reflect point, and its direction
+        /// turns round on the axis of the wall's side it met.</summary>
+        PointModel StepToWall(Hook k, PointModel to)
+        {
+            double dx = to.x - k.Pos.x, dy = to.y - k.Pos.y, first = 2;
+            bool side = false;
+            foreach (Wall w in serverMap.walls)
+            {
+                double x0, x1, y0, y1;
+                Span(k.Pos.x, dx, w.postiion.x, w.width, out x0, out x1);
+                Span(k.Pos.y, dy, w.postiion.y, w.height, out y0, out y1);
+                double enter = Math.Max(x0, y0);
+                if (enter >= 0 && enter < Math.Min(x1, y1) && enter < first)
+                {
+                    first = enter;
+                    side = x0 > y0; // it came in through a left or right side
+                }
+            }
+            if (first > 1)
+                return to;
+            PointModel p = new PointModel(k.Pos.x + dx * first, k.Pos.y + dy * first);
+            k.Dir = side ? new PointModel(-k.Dir.x, k.Dir.y) : new PointModel(k.Dir.x, -k.Dir.y);
+            k.Reflect.Add(p);
+            return p;
+        }
+
+        /// <summary>On one axis: the part t0..t1 of a step (0 start, 1 end) from p by d that lies within size around centre.</summary>
+        static void Span(double p, double d, double centre, double size, out double t0, out double t1)
+        {
+            double a = centre - size / 2 - p, b = centre + size / 2 - p;
+            if (d == 0)
+            {
+                bool within = a <= 0 && b >= 0;
+                t0 = within ? double.NegativeInfinity : double.PositiveInfinity;
+                t1 = within ? double.PositiveInfinity : double.NegativeInfinity;
+                return;
+            }
+            t0 = Math.Min(a / d, b / d);
+            t1 = Math.Max(a / d, b / d);
+        }
+
+        /// <summary>The hero's grass tag: that of the server map's grass it stands in, 0 outside; evt 29 when it changes.</summary>
+        void StepSightTag(Hero h)
+        {
+            int tag = 0;
+            foreach (Grass g in serverMap.grasses)
+                if (Math.Abs(h.M.Position.x - g.postiion.x) <= g.width / 2 && Math.Abs(h.M.Position.y - g.postiion.y) <= g.height / 2)
+                    tag = g.tag;
+            if (tag == h.M.mSightTag)
+                return;
+            h.M.mSightTag = tag;
+            BroadcastModel(OpFight.SightTag, new TSightTagChangeModel(h.M.Id, tag), h.M.Id);
         }
 
         Hero FirstHit(Hook k)
