@@ -339,6 +339,19 @@ public class FightTests : IDisposable
         Until(() => Math.Abs(Mine.Model.hookDis - after.hookDis) < 1e-4 && Math.Abs(Mine.Model.hookScale - after.hookScale) < 1e-4
             && Math.Abs(Mine.Model.MoveSpeed - after.MoveSpeed) < 1e-4 && Mine.Model.MaxHp == after.MaxHp
             && Math.Abs(Mine.Model.CD2 - after.CD2) < 1e-4 && Math.Abs(Mine.Model.mSightSize - after.mSightSize) < 1e-4, "the point added");
+
+        Fight.LevelUp(Me);
+        Fight.LevelUp(Me);
+        Until(() => Mine.levelUplist.Count == 2, "two level-up cards");
+        GameObject next = Mine.levelUplist[1];
+        picks = sent.Count(r => r.Key == 20);
+        Input.SetKey(KeyCode.Alpha2, true); // one press of key 2 picks the shown card's second gift
+        GameFixture.RunFor(0.3);
+        Input.SetKey(KeyCode.Alpha2, false);
+        Assert.Equal(new[] { next }, Mine.levelUplist);
+        Assert.True(next.activeSelf);
+        Until(() => sent.Count(r => r.Key == 20) == picks + 1, "one pick sent");
+        next.GetComponent<GiftControl>().AddGirft1();
     }
 
     [Fact]

@@ -60,10 +60,12 @@ namespace UnityEngine
             MonoBehaviour[] snapshot = behaviours.ToArray();
             foreach (MonoBehaviour mb in snapshot) StartIfDue(mb);
             RunContacts();
-            foreach (MonoBehaviour mb in snapshot)
+            // As in the engine, a behaviour enabled during the Update pass gets its first Update in the next frame.
+            bool[] enabledAtPass = Array.ConvertAll(snapshot, mb => mb.onEnableSent);
+            for (int i = 0; i < snapshot.Length; i++)
             {
-                StartIfDue(mb);
-                if (mb.onEnableSent) Send(mb, Msg.Update);
+                StartIfDue(snapshot[i]);
+                if (snapshot[i].onEnableSent && enabledAtPass[i]) Send(snapshot[i], Msg.Update);
             }
             RunInvokes();
             RunCoroutines(false);
