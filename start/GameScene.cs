@@ -36,6 +36,10 @@ public static class GameScene
         item.target = null;
         pool.Item.GetComponent<SortingLayerController>();
         pool.Item.transform.Find("ItemBody").GetComponent<ClientItemCOntroller>();
+        item.itemS = new[] { 1f, 1f, 1f }; // the three ball sizes (a rune takes the second): the placeholder art's
+        // The rune countdown text sits in a panel of its own: the code hides and shows it by its parent.
+        item.countD.transform.SetParent(item.transform.Find("countDPanel"), false);
+        item.countD.transform.parent.gameObject.SetActive(false);
         pool.levelup.GetComponent<GiftControl>();
         HookControl hook = pool.gouzi.GetComponent<HookControl>();
         hook.mCon.gameObject.SetActive(false); // a blank unit the fill made; Init sets the thrower
@@ -45,10 +49,13 @@ public static class GameScene
             prefab.SetActive(false);
         FightView view = Get<FightView>(UnityEngine.Object.FindObjectOfType<FightReceiver>(), "view");
         KillMessageController kills = view.mKillMessageController;
-        // Shown by the fight when needed: the safe area and its tips, the death countdown, the chicken result and its
-        // win (child 0) and loss (child 1) panels and exit, the start countdown, the poison warning, the survivors,
-        // the kill banners and the skill-added tip.
-        foreach (GameObject shownLater in new[] { view.SafeArea, view.SafeAreaTips, view.ResurrectionPanel.gameObject, view.EatChickenPanel,
+        InitMap map = UnityEngine.Object.FindObjectOfType<InitMap>();
+        // Shown by the fight when needed: InitMap's zone markers, the safe area and its tips, the death countdown, the
+        // chicken result and its win (child 0) and loss (child 1) panels and exit, the start countdown, the poison
+        // warning, the survivors, the kill banners and the skill-added tip.
+        foreach (GameObject shownLater in new[] { map.safeArea.gameObject, map.safeAreaLight.gameObject, map.currentPosionArea.gameObject,
+            map.currentPosionAreaLight.gameObject, map.posionArea.gameObject, map.willBePosionArea.gameObject,
+            view.SafeArea, view.SafeAreaTips, view.ResurrectionPanel.gameObject, view.EatChickenPanel,
             view.EatChickenPanel.transform.Find("win").gameObject, view.EatChickenPanel.transform.Find("lose").gameObject,
             view.EatChickenPanelGoToMainScene, view.countDown, view.posionHurt, view.leftPeoplePanel, view.Rampage,
             kills.killMessage, kills.mKillMessage, kills.addSkillTips })
@@ -85,7 +92,8 @@ public static class GameScene
         GameObject root = GameObject.CreateSceneObject("PhotonManager");
         root.SetActive(false);
         PhotonManager photon = root.AddComponent<PhotonManager>();
-        photon.fight.gameObject.SetActive(false); // the blank one the fill made
+        photon.fight.gameObject.SetActive(false); // the blank one the fill made, gone at the frame's end
+        UnityEngine.Object.Destroy(photon.fight.gameObject);
         photon.fight = null;
         root.SetActive(true);
     }

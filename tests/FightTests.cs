@@ -248,17 +248,21 @@ public class FightTests : IDisposable
         Until(() => eatenItem.gameObject.activeSelf, "the item in sight"); // the next walk shows what the camera sees
         Fight.EatItem(eaten, Me);
         Until(() => !items.ContainsKey(eaten) && !eatenItem.gameObject.activeSelf, "the item flown to the hero");
-        Assert.True(Vector2.Distance(eatenItem.transform.position, Mine.transform.position) < 1f);
+        Assert.True(Vector2.Distance(eatenItem.transform.position, Mine.transform.position) < 1.5f); // the feet take it on its way in
 
         Fight.RuneSeconds = 2;
         int rune = Fight.CreateItem(6001, -3, 3); // haste
         Until(() => items.ContainsKey(rune), "a rune");
+        ItemControl runeItem = items[rune];
         Assert.True(View.mTrackTopPlayer.mTipsDict.ContainsKey(rune));
+        Until(() => runeItem.countD.gameObject.activeInHierarchy && runeItem.countD.text == "19", "its countdown");
         Fight.RuneReady(rune);
-        Until(() => items[rune].createTime == -1, "the rune up");
+        Until(() => runeItem.createTime == -1 && !runeItem.countD.gameObject.activeInHierarchy, "the rune up");
+        Assert.True(runeItem.gameObject.activeSelf && runeItem.rune.activeSelf); // the countdown gone, the rune shown
         float speed = Mine.Model.MoveSpeed;
         Place(Me, -3, 3); // standing on it: its timer runs, then the hero takes it
         Until(() => Mine.runeTimePic.gameObject.activeSelf, "the rune's timer");
+        Assert.True(runeItem.gameObject.activeSelf);
         Until(() => !items.ContainsKey(rune) && Mine.runeLoop.activeSelf && Mine.currentRune.activeSelf && !Mine.runeTimePic.gameObject.activeSelf
             && Mine.Model.MoveSpeed > speed * 1.4f, "the rune taken, its haste on");
         Until(() => !Mine.runeLoop.activeSelf && !Mine.currentRune.activeSelf, "the rune worn off");
@@ -404,6 +408,9 @@ public class FightTests : IDisposable
         Fight.Schedule = false; // no match clock (evt 21 would put the client back in mode 1), the zone moved by hand
         GameFixture.RunFor(1.2);
         Until(() => !Hero(Bot).Model.isDead, "the bot alive");
+        InitMap map = InitMap.Instance;
+        Assert.All(new Component[] { map.safeArea, map.safeAreaLight, map.currentPosionArea, map.currentPosionAreaLight, map.posionArea,
+            map.willBePosionArea }, marker => Assert.False(marker.gameObject.activeSelf)); // no zone marker in mode 1
         Fight.GameMode = 2; // eat-chicken rules: zone damage, no respawn, ranks
         Fight.ZoneDamage = 200;
         Fight.SetHp(Me, int.MaxValue);
@@ -518,19 +525,22 @@ public class FightTests : IDisposable
     }
 
     [Fact]
-    public void R1_ItemTouchingTheHeroBody_GoesBackToTheItemPool()
+    public void R1_BallTouchingTheHerosFeet_GoesBackToTheItemPoolOnce()
     {
         EnsureFight();
         Place(Me, -8, 0);
         Dictionary<int, ItemControl> items = Field<Dictionary<int, ItemControl>>(Receiver, "idItemControlDict");
-        int uid = Fight.CreateItem(5002, -3, 3);
-        Until(() => items.ContainsKey(uid), "an item");
-        ItemControl item = items[uid];
+        List<GameObject> pool = Field<List<GameObject>>(BatterObjectPool.Instance, "Items");
+        int uid = Fight.CreateItem(5002, -3, 3); // an HP ball
+        Until(() => items.ContainsKey(uid) && items[uid].gameObject.activeSelf, "the ball in sight");
+        GameObject ball = items[uid].gameObject;
         GameFixture.RunFor(0.4); // the item's collider is on once it has grown in
+        Place(Me, -3.8f, 2.2f); // the feet's corner on the ball, outside the server's pick range
+        Until(() => pool.Contains(ball), "the ball drawn in by the feet");
+        Assert.True(items.ContainsKey(uid)); // the server has not taken it yet
         Place(Me, -3, 3);
-        Until(() => !item.gameObject.activeSelf, "the item touched");
-        Assert.Contains(item.gameObject, Field<List<GameObject>>(BatterObjectPool.Instance, "Items"));
-        Fight.DestroyItem(uid);
+        Until(() => !items.ContainsKey(uid) && !ball.activeSelf, "the ball taken by the server");
+        Assert.Single(pool, g => g == ball);
     }
 
     [Fact]

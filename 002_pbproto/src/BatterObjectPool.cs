@@ -70,9 +70,10 @@ public class BatterObjectPool : Singleton<BatterObjectPool>
 
     public void HideItem(GameObject go)
     {
-        // Nothing prevents the same object from being added twice, which would hand it out twice.
+        // An item the hero's feet took (ClientItemCOntroller) comes back again when the server takes it: added once.
         go.SetActive(false);
-        Items.Add(go);
+        if (!Items.Contains(go))
+            Items.Add(go);
     }
 
     public GameObject GetSoundEff()

@@ -15,7 +15,8 @@ public class ClientItemCOntroller : MonoBehaviour
     }
     public void OnTriggerEnter2D(Collider2D collision)
     {
-        if (collision.tag == "ItemBody")
+        // Balls only: a rune is taken by standing on it, when the server says so (FightReceiver.onDestoryItem).
+        if (collision.tag == "ItemBody" && transform.parent.GetComponent<ItemControl>().itemID < 6000)
         {
             transform.parent.GetComponent<ItemControl>().target = null;
             Singleton<BatterObjectPool>.Instance.HideItem(transform.parent.gameObject);
