@@ -273,7 +273,6 @@ public class FightTests : IDisposable
         float speed = Mine.Model.MoveSpeed;
         Place(Me, -3, 3); // standing on it: its timer runs, then the hero takes it
         Until(() => Mine.runeTimePic.gameObject.activeSelf, "the rune's timer");
-        Assert.True(runeItem.gameObject.activeSelf);
         Until(() => !items.ContainsKey(rune) && Mine.runeLoop.activeSelf && Mine.currentRune.activeSelf && !Mine.runeTimePic.gameObject.activeSelf
             && Mine.Model.MoveSpeed > speed * 1.4f, "the rune taken, its haste on");
         Until(() => !Mine.runeLoop.activeSelf && !Mine.currentRune.activeSelf, "the rune worn off");

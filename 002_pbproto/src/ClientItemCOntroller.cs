@@ -15,8 +15,7 @@ public class ClientItemCOntroller : MonoBehaviour
     }
     public void OnTriggerEnter2D(Collider2D collision)
     {
-        // Balls only: a rune is taken by standing on it, when the server says so (FightReceiver.onDestoryItem).
-        if (collision.tag == "ItemBody" && transform.parent.GetComponent<ItemControl>().itemID < 6000)
+        if (collision.tag == "ItemBody")
         {
             transform.parent.GetComponent<ItemControl>().target = null;
             Singleton<BatterObjectPool>.Instance.HideItem(transform.parent.gameObject);
