@@ -151,6 +151,7 @@ public class MainScene : MonoBehaviour
         else
         {
             pbproto.SystemTip proto = NetManager.DeSerialize<pbproto.SystemTip>(pd.buffer);
+            UserData.Instance.charInfo.BattleState = pbproto.EBattleState.BattleStateNormal;
             AssertDialog.Instance.ShowSystemTip(proto, null);
         }
     }

@@ -38,9 +38,9 @@ public class TalentInfoItem : MonoBehaviour {
         {
             List<int> unlockLvList = ParamTable.Instance.GetTalentUnlockLv();
 
-            // A non-zero unlock level means the slot is locked until that level; 0 means open but
-            // unset. The index has to be within the unlock-level list.
-            if (unlockLvList[index] != 0)
+            // The slot is locked while the player's level is below its unlock level; otherwise open
+            // but unset. The index has to be within the unlock-level list.
+            if (UserData.Instance.levelInfo.curLv < unlockLvList[index])
             {
                 unlockText.text = string.Format("升级到{0}级解锁", unlockLvList[index]);
                 haveNode.SetActive(false);
