@@ -133,13 +133,16 @@ public class LobbyScreensTests
         page.onClickTalentPage();
         Assert.False(select.allTalentGroupNode.gameObject.activeSelf);
         Assert.Equal(2, select.selectTalentItem.GetTalentGroup().pageNum);
-        // the page's preview, held down: card 102 in its slot, the empty slots without a card
+        // the page's preview, held down: card 102 in its slot, the empty slots without a card, the third locked
+        // below its unlock level (TALENT_SLOT_UNLOCK_LV 1,5,10; the player is level 5 to 9)
         select.selectTalentItem.onSelectLook();
         Assert.True(select.talentGroupInfoNode.activeSelf);
         System.Collections.Generic.List<int> slots = select.selectTalentItem.GetTalentGroup().talentIds;
         for (int i = 0; i < slots.Count; i++)
             Assert.Equal(slots[i] != 0, select.nowInfoItem[i].haveNode.activeSelf);
         Assert.Contains(select.nowInfoItem, row => row.talentName.text == TalentTable.Instance.Find(102).sName);
+        Assert.InRange(UserData.Instance.levelInfo.curLv, 5, 9);
+        Assert.Equal(new[] { false, false, true }, select.nowInfoItem.Take(3).Select(row => row.unlockNode.activeSelf));
         select.selectTalentItem.onDeSelectLook();
         Assert.False(select.talentGroupInfoNode.activeSelf);
 
@@ -151,6 +154,15 @@ public class LobbyScreensTests
         Assert.Equal(2, entry.TalentPage);
         Assert.Equal(game.Host.Fight.Port.ToString(), GameData.gameServerPort);
         Assert.Equal(1001, UserData.Instance.GetLastUseHero());
+        // the page chosen, in the fight's opening talent display and in the next hero select
+        ShowGiftAtBegining gift = null; // the one shown (PhotonManager's bView holds another)
+        GameFixture.RunUntil(() => (gift = Object.FindObjectsOfType<ShowGiftAtBegining>().FirstOrDefault(g => g.alreadyShow)) != null, "the opening talent display", 30);
+        for (int i = 0; i < slots.Count; i++)
+            if (slots[i] != 0) Assert.Equal("TL_telent_icon_" + slots[i], gift.t1image[i].sprite.name);
+        BackFromBattle(clients);
+        MatchIntoHeroSelect();
+        Assert.Equal(2, Main.selectHeroLayer.selectTalentItem.GetTalentGroup().pageNum);
+        Main.selectHeroLayer.onBtnStartGame();
         BackFromBattle(clients);
     }
 

@@ -205,6 +205,44 @@ public class LobbyTests
         lock (lobby.Account) lobby.Account.Char.BattleState = EBattleState.BattleStateNormal; // as the battle's end leaves it
         GameFixture.RunFor(0.2); // the loading screen has asked for the battle scene; the lobby is asked for after it
         game.EnsureMainScene();
+
+        // Refused: the battle ended on the server after the client heard of it; the tip, and the next entry asks no more.
+        lock (lobby.Account)
+        {
+            lobby.Account.Char.BattleState = EBattleState.BattleStateFight;
+            Assert.True(lobby.Push(PktType.CHAR_DATA_NOTIFY, new CharDataNotify { charInfo = lobby.Account.Char }));
+            lobby.Account.Char.BattleState = EBattleState.BattleStateNormal;
+        }
+        GameFixture.RunUntil(() => UserData.Instance.charInfo.BattleState == EBattleState.BattleStateFight, "the battle state");
+        AssetManager.LoadScene("MainScene");
+        GameFixture.RunUntil(() => AssertDialog.Instance.gameObject.activeSelf && AssertDialog.Instance.text_tip.text == SystemTipTable.Instance.Find(1015).sContent, "the tip of the refused reconnect");
+        AssertDialog.Instance.btn_right.onClick.Invoke();
+        asks = Received(PktType.CGS_BATTLE_RECONNECTION);
+        MainScene refused = MainScene.Instance;
+        AssetManager.LoadScene("MainScene");
+        GameFixture.RunUntil(() => MainScene.Instance != null && MainScene.Instance != refused, "MainScene again");
+        game.EnsureMainScene();
+        Assert.Equal(asks, Received(PktType.CGS_BATTLE_RECONNECTION));
+
+        // A battle that ends while the player is logged out (kicked in the fight) is closed all the same: the next
+        // login goes to the lobby, with the battle's reward, and asks for no reconnect.
+        int diamonds = UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND);
+        MainScene.Instance.onBtnQuickMatch();
+        GameFixture.RunUntil(() => MainScene.Instance.selectHeroLayer.gameObject.activeSelf, "hero select");
+        MainScene.Instance.selectHeroLayer.onBtnStartGame();
+        ulong me = UserData.Instance.CharUid;
+        GameFixture.RunUntil(() => GameFixture.Scene == "Game" && game.Host.Fight.IsReady(me), "the fight", 30);
+        Assert.True(lobby.Kick());
+        GameFixture.RunUntil(() => AssertDialog.Instance.gameObject.activeSelf, "the kick dialog");
+        AssertDialog.Instance.btn_right.onClick.Invoke();
+        GameFixture.RunUntil(() => GameFixture.Scene == "LoginScene", "LoginScene after the kick");
+        game.Host.Fight.Drop(me); // the abandoned connection, as the fight server's timeout drops it
+        game.Host.Fight.GameOver(false);
+        GameFixture.RunUntil(() => { lock (lobby.Account) return lobby.Account.Char.BattleState == EBattleState.BattleStateNormal; }, "the battle's end");
+        asks = Received(PktType.CGS_BATTLE_RECONNECTION);
+        LogBackIn();
+        Assert.Equal(asks, Received(PktType.CGS_BATTLE_RECONNECTION));
+        Assert.Equal(diamonds + 20, UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND));
     }
 
     [Fact]
@@ -312,19 +350,6 @@ public class LobbyTests
         MessageManager.RemoveListener(PktType.SGC_MAIL_READ, listener);
         Assert.Equal(1, heard);
         Assert.Throws<MessengerInternal.BroadcastException>(() => MessageManager.OnBroadcasting(PktType.SGC_MAIL_READ, packet));
-    }
-
-    [Fact]
-    public void SystemTipReply_FailsTheBattleReconnectWait_WithItsConfText()
-    {
-        game.EnsureMainScene();
-        UserData.Instance.charInfo.BattleState = EBattleState.BattleStateSelect; // the client thinks a battle runs; the server has none
-        AssetManager.LoadScene("MainScene");
-        GameFixture.RunUntil(() => AssertDialog.Instance.gameObject.activeSelf && AssertDialog.Instance.text_tip.text == SystemTipTable.Instance.Find(1015).sContent, "the tip of the refused reconnect");
-        Assert.Equal("MainScene", GameFixture.Scene);
-        AssertDialog.Instance.btn_right.onClick.Invoke();
-        UserData.Instance.charInfo.BattleState = EBattleState.BattleStateNormal;
-        game.EnsureMainScene();
     }
 
     [Fact]

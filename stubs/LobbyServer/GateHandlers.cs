@@ -776,6 +776,7 @@ namespace LobbyStub
                         FashionId = fashion, TalentPage = page.pageNum, TalentIds = page.talentIds.ToArray(), HeadId = A.Char.HeadId,
                         TrailId = A.Game.UsePhantomId, SprintId = A.Game.UseSprintEffectId, Level = A.Level, MatchType = matchType,
                     };
+                    x.Send(PktType.SGC_LOAD_HERO_INFO, new SGC_NTF_LoadHeroInfo { heroList = { h } }); // the hero's skin and talent page, as recorded
                     x.Send(PktType.SGC_BATTLE_ENTER, BattleEnterReply());
                     return lastBattle;
                 }

@@ -167,13 +167,13 @@ namespace LobbyStub
         /// what the fight counted, and each hero's fight base): the player's own line, every hero in the ranking by
         /// that order, the battle reward, and after a ranked match the rank score by the player's place (first:
         /// +RankWinScore, else -RankLoseScore), pushed as SGC_LOAD_COMPETE_BASE. The character is back to
-        /// BattleStateNormal. False without a gate, a battle entered, or the player in the result.
+        /// BattleStateNormal. The end is recorded whether or not a gate is connected, and pushed only to a connected
+        /// gate. False without a battle entered or the player in the result.
         /// </summary>
         public bool SendBattleEnd(BS_NTF_BattleEnd result, IList<DFightBase> players)
         {
             var outq = new List<KeyValuePair<Connection, byte[]>>();
             var g = currentGate;
-            if (g == null || g.IsClosed) return false;
             lock (account)
             {
                 var b = lastBattle;
@@ -211,6 +211,7 @@ namespace LobbyStub
                 if (ranked) ctx.Send(PktType.SGC_LOAD_COMPETE_BASE, CompeteBase());
                 ctx.Finish();
             }
+            if (g == null || g.IsClosed) return true;
             Say("push SGC_NTF_BATTLE_END");
             Flush(outq);
             return true;
