@@ -82,11 +82,7 @@ public class FightTests : IDisposable
         if (!InFight())
         {
             game.EnsureMainScene();
-            float asked = Time.time;
-            MainScene.Instance.onBtnQuickMatch();
-            SelectHeroLayer select = MainScene.Instance.selectHeroLayer;
-            Until(() => Field<float>(select, "startTime") >= asked, "the match result (hero select)", 20);
-            select.onBtnStartGame();
+            GameFixture.QuickMatchAndStart();
             Until(InFight, "the fight", 30);
         }
         if (Mine.Model.isDead)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using Xunit;
@@ -97,6 +98,17 @@ public class GameFixture : IDisposable
             RunUntil(() => Scene == "MainScene" && MainScene.Instance != null, "MainScene");
         }
         RunFor(0.5);
+    }
+
+    /// <summary>A quick match from the lobby: waits for its result (hero select) and starts the battle.</summary>
+    public static void QuickMatchAndStart()
+    {
+        float asked = Time.time;
+        MainScene.Instance.onBtnQuickMatch();
+        SelectHeroLayer select = MainScene.Instance.selectHeroLayer;
+        FieldInfo startTime = typeof(SelectHeroLayer).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic);
+        RunUntil(() => (float)startTime.GetValue(select) >= asked, "the match result (hero select)", 20);
+        select.onBtnStartGame();
     }
 
     public void Dispose()

@@ -228,9 +228,7 @@ public class LobbyTests
         // A battle that ends while the player is logged out (kicked in the fight) is closed all the same: the next
         // login goes to the lobby, with the battle's reward, and asks for no reconnect.
         int diamonds = UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND);
-        MainScene.Instance.onBtnQuickMatch();
-        GameFixture.RunUntil(() => MainScene.Instance.selectHeroLayer.gameObject.activeSelf, "hero select");
-        MainScene.Instance.selectHeroLayer.onBtnStartGame();
+        GameFixture.QuickMatchAndStart();
         ulong me = UserData.Instance.CharUid;
         GameFixture.RunUntil(() => GameFixture.Scene == "Game" && game.Host.Fight.IsReady(me), "the fight", 30);
         Assert.True(lobby.Kick());
