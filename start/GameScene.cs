@@ -10,8 +10,9 @@ using UnityEngine.UI;
 /// its sprite, effect, spawn-point and UI-row arrays. Each empty array of the scene's objects and of the fight's
 /// prefabs gets <see cref="ArrayLength"/> blank entries; the two move sticks are linked to each other; each hero
 /// body holds its "WeaponHook" child; the pooled prefabs hold their components; the skill button is the role skill's;
-/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs and the panels the fight shows when
-/// needed start hidden. A hero moves with a Rigidbody2D; its feet (mFeet, the "AnimationTowards" collider, a trigger
+/// the ping display (ShowFPS) sits at the scene's root; the pooled prefabs, the panels and the hero's and hook's parts
+/// the fight shows when needed start hidden; the scene has one FightView. A hook's head is a trigger the grass
+/// touches. A hero moves with a Rigidbody2D; its feet (mFeet, the "AnimationTowards" collider, a trigger
 /// enabled by the code for the player's hero only) touch grass and draw items in; its eye (saved inactive, shown for
 /// the player's hero; a trigger of the auto-aim's reach, 10) touches only the "Body" under mBody, by the layer matrix
 /// the project's physics settings hold.
@@ -43,6 +44,10 @@ public static class GameScene
         pool.levelup.GetComponent<GiftControl>();
         HookControl hook = pool.gouzi.GetComponent<HookControl>();
         hook.mCon.gameObject.SetActive(false); // a blank unit the fill made; Init sets the thrower
+        hook.blood.SetActive(false); // shown on a grab
+        hook.leaf.SetActive(false); // shown in grass
+        hook.GetComponent<Rigidbody2D>(); // its head: a trigger under the hook that the grass touches (GrassArea shows the leaf)
+        hook.transform.Find("HookBody").GetComponent<CircleCollider2D>().isTrigger = true;
         pool.lianzi.GetComponent<LianTiaoControl>();
         // The pooled prefabs are saved inactive: the code shows what it takes from the pool (a hook on its first move).
         foreach (GameObject prefab in new[] { pool.levelup, pool.gouzi, pool.lianzi, pool.reflectPoint, pool.Item, pool.Sound })
@@ -52,13 +57,13 @@ public static class GameScene
         InitMap map = UnityEngine.Object.FindObjectOfType<InitMap>();
         // Shown by the fight when needed: InitMap's zone markers, the safe area and its tips, the death countdown, the
         // chicken result and its win (child 0) and loss (child 1) panels and exit, the start countdown, the poison
-        // warning, the survivors, the kill banners and the skill-added tip.
+        // warning, the survivors, the kill banners and the skill-added tip, the game over panel and the zone-change time.
         foreach (GameObject shownLater in new[] { map.safeArea.gameObject, map.safeAreaLight.gameObject, map.currentPosionArea.gameObject,
             map.currentPosionAreaLight.gameObject, map.posionArea.gameObject, map.willBePosionArea.gameObject,
             view.SafeArea, view.SafeAreaTips, view.ResurrectionPanel.gameObject, view.EatChickenPanel,
             view.EatChickenPanel.transform.Find("win").gameObject, view.EatChickenPanel.transform.Find("lose").gameObject,
             view.EatChickenPanelGoToMainScene, view.countDown, view.posionHurt, view.leftPeoplePanel, view.Rampage,
-            kills.killMessage, kills.mKillMessage, kills.addSkillTips })
+            kills.killMessage, kills.mKillMessage, kills.addSkillTips, Get<GameObject>(view, "GameOverPanel"), view.startChangeTimeT.gameObject })
             shownLater.SetActive(false);
         // The clock text sits in the clock panel and the kill-streak image in a panel of its own: the code hides each by its parent.
         view.gameTimeT.transform.SetParent(view.gameTime.transform, false);
@@ -69,6 +74,7 @@ public static class GameScene
         levelUp.KMC = kills;
         view.GetComponent<TrackTopPlayer>();
         view.roleSkillBtnPress.skillType = 2;
+        UnityEngine.Object.FindObjectOfType<PhotonManager>().bView = view;
         foreach (Type t in new[] { typeof(FightReceiver), typeof(InitMap), typeof(BatterObjectPool), typeof(AudioManager), typeof(ShowFPS) })
             WireTree(((Component)UnityEngine.Object.FindObjectOfType(t)).gameObject);
         Practice practice = view.mPractice; // the prefab's numbers in the fields Init leaves: body size 1 (x10000), the rest 0
@@ -95,6 +101,8 @@ public static class GameScene
         photon.fight.gameObject.SetActive(false); // the blank one the fill made, gone at the frame's end
         UnityEngine.Object.Destroy(photon.fight.gameObject);
         photon.fight = null;
+        photon.bView.gameObject.SetActive(false); // the blank FightView the fill made: the scene's is meant (Wire joins it)
+        UnityEngine.Object.Destroy(photon.bView.gameObject);
         root.SetActive(true);
     }
 
@@ -110,6 +118,12 @@ public static class GameScene
         }
         soldier.getRuneEff.Find("Sprite");
         soldier.runeLoop.transform.Find("Loop");
+        soldier.beHookedEnemyHead.transform.SetParent(soldier.bingo.transform, false); // the grabbed enemy's head, in the grab mark
+        // Shown by the fight on their events (the move arrow for the player's hero only).
+        foreach (GameObject shownLater in new[] { soldier.bingo, soldier.levelupA.gameObject, soldier.rankTip.gameObject,
+            soldier.getRuneEff.gameObject, soldier.currentRune, soldier.runeLoop, soldier.StayRecoverEff, Get<GameObject>(soldier, "dashEff"),
+            soldier.hookWithDash, soldier.grassEye, soldier.moveArrow, soldier.hookDirection, soldier.killStateImage.gameObject })
+            shownLater.SetActive(false);
         // The hero's "AnimationTowards" collider, three levels under the Soldier (GrassArea looks the Soldier up there).
         BoxCollider2D feet = hero.transform.Find("Body").Find("Animation").Find("AnimationTowards").GetComponent<BoxCollider2D>();
         hero.GetComponent<Rigidbody2D>();

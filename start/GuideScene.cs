@@ -61,6 +61,9 @@ public static class GuideScene
             player.mBody.transform.Find("Body").GetComponent<CircleCollider2D>();  // what hooks and eyes touch
             player.dashObject.SetActive(false);
             player.guideDirection.SetActive(false);
+            player.moveArrow.SetActive(false); // shown for the player's hero
+            player.levelUpA.SetActive(false);
+            player.hookDirection.SetActive(false);
             PutAway(player, player.mAnimatorController);
         }
         PutAway(Resources.Load<GameObject>("Prefabs/Game/Guide/GouZi").GetComponent<GuideGouziController>());
@@ -68,7 +71,7 @@ public static class GuideScene
         Resources.Load<GameObject>("Prefabs/Game/Guide/LianTiao").GetComponent<GuideLianTiaoController>().betterWay = new float[3];
         GuideItemController item = Resources.Load<GameObject>("Prefabs/Game/Guide/Item").GetComponent<GuideItemController>();
         item.itemP = new Sprite[2];
-        item.itemS = new float[3];
+        item.itemS = new[] { 1f, 1f, 1f }; // the three ball sizes: the placeholder art's
         item.target = null;
         Part<GuideItemCollision>(item, "collision");
         PutAway(item);

@@ -113,6 +113,11 @@ public class FightTests : IDisposable
     [Fact]
     public void F2_FightInfo_MapHeroesReady()
     {
+        if (InFight()) // the fight's opening: the open fight ends first
+        {
+            Fight.GameOver(true);
+            Until(() => GameFixture.Scene == "MainScene", "the lobby", 20);
+        }
         EnsureFight();
         Assert.Equal((float)Fight.MapWidth, InitMap.Instance.mapWidth);
         Assert.Equal((float)Fight.MapHeight, InitMap.Instance.mapHeight);
@@ -127,6 +132,15 @@ public class FightTests : IDisposable
         Assert.Equal(Fight.GetHero(Bot).heroID, Hero(Bot).mHeroID);
         Assert.True(Hero(Bot).gameObject.activeSelf);
         Assert.False(View.LoadingCanvas.activeSelf);
+        // At the opening only the player's own hero shows its move arrow and self mark; what events show is hidden.
+        foreach (Soldier s in new[] { Mine, Hero(Bot) })
+            foreach (GameObject part in new[] { s.bingo, s.levelupA.gameObject, s.rankTip.gameObject, s.getRuneEff.gameObject, s.currentRune,
+                s.runeLoop, s.StayRecoverEff, Field<GameObject>(s, "dashEff"), s.hookWithDash, s.grassEye, s.hookDirection, s.killStateImage.gameObject })
+                Assert.False(part.activeSelf, s.name + " shows " + part.name);
+        Assert.True(Mine.moveArrow.activeSelf && Mine.selfMark.gameObject.activeSelf && Mine.selfMark.sprite == Mine.selfMarkS[0]);
+        Assert.False(Hero(Bot).moveArrow.activeSelf);
+        Assert.False(Field<GameObject>(View, "GameOverPanel").activeSelf || View.startChangeTimeT.gameObject.activeSelf);
+        Assert.Same(View, UnityEngine.Object.FindObjectsOfType<FightView>().Single());
     }
 
     [Fact]
@@ -170,6 +184,11 @@ public class FightTests : IDisposable
         GameFixture.RunFor(0.3);
         Assert.Equal(1, SkillsSent(-2));
         Until(() => Mine.Model.currentDashCD <= 0 && !Field<GameObject>(View, "dashCDBG").activeSelf, "the dash cooldown's end", 15);
+        Input.SetKey(KeyCode.Space, true); // one press of Space: the dash and role skill buttons each send a dash
+        GameFixture.RunFor(0.3);
+        Input.SetKey(KeyCode.Space, false);
+        Until(() => !Fight.GetHero(Me).isDash, "the dash's end");
+        Assert.Equal(3, SkillsSent(-2));
     }
 
     [Fact]
@@ -190,6 +209,7 @@ public class FightTests : IDisposable
         HookControl hook = null;
         Until(() => (hook = hooks.Values.FirstOrDefault(h => h.mCon == Mine && h.gameObject.activeSelf)) != null, "the hook out");
         Until(() => Mine.bingo.activeSelf, "the grab");
+        Assert.True(hook.blood.activeSelf && Mine.beHookedEnemyHead.gameObject.activeInHierarchy);
         Until(() => View.isUpdateHookCD, "the hook back");
         Assert.False(hook.gameObject.activeSelf);
         Assert.False(Mine.bingo.activeSelf);
@@ -386,7 +406,7 @@ public class FightTests : IDisposable
         Assert.Equal(toBot.x, aim.x, 3);
         Assert.Equal(toBot.y, aim.y, 3);
         Assert.True(aim.x > 0.5f && aim.y > 0.7f); // (0.6, 0.8) from (-8, 0) to (-5, 4)
-        Place(Bot, 8, 4); // out of sight
+        Place(Bot, 20, 4); // out of sight
         GameFixture.RunFor(0.1);
         Assert.DoesNotContain(Hero(Bot).gameObject, HookTouchHandler.enemyInsightList);
 
@@ -396,6 +416,13 @@ public class FightTests : IDisposable
         Place(Me, 0, 5);
         GameFixture.RunFor(0.1);
         Assert.True(Mine.grassEye.activeSelf);
+        Until(() => Mine.Model.currentHookCD <= 0, "hook ready");
+        stick.OnPointerDown(null); // a hook thrown from the grass
+        GameFixture.RunFor(0.2);
+        stick.OnPointerUp(null);
+        Dictionary<int, HookControl> hooks = Field<Dictionary<int, HookControl>>(Receiver, "idHookControlDict");
+        Until(() => hooks.Values.Any(h => h.mCon == Mine && h.gameObject.activeSelf && h.leaf.activeSelf), "the hook's leaf in the grass");
+        Until(() => !hooks.Values.Any(h => h.mCon == Mine && h.gameObject.activeSelf), "the hook back");
         Assert.All(InitMap.Instance.mGC.GrassDict[1], g => Assert.Equal(0.65f, g.grassS.color.a, 3));
         Assert.Equal(2, InitMap.Instance.mGC.GrassDict[1].Count);
         Place(Me, -8, 0);
@@ -419,9 +446,9 @@ public class FightTests : IDisposable
         stick.OnPointerDown(null);
         GameFixture.RunFor(0.2);
         stick.OnPointerUp(null);
-        Dictionary<int, HookControl> hooks = Field<Dictionary<int, HookControl>>(Receiver, "idHookControlDict");
         HookControl hook = null;
         Until(() => (hook = hooks.Values.FirstOrDefault(h => h.mCon == Mine && h.reflectCount == 1)) != null, "the hook's bounce");
+        Assert.False(hook.blood.activeSelf); // nothing grabbed
         GameObject bounce = hook.reflectPoint[0];
         Assert.True(Vector2.Distance(new Vector2(-0.25f, -5.5f), bounce.transform.position) < 1e-3f, "bounce at " + bounce.transform.position);
         Until(() => bounce == null, "the hook back past its bounce");

@@ -68,6 +68,7 @@ public class GuideTests
             Input.mousePosition = hook.originPos;
             hook.OnPointerDown(Finger);
             GameFixture.RunFor(0.1);
+            Assert.True(hero.hookDirection.activeSelf); // aiming
             hook.OnPointerUp(Finger);
             Assert.True(guide.battleHooks.ContainsKey(0), "the hook is thrown");
             GuideGouziController gouzi = guide.battleHooks[0];
@@ -112,6 +113,8 @@ public class GuideTests
             GuidePlayerController hero = guide.battlePlayers[0];
             Assert.True(view.Block.activeSelf);
             Assert.False(view.taptapCanvas.activeSelf);
+            Assert.True(hero.moveArrow.activeSelf && !guide.battlePlayers[1].moveArrow.activeSelf);
+            Assert.DoesNotContain(guide.battlePlayers.Values, p => p.levelUpA.activeSelf || p.hookDirection.activeSelf);
 
             Tap(guide);                                             // 0 -> 1: the hook stick
             Assert.Equal(1, guide.currentGuideStep);
@@ -143,7 +146,7 @@ public class GuideTests
                 Press(stick, arrow);                                // on along the arrow until Sparda dies: 12
             GameFixture.RunUntil(() => guide.currentGuideStep == 12, "Sparda's death", 10);
             stick.OnPointerUp(Finger);
-            Assert.Equal(11, UnityEngine.Object.FindObjectsOfType<GuideItemController>().Length);
+            Assert.Equal(11, UnityEngine.Object.FindObjectsOfType<GuideItemController>().Count(i => i.transform.localScale.x > 0));
             Tap(guide);                                             // 12 -> 13: the exp bar
             Tap(guide);                                             // 13 -> 14: back toward the drop
             Assert.Equal(14, guide.currentGuideStep);
@@ -153,6 +156,7 @@ public class GuideTests
             GameFixture.RunUntil(() => guide.currentGuideStep == 15, "100 exp", 10);
             GameFixture.RunFor(0.1);
             Assert.Equal("2", hero.Level.text);
+            Assert.True(hero.levelUpA.activeSelf);
             Assert.True(view.levelUpPanel.activeSelf);
             UnityEngine.Object.FindObjectOfType<GuideAddGiftController>().AddGirft1();
             Assert.Equal(16, guide.currentGuideStep);

@@ -283,6 +283,8 @@ namespace FightStub
                         {
                             matchStarted = true;
                             ResetSchedule();
+                            if (Schedule)
+                                StepSchedule(0); // the match clock's first second goes out before the first walk
                         }
                         if (Schedule && GameMode == 2)
                             SendEvent(s, OpFight.EatChicken, SerializeAndDeSerialize.Serilize(new TEatChickenModel(s.PlayerId, -1, AliveCount())));
