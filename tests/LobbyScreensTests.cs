@@ -155,7 +155,7 @@ public class LobbyScreensTests
         Assert.Equal(game.Host.Fight.Port.ToString(), GameData.gameServerPort);
         Assert.Equal(1001, UserData.Instance.GetLastUseHero());
         // the page chosen, in the fight's opening talent display and in the next hero select
-        ShowGiftAtBegining gift = null; // the one shown (PhotonManager's bView holds another)
+        ShowGiftAtBegining gift = null; // the scene's one, once it has shown
         GameFixture.RunUntil(() => (gift = Object.FindObjectsOfType<ShowGiftAtBegining>().FirstOrDefault(g => g.alreadyShow)) != null, "the opening talent display", 30);
         for (int i = 0; i < slots.Count; i++)
             if (slots[i] != 0) Assert.Equal("TL_telent_icon_" + slots[i], gift.t1image[i].sprite.name);
