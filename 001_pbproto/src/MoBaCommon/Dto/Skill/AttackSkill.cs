@@ -22,7 +22,7 @@ namespace MoBaCommon.Dto.Skill
 
                 // With attack 10, defense 5 and HP 3, HP is clamped to 0, yet damage 5 is
                 // reported.
-                int damage = attack - def;
+                int damage = System.Math.Max(0, attack - def);
 
                 i.CurrHp -= damage;
 
