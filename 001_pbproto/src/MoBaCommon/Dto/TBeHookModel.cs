@@ -13,7 +13,7 @@ namespace MoBaCommon.Dto
         /// Starts at -1 when built by the parameterless constructor; the four-argument constructor
         /// always replaces it with the caller's value.
         /// </summary>
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         public int hookIndex = -1;//级联钩锁ID
 
         [ProtoMember(3)]
