@@ -36,14 +36,14 @@ public class AccountRankLayer : MonoBehaviour
             {
                 value = end.endBaseList[i];
                 rank = i + 1;
-                // Rank 1 keeps the prefab's own art; any rank other than 2 falls into the else
+                // Rank 1 keeps the prefab's own art; any rank above 2 falls into the last
                 // branch.
                 if (rank == 2)
                 {
                     GameUntils.ChangeImageSprite(rankIcon1, "texture/account/JS_list_merankbg02");
                     GameUntils.ChangeImageSprite(rankIcon2, "texture/account/JS_list_rankicon02");
                 }
-                else
+                else if (rank != 1)
                 {
                     GameUntils.ChangeImageSprite(rankIcon1, "texture/account/JS_list_merankbg03");
                     rankText.color = nameColor1;
