@@ -163,9 +163,9 @@ public class AssetManager : MonoBehaviour {
 				yield return request;
 				AssetBundle assetBundle = request.assetBundle;
 				loadObjectDic.Add (assetBundle.name, assetBundle);
-				now = now+1;
-				e(now == all , (float)now/(float)all);
 			}
+			now = now+1;
+			e(now == all , (float)now/(float)all);
 		}
 
 		if (!loadObjectDic.ContainsKey (sceneName)) {
@@ -261,8 +261,9 @@ public class AssetManager : MonoBehaviour {
 
 	string __LoadSceneAsync__sceneName;
 	void __LoadSceneAsync_event() {
-		if (__LoadSceneAsync__e != null && __LoadSceneAsync__async.progress >= 0.9f ) {
-			__LoadSceneAsync__e (true , 1.0f , __LoadSceneAsync__async);
+		if (__LoadSceneAsync__async != null && __LoadSceneAsync__async.progress >= 0.9f ) {
+			if (__LoadSceneAsync__e != null) __LoadSceneAsync__e (true , 1.0f , __LoadSceneAsync__async);
+			else __LoadSceneAsync__async.allowSceneActivation = true;
 			__LoadSceneAsync__async = null;
 			__LoadSceneAsync__e = null;
 			CancelInvoke ("__LoadSceneAsync_event");
