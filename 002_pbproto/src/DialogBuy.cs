@@ -377,8 +377,8 @@ public class DialogBuy : MonoBehaviour {
                 menuNode.gameObject.SetActive(true);
                 priceNode.SetActive(true);
             } else {
-                // iNextLv 0 marks max level. The method returns before the dialog opens, so
-                // ShowAnimation is not called.
+                // iNextLv 0 marks max level. The method opens the dialog and returns before the
+                // price setup.
                 if (tvalue.iNextLv == 0) {
                     //已满级
                     GameUntils.ChangeImageSprite(imgTalentAmount, "texture/talent/TL_bag_upgrade03");
@@ -391,6 +391,7 @@ public class DialogBuy : MonoBehaviour {
                     haveStateNode.sprite = max_state;
                     menuNode.gameObject.SetActive(false);
                     priceNode.SetActive(false);
+                    dialog.ShowAnimation(mask);
                     return;
                 } else {
                     //升级需要英雄
@@ -453,7 +454,7 @@ public class DialogBuy : MonoBehaviour {
     }
 	/// <summary>
 	/// buyType 4 is for currency packs. In the sold-out case the method returns before buyType is
-	/// set and before ShowAnimation is called.
+	/// set.
 	/// </summary>
 	public void ShowCoinBuy(ItemValue v, ShopGoodsValue gv){
 		this.itemValue = v;
@@ -469,6 +470,7 @@ public class DialogBuy : MonoBehaviour {
 			tipNode.gameObject.SetActive (false);
 			haveStateNode.gameObject.SetActive (true);
 			haveStateNode.sprite = buy_state;
+			dialog.ShowAnimation(mask);
 			return;
 		}else {
 			rightCoin.SetActive (false);
@@ -493,6 +495,7 @@ public class DialogBuy : MonoBehaviour {
 			}
 		}
 		buyType = 4;
+		dialog.ShowAnimation(mask);
 	}
 	/// <summary>
 	/// Closing destroys the object and clears the singleton, so the next Instance access loads a
