@@ -182,7 +182,7 @@ public static class ExtensionClass
     public static long ConvertToTimestamp(System.DateTime time)
     {
         DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        return (long)((time - startTime).TotalSeconds) * 1000;
+        return (long)((time - startTime).TotalSeconds);
     }
 
 
