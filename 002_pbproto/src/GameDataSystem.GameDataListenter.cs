@@ -93,9 +93,9 @@ internal class ListenterPktMgr
 
     public void RegiestListenter(PktType pktType, PktType? errPktType, Action<bool, PacketData> recvCallback, Action timeoutCallback)
     {
-		// A new wait whose type matches an existing entry's success or error type is refused, not
-		// queued.
-		if(CheckRepeat(pktType))
+		// A new wait whose success or error type matches an existing entry's success or error type
+		// is refused, not queued.
+		if(CheckRepeat(pktType) || (errPktType.HasValue && CheckRepeat(errPktType.Value)))
 		{
 			DebugI.LogWarning("ListenterPktMgr RegiestListenter fail, " + pktType + " is existed.");
 			return;
