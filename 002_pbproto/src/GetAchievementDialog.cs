@@ -73,10 +73,12 @@ public class GetAchievementDialog : MonoBehaviour,IPointerClickHandler
     public static void Show(List<int> list)
     {
         // If a popup is already open, new ids are appended to its queue and the current entry
-        // stays on screen. Both overloads rely on showList or showList2 already existing;
-        // Show(List<int>) and Show(List<DAchievement>) use separate lists.
+        // stays on screen. Show(List<int>) and Show(List<DAchievement>) use separate lists; a
+        // list is created when the open popup has none yet.
         if (initialized)
         {
+            if (Instance.showList == null)
+                Instance.showList = new List<int>();
             foreach (int item in list)
             {
                 Instance.showList.Add(item);
@@ -100,6 +102,8 @@ public class GetAchievementDialog : MonoBehaviour,IPointerClickHandler
     {
         if (initialized)
         {
+            if (Instance.showList2 == null)
+                Instance.showList2 = new List<DAchievement>();
             foreach (DAchievement item in list)
             {
                 Instance.showList2.Add(item);
@@ -190,13 +194,31 @@ public class GetAchievementDialog : MonoBehaviour,IPointerClickHandler
         if (!isPointDown)
             return;
         index++;
-        // type decides which queue the index is checked against; reaching its end clears the
-        // static fields so the next Show builds a new popup.
+        // type decides which queue the index is checked against; reaching its end moves on to
+        // the other queue if it holds entries, otherwise clears the static fields so the next
+        // Show builds a new popup.
         if ((type == 0 && index >= showList.Count) || (type == 1 && index >= showList2.Count))
         {
-            _instance = null;
-            initialized = false;
-            Destroy(this.gameObject);
+            if (type == 0 && showList2 != null && showList2.Count > 0)
+            {
+                showList = null;
+                type = 1;
+                index = 0;
+                ShowGetAchievement2();
+            }
+            else if (type == 1 && showList != null && showList.Count > 0)
+            {
+                showList2 = null;
+                type = 0;
+                index = 0;
+                ShowGetAchievement();
+            }
+            else
+            {
+                _instance = null;
+                initialized = false;
+                Destroy(this.gameObject);
+            }
         }else if (type == 1)
             ShowGetAchievement2();
         else
