@@ -50,8 +50,8 @@ public class GuideGouziController : MonoBehaviour
                     continue;
                 }
                 GuidePlayerController mPlayer = enemyList[i].GetComponent<GuidePlayerController>();
-                // A dead enemy is detached back to the player's parent, but stays in the list
-                // until BackToPlayer.
+                // A dead enemy is detached back to the player's parent and its list slot is
+                // cleared, so it is handled only once.
                 if (mPlayer.Model.isDead)
                 {
                     enemyList[i].SetParent(mPlayerController.transform.parent);
@@ -60,6 +60,7 @@ public class GuideGouziController : MonoBehaviour
 
                     mPlayerController.mGuideFightController.mGuideFightView.UpdateMyKillMessage(" <color=#ff331b>你击杀了</color> " + mPlayer.Model.playerName);
                     blood.SetActive(false);
+                    enemyList[i] = null;
                 }
                 else
                 {
