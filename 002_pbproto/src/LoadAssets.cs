@@ -95,7 +95,7 @@ public class LoadAssets
             AssetBundle assetBundle = www2.assetBundle;
 
             if (e != null) {
-                e(null);
+                e(assetBundle);
             }
         }
         else
