@@ -45,7 +45,7 @@ public class MailRewardItem : MonoBehaviour {
             case 103:
             {
                 FashionValue fashion = FashionTable.Instance.Find(iv.iValue1);
-                imgIcon.ChangeImageSprite(string.Format("texture/common/PL_token_icon0{0}", fashion.id));
+                imgIcon.ChangeImageSprite(string.Format("texture/common/PL_hero_{0}", fashion.id));
                 imgIconK.ChangeImageSprite(string.Format("texture/common/EM_item_outline0{0}", fashion.iQuality));
             }
                 break;
