@@ -349,6 +349,7 @@ public class MainScene : MonoBehaviour
         else
         {
             isMathing = false;
+            removeListener();
             SystemTip proto = NetManager.DeSerialize<pbproto.SystemTip>(pd.buffer);
             DebugI.ShowSystemTips(proto);
         }
