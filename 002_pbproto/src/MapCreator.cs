@@ -76,24 +76,20 @@ public class MapCreator : MonoBehaviour
             tem.pName = trapList[i].name;
             tem.position = new MoBaCommon.Dto.Tool.PointModel(trapList[i].transform.position.x, trapList[i].transform.position.y);
             clientMap.clientMapItems[i] = tem;
-            if (i == trapList.Count - 1)
-            {
-                for (int j = 0; j < wallList.Count; j++)
-                {
-                    ClientMapItem wallItem = new ClientMapItem();
-                    wallItem.pName = wallList[j].name;
-                    wallItem.position = new MoBaCommon.Dto.Tool.PointModel(wallList[j].transform.position.x, wallList[j].transform.position.y);
-                    clientMap.clientMapItems[trapList.Count + j] = wallItem;
-                }
-                for (int j = 0; j < grassList.Count; j++)
-                {
-                    ClientMapItem grassItem = new ClientMapItem();
-                    grassItem.pName = grassList[j].name;
-                    grassItem.position = new MoBaCommon.Dto.Tool.PointModel(grassList[j].transform.position.x, grassList[j].transform.position.y);
-                    clientMap.clientMapItems[trapList.Count + j + wallList.Count] = grassItem;
-                }
-            }
-
+        }
+        for (int j = 0; j < wallList.Count; j++)
+        {
+            ClientMapItem wallItem = new ClientMapItem();
+            wallItem.pName = wallList[j].name;
+            wallItem.position = new MoBaCommon.Dto.Tool.PointModel(wallList[j].transform.position.x, wallList[j].transform.position.y);
+            clientMap.clientMapItems[trapList.Count + j] = wallItem;
+        }
+        for (int j = 0; j < grassList.Count; j++)
+        {
+            ClientMapItem grassItem = new ClientMapItem();
+            grassItem.pName = grassList[j].name;
+            grassItem.position = new MoBaCommon.Dto.Tool.PointModel(grassList[j].transform.position.x, grassList[j].transform.position.y);
+            clientMap.clientMapItems[trapList.Count + j + wallList.Count] = grassItem;
         }
 
         // Application.dataPath is the Assets folder in the editor. Each run overwrites both files.
