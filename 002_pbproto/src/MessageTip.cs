@@ -21,6 +21,7 @@ public class MessageTip : Singleton<MessageTip>
         onCompleted = action;
 
         // The default -1 keeps the tip up until clicked or hidden.
+        CancelInvoke("Hide");
         if (showTime != -1)
         {
             Invoke("Hide", showTime);
