@@ -113,10 +113,11 @@ public class NetMgr : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        // This frame check does not call AckListenerRun, so pending reply entries here are not
-        // timed out or resent from Update.
+        // This frame check calls AckListenerRun, so pending reply entries here are timed out or
+        // resent from Update.
         if (Time.frameCount % 30 == 0)
         {
+            AckListenerRun();
         }
     }
 
