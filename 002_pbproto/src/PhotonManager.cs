@@ -231,7 +231,8 @@ public class PhotonManager : Singleton<PhotonManager>, IPhotonPeerListener
         }
         else
         {
-            peer.Disconnect();
+            if (peer != null)
+                peer.Disconnect();
             this.enabled = false;
             return;
         }
