@@ -422,9 +422,9 @@ public class RankLevel : MonoBehaviour {
         // jump to the start of the next segment and the dot's appear trigger.
         if (ns > os)
         {
-            dot = getDotList(nowRankInfo.value.GetDotNum());
+            dot = getDotList(oldRankInfo.value.GetDotNum());
             int fs = os;
-            for (int i = 0; i < nowRankInfo.value.GetDotNum() - 1; i++)
+            for (int i = 0; i < oldRankInfo.value.GetDotNum() - 1; i++)
             {
                 if ((i + 1) * 10 > ns)
                 {
@@ -472,9 +472,9 @@ public class RankLevel : MonoBehaviour {
         {
             // Moving down. Dots are walked from the top, and each lit dot at or below the old
             // score is queued to disappear before the bar tweens down.
-            dot = getDotList(nowRankInfo.value.GetDotNum());
+            dot = getDotList(oldRankInfo.value.GetDotNum());
             int fs = os;
-            for (int i = nowRankInfo.value.GetDotNum()-1; i >= 0; i--)
+            for (int i = oldRankInfo.value.GetDotNum()-1; i >= 0; i--)
             {
                 DebugI.Log("i:"+i);
                 //当前刻度已经超过旧分数大小 则不需要播消失 直接取下一个刻度作为值显示
