@@ -599,6 +599,7 @@ public class SelectHeroLayer : CustomLayer {
         {
             var msg = NetManager.DeSerialize<pbproto.SystemTip>(pd.buffer);
             DebugI.ShowSystemTips(msg);
+            btnEnterGame.enabled = true;
         }
     }
 
