@@ -26,6 +26,8 @@ public class SlainController : MonoBehaviour
 
     private float currentFrame;
 
+    private float headElapsed;
+
     //以前广播
     public List<int> bNum = new List<int>();
 
@@ -51,7 +53,7 @@ public class SlainController : MonoBehaviour
                     if (broadcastObjList[0].isActive)
                     {
                         //如果到达最小时间x小于等于0(如果完全播放) 或者 播放时间到达最大值
-                        if ((broadcastObjList[0].lastTime <= (broadcastObjList[0].lastTime - broadcastObjList[0].minLastTime)) || broadcastObjList[0].lastTime <= 0)
+                        if ((headElapsed >= broadcastObjList[0].minLastTime) || broadcastObjList[0].lastTime <= 0)
                         {
                             HideBroadcast();
                             broadcastObjList.RemoveAt(0);
@@ -61,6 +63,7 @@ public class SlainController : MonoBehaviour
                             // Decrementing stops only at the removal branch above, so lastTime
                             // ends at or just below zero.
                             broadcastObjList[0].lastTime  -= frame;
+                            headElapsed += frame;
                         }
                     }
                     else
@@ -84,6 +87,7 @@ public class SlainController : MonoBehaviour
                         else
                         {
                             broadcastObjList[0].lastTime -= frame;
+                            headElapsed += frame;
                         }
                     }
                     else
@@ -109,6 +113,11 @@ public class SlainController : MonoBehaviour
     /// </summary>
     public void ShowBroadcast(BroadcastObj BO)
     {
+        headElapsed = 0;
+        if (mTweener != null)
+        {
+            TweenExtensions.Kill(mTweener, false);
+        }
         switch (BO.broadcastType)
         {
             case 1:
