@@ -92,6 +92,7 @@ public class SystemNotification :MonoBehaviour {
         if (time <= endTime)
         {
 
+            CancelInvoke("Delete");
             Invoke("Delete", endTime - time);
             DebugI.Log("###########11111111111111");
         }
