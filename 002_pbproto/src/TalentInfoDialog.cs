@@ -72,6 +72,8 @@ public class TalentInfoDialog : MonoBehaviour
     {
         // Clearing both fields lets the next Instance access build a fresh dialog after this one
         // is destroyed.
+        if (_instance != this)
+            return;
         _instance = null;
         initialized = false;
     }
