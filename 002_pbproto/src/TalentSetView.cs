@@ -75,9 +75,10 @@ public class TalentSetView : MonoBehaviour
 
     private void UpdateCardSet()
     {
-        // SelectCardGroup returns early when given the current page, so this does not redraw the
-        // card slots on its own.
-        SelectCardGroup(selectCardGroup);
+        // SelectCardGroup returns early when given the current page, so the card slots of the
+        // selected page are redrawn directly.
+        if (selectCardGroup != null)
+            ShowSelectCardGroup(selectCardGroup);
     }
 
     /// <summary>
