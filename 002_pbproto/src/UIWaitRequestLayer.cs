@@ -52,6 +52,7 @@ public class UIWaitRequestLayer : MonoBehaviour
             return;
         }
         initialized = true;
+        _instance = this;
         _waitData = new List<WaitData>();
         DontDestroyOnLoad(gameObject);
     }
