@@ -110,6 +110,10 @@ public class UResourceUpdateScene : MonoBehaviour {
         {
             finishFun(w);
         }
+        if (nowWWW == w)
+        {
+            nowWWW = null;
+        }
         w.Dispose();
     }
 
@@ -373,6 +377,7 @@ public class UResourceUpdateScene : MonoBehaviour {
                 {
 
                     FileStream fs = null;
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     fs = File.Create(filePath);
 
                     size = zip.Size;
@@ -381,13 +386,23 @@ public class UResourceUpdateScene : MonoBehaviour {
                     byte[] data = new byte[zip.Size];
 
 
-                    IAsyncResult iar = zipInStream.BeginRead(data, 0, data.Length,
-                        delegate (IAsyncResult ar)
+                    int offset = 0;
+                    while (offset < data.Length)
+                    {
+                        IAsyncResult iar = zipInStream.BeginRead(data, offset, data.Length - offset, null, null);
+                        while (!iar.IsCompleted)
                         {
-                            fs.Write(data, 0, (int)size);
-                            fs.Close();
-                        }, null);
-                    yield return iar;
+                            yield return null;
+                        }
+                        int read = zipInStream.EndRead(iar);
+                        if (read <= 0)
+                        {
+                            break;
+                        }
+                        offset += read;
+                    }
+                    fs.Write(data, 0, offset);
+                    fs.Close();
                 }
             }
 
