@@ -21,7 +21,7 @@ namespace MoBaCommon.Dto.Skill
             {
                 int def = i.Defense;
 
-                int damage = attack - def;
+                int damage = System.Math.Max(0, attack - def);
 
                 i.CurrHp -= damage;
 
