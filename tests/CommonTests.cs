@@ -111,6 +111,11 @@ public class CommonTests
         var line = DamageData.GetSkill(1003).Damage(1003, 1, from, tough);
         Assert.Equal(60, tough.CurrHp);
         Assert.Equal(1003, line[0].skillId);
+        // a defense above the attack deals no damage and heals nothing
+        var armored = new BuildModel(4, 2, 2, 100, 0, 40, 1, "tower", false, false, 0);
+        foreach (int skill in new[] { 1, 1003 })
+            Assert.Equal(0, DamageData.GetSkill(skill).Damage(skill, 1, from, armored)[0].damage);
+        Assert.Equal(100, armored.CurrHp);
         Assert.Null(DamageData.GetSkill(2));
     }
 

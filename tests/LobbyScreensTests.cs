@@ -162,6 +162,15 @@ public class LobbyScreensTests
         BackFromBattle(clients);
         MatchIntoHeroSelect();
         Assert.Equal(2, Main.selectHeroLayer.selectTalentItem.GetTalentGroup().pageNum);
+        // the server no longer has the page: its tip, and the start button works again
+        TalentPage second;
+        int at;
+        lock (Account) { second = Account.FindPage(2); at = Account.TalentPages.IndexOf(second); Account.TalentPages.Remove(second); }
+        Main.selectHeroLayer.onBtnStartGame();
+        WaitReply("the refusal");
+        Assert.True(Main.selectHeroLayer.btnEnterGame.enabled);
+        AssertDialog.Instance.onBtnEventClose();
+        lock (Account) Account.TalentPages.Insert(at, second);
         Main.selectHeroLayer.onBtnStartGame();
         BackFromBattle(clients);
     }
@@ -328,6 +337,7 @@ public class LobbyScreensTests
         // goods of the mystery shop: 1000 gold for 10 tickets
         ShopCoinCardItem pack = shop.leftContent.GetComponentsInChildren<ShopCoinCardItem>().Single();
         pack.onClickCardEvent();
+        Assert.Equal(-15f, DialogBuy.Instance.dialog.localPosition.y); // the dialog opens with its entry move
         DialogBuy.Instance.onBtnLeftEvent();
         WaitReply("the goods-buy reply");
         GameFixture.RunUntil(() => UserData.Instance.GetCoin((int)GAME_COIN_TYPE.GOLD) == 5000, "the gold of the pack");
@@ -798,6 +808,7 @@ public class LobbyScreensTests
         AccountRankLayer ranking = Object.FindObjectOfType<AccountRankLayer>(); // the players' ranking: both heroes
         Assert.Equal("tester", ranking.textName.text);
         Assert.Equal("1", ranking.textScore.text);
+        Assert.True(ranking.rankIcon2.gameObject.activeSelf); // rank 1 keeps its first-place art
         Assert.Equal(new[] { "tester 1", "Bot 0" }, ranking.scrollViewContent.GetComponentsInChildren<AccountRankItem>().Select(r => r.textName.text + " " + r.textScore.text));
         GameFixture.RunUntil(() => UserData.Instance.GetCoin((int)GAME_COIN_TYPE.DIAMOND) == diamonds + 20, "the battle's diamonds");
         ranking.onClickExit();
