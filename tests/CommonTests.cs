@@ -6,7 +6,7 @@ using MoBaCommon.Dto.Tool;
 using ProtoBuf;
 using Xunit;
 
-// Jobs M1-M6 of the shared library (PLAN section 5), through MoBaCommon's own code.
+// Jobs M1-M6 of the shared library, through MoBaCommon's own code.
 public class CommonTests
 {
     static pbproto.DProp Prop()

@@ -10,7 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Fight jobs (PLAN section 5, issue 11): the Game scene built by the start, its PhotonManager connected to the fight
+// Fight jobs: the Game scene built by the start, its PhotonManager connected to the fight
 // stand-in. User input is the handler call a touch or button handler makes; server-driven events come from the
 // stand-in. The fight stays open from test to test; each test first makes sure the game is in one.
 [Collection("Game")]

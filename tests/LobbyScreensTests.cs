@@ -3,7 +3,7 @@ using pbproto;
 using UnityEngine;
 using Xunit;
 
-// Lobby jobs, part 2 (PLAN section 5, L9-L26): the lobby's screens, each driven through the client's own handlers
+// Lobby jobs, part 2 (L9-L26): the lobby's screens, each driven through the client's own handlers
 // against the lobby stand-in.
 [Collection("Game")]
 public class LobbyScreensTests

@@ -7,7 +7,7 @@ using UnityEngine.EventSystems;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Lobby jobs (PLAN section 5), run from the program's start against the lobby stand-in.
+// Lobby jobs, run from the program's start against the lobby stand-in.
 [Collection("Game")]
 public class LobbyTests
 {
