@@ -68,6 +68,13 @@ public class LobbyTests
         Assert.Equal(lobby.Account.SessionKey, NetData.Instance.sessionKey);
         Assert.True(net.IsInvoking("SendHeartBeat"));
 
+        // The reconnection's handshake is lost as well: the client reports the failure, tries again and relogs in.
+        key = NetData.Instance.sessionKey;
+        lobby.DropHandshakes = 1;
+        Assert.True(lobby.DropGate());
+        GameFixture.RunUntil(() => NetData.Instance.sessionKey != key, "the gate relogin after a lost handshake");
+        Assert.Equal(lobby.Account.SessionKey, NetData.Instance.sessionKey);
+
         // Kick: the account logged in elsewhere; the dialog's button leads back to the login.
         Assert.True(lobby.Kick());
         GameFixture.RunUntil(() => AssertDialog.Instance.gameObject.activeSelf && AssertDialog.Instance.text_tip.text == "你的账号在另一个客户端登陆!", "the kick dialog");

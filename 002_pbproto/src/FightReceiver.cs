@@ -1658,6 +1658,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
             idHookControlDict[ind].blood.SetActive(false);
             idHookControlDict[ind].Release();
             Singleton<BatterObjectPool>.Instance.HideHook(idHookControlDict[ind].gameObject);
+            idHookControlDict.Remove(ind);
         }
         else
         {
@@ -1668,6 +1669,7 @@ public class FightReceiver : MonoBehaviour, IReceiver
         {
             idLianTiaoControlDict[ind].Release();
             Singleton<BatterObjectPool>.Instance.HideLianTiao(idLianTiaoControlDict[ind].gameObject);
+            idLianTiaoControlDict.Remove(ind);
         }
         else
         {

@@ -324,6 +324,10 @@ public class SocketConnectorNew
                     return;
                 }
             }
+        }catch(System.Exception e){
+            DebugI.ThreadLog(string.Format("{0}:{1} {2}", host, port, e.ToString()));
+            isSocketFailed = true;
+            NotifySocketFailed();
         }finally{
             ns.Close();
             binReader.Close();

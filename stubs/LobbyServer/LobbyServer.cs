@@ -50,6 +50,8 @@ namespace LobbyStub
         public int FightPort;
         /// <summary>Delay between SGC_NTF_MATCH_BATTLE and SGC_NTF_MATCH_RESULT; negative = only on CompleteMatch().</summary>
         public int MatchDelayMs = 1000;
+        /// <summary>The next so many connections are closed before their preamble, as a network lost during the handshake.</summary>
+        public int DropHandshakes;
         /// <summary>Receives one line per connection, request and push; null = silent.</summary>
         public Action<string> Log;
         /// <summary>Raised (on a server thread, after the reply was sent) when the client enters a battle.</summary>
@@ -291,6 +293,7 @@ namespace LobbyStub
             Say(name + " connected");
             try
             {
+                if (DropHandshakes > 0 && Interlocked.Decrement(ref DropHandshakes) >= 0) { Thread.Sleep(300); return; }
                 c.SendPreamble();
                 ushort type;
                 byte[] body;
